@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+using Utility;
+using FormHelp;
+using dgvCalendarColumn;
+
+namespace ctlNyukinShori
+{
+    /// <summary>
+    /// Parameterless, so subscribers learn only that the register button was pressed.
+    /// </summary>
+    public delegate void 登録ボタンイベントHandler();
+
+
+}
