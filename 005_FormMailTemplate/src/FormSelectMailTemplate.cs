@@ -580,7 +580,7 @@ namespace FormMailTemplate
         {
             //ヘルプフォーム起動
             formHelp.FormHelp dlg = new formHelp.FormHelp();
-            dlg.dialogCallStatus = (int)formHelp.FormHelp.CallKind.FormMailTemplate;
+            dlg.dialogCallStatus = (int)formHelp.FormHelp.CallKind.selectMailTemplate;
             dlg.Show();
         }
     }

@@ -610,7 +610,7 @@ namespace ctlImpKokyaku
         private void btnヘルプ_Click(object sender, EventArgs e)
         {
             formHelp.FormHelp f = new formHelp.FormHelp();
-            f.dialogCallStatus = (int)formHelp.FormHelp.CallKind.Import顧客登録;
+            f.dialogCallStatus = (int)formHelp.FormHelp.CallKind.impKokyaku;
             f.Show();
         }
     }

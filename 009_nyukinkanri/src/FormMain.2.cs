@@ -298,11 +298,11 @@ namespace nyukinkanri
 
             this.ctl宛名印刷.setDtKokyaku(this.dTable顧客);
             this.ctl宛名印刷.setDtGyotai(this.dTable業態);
-            this.ctl宛名印刷.宛名印刷モード = ctlAtenaInsatsu.ctlAtenaInsatsu.enm宛名印刷モード.All;
+            this.ctl宛名印刷.宛名印刷モード = ctlAtenaInsatsu.ctlAtenaInsatsu.enm宛名印刷モード.宛名ラベル;
 
             this.ctlメール送信.setDtKokyaku(this.dTable顧客);
             this.ctlメール送信.setDtGyotai(this.dTable業態);
-            this.ctlメール送信.メール送信モード = ctlMailSoushin.ctlMailSoushin.enmメール送信モード.督促通知;
+            this.ctlメール送信.メール送信モード = ctlMailSoushin.ctlMailSoushin.enmメール送信モード.督促メール;
 
             this.ctl入金口座.setDtShiwakeKouza(this.dTable仕訳口座);
 

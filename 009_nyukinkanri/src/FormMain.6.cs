@@ -374,9 +374,9 @@ namespace nyukinkanri
         /// </summary>
         private void tsm日報_メール_Click(object sender, EventArgs e)
         {
-            // メール送信モードを日報リストに設定します
+            // メール送信モードを入金確認メールに設定します
             ctlメール送信.メール送信モード
-                = ctlMailSoushin.ctlMailSoushin.enmメール送信モード.日報リスト;
+                = ctlMailSoushin.ctlMailSoushin.enmメール送信モード.入金確認メール;
 
             // メール送信（日報）パネルを最前面に表示
             ctlメール送信.BringToFront();
@@ -409,7 +409,7 @@ namespace nyukinkanri
 
             // ユニーク名称の入力チェック
             if (NyuryokuCheck.InputCheck("ユニーク名称", this.txbユニーク名称.Text,
-                true, NyuryokuCheck.InputCheckedKind.アルファベットと数字, 32767,
+                true, NyuryokuCheck.InputCheckedKind.None, 32767,
                 ref str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txbユニーク名称, str_Error);
@@ -439,7 +439,7 @@ namespace nyukinkanri
             }
             // 顧客名の入力チェック
             if (NyuryokuCheck.InputCheck("顧客名", this.txb顧客名.Text,
-                true, NyuryokuCheck.InputCheckedKind.アルファベットと数字, 32767,
+                true, NyuryokuCheck.InputCheckedKind.None, 32767,
                 ref str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txb顧客名, str_Error);
@@ -451,7 +451,7 @@ namespace nyukinkanri
             // 顧客名カナの入力チェック
             if (NyuryokuCheck.InputCheck("顧客名カナ", this.txb顧客名カナ.Text,
                 true,
-                NyuryokuCheck.InputCheckedKind.アルファベットと数字, 32767,
+                NyuryokuCheck.InputCheckedKind.None, 32767,
                 ref str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txb顧客名カナ, str_Error);
@@ -472,7 +472,7 @@ namespace nyukinkanri
             }
             if (NyuryokuCheck.InputCheck("郵便番号", str郵便番号チェック,
                 false,
-                NyuryokuCheck.InputCheckedKind.郵便番号, 8,
+                NyuryokuCheck.InputCheckedKind.ZipCode, 8,
                 ref str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txb郵便番号２, str_Error);
@@ -492,7 +492,7 @@ namespace nyukinkanri
             //他のタブでエラーがあってもタブを切替えない
             if (NyuryokuCheck.InputCheck("電話番号", this.txb電話番号.Text,
                 false,
-                NyuryokuCheck.InputCheckedKind.半角数字と記号, 32000,
+                NyuryokuCheck.InputCheckedKind.Tel, 32000,
                 ref str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txb電話番号, str_Error);
@@ -508,7 +508,7 @@ namespace nyukinkanri
             }
             if (NyuryokuCheck.InputCheck("連絡先電話番号", this.txb連絡先電話番号.Text,
                 false,
-                NyuryokuCheck.InputCheckedKind.半角数字と記号, 32000,
+                NyuryokuCheck.InputCheckedKind.Tel, 32000,
                 ref str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txb連絡先電話番号, str_Error);
@@ -524,7 +524,7 @@ namespace nyukinkanri
             //FAX番号チェック
             if (NyuryokuCheck.InputCheck("ＦＡＸ番号", this.txbＦＡＸ番号.Text,
                 false,
-                NyuryokuCheck.InputCheckedKind.半角数字と記号, 32000,
+                NyuryokuCheck.InputCheckedKind.Tel, 32000,
                 ref str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txbＦＡＸ番号, str_Error);
@@ -540,7 +540,7 @@ namespace nyukinkanri
             //メールアドレス
             if (NyuryokuCheck.InputCheck("メールアドレス", this.txbメールアドレス.Text,
                 false,
-                NyuryokuCheck.InputCheckedKind.メールアドレス, 32000,
+                NyuryokuCheck.InputCheckedKind.Email, 32000,
                 ref str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txbメールアドレス, str_Error);
@@ -558,7 +558,7 @@ namespace nyukinkanri
                 //月会費金額
                 if (NyuryokuCheck.InputCheck("月会費金額", this.txb月会費.GetCommaNoneText(),
                     true,
-                    NyuryokuCheck.InputCheckedKind.数値, 7,
+                    NyuryokuCheck.InputCheckedKind.Numeric, 7,
                     ref str_Error).Equals(false))
                 {
                     this.errorProvider.SetError(this.lbl月会費円, str_Error);
@@ -584,7 +584,7 @@ namespace nyukinkanri
                 //月会費最終回金額
                 if (NyuryokuCheck.InputCheck("最終回金額", this.txb月会費最終回金額.GetCommaNoneText(),
                     false,
-                    NyuryokuCheck.InputCheckedKind.数値, 7,
+                    NyuryokuCheck.InputCheckedKind.Numeric, 7,
                     ref str_Error).Equals(false))
                 {
                     this.errorProvider.SetError(this.lbl月会費最終回金額円, str_Error);
@@ -602,7 +602,7 @@ namespace nyukinkanri
                 //年会費金額チェック
                 if (NyuryokuCheck.InputCheck("年会費金額", this.txb年会費.GetCommaNoneText(),
                     true,
-                    NyuryokuCheck.InputCheckedKind.数値, 7,
+                    NyuryokuCheck.InputCheckedKind.Numeric, 7,
                     ref str_Error).Equals(false))
                 {
                     this.errorProvider.SetError(this.lbl年会費円, str_Error);
@@ -724,7 +724,7 @@ namespace nyukinkanri
             //未納額チェック
             if (NyuryokuCheck.InputCheck("未納額", this.txb未納額計.GetCommaNoneText(),
                 false,
-                NyuryokuCheck.InputCheckedKind.数値, 8,
+                NyuryokuCheck.InputCheckedKind.Numeric, 8,
                 ref str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txb未納額計, str_Error);
@@ -739,7 +739,7 @@ namespace nyukinkanri
 
             if (NyuryokuCheck.InputCheck("過誤納額", this.txb過誤納額.GetCommaNoneText(),
                 false,
-                NyuryokuCheck.InputCheckedKind.数値, 8,
+                NyuryokuCheck.InputCheckedKind.Numeric, 8,
                 ref str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txb過誤納額, str_Error);
@@ -981,7 +981,7 @@ namespace nyukinkanri
                 for (int i_index = 0; i_index < p_chars.Length; i_index++)
                 {
                     bln_Check = NyuryokuCheck.InputCheck_種別(p_chars[i_index].ToString(),
-                            NyuryokuCheck.InputCheckedKind.半角数字と記号, ref Str_Insert);
+                            NyuryokuCheck.InputCheckedKind.Integer, ref Str_Insert);
                     if (bln_Check.Equals(false))
                     {
                         // Removing a character shifts every later character left by one, so the
@@ -1348,8 +1348,8 @@ namespace nyukinkanri
         {
             //FormHelpフォームを専用に作成したので
             formHelp.FormHelp FormHelp = new formHelp.FormHelp();
-            // CallKind.FormMain tells the help form which screen opened it.
-            FormHelp.dialogCallStatus = Convert.ToInt32(formHelp.FormHelp.CallKind.FormMain);
+            // CallKind.kokyaku tells the help form which screen opened it.
+            FormHelp.dialogCallStatus = Convert.ToInt32(formHelp.FormHelp.CallKind.kokyaku);
             // Show is modeless, so every click opens another help window.
             FormHelp.Show();
         }

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using FormHelp;
+using formHelp;
 using Utility;
 using formCustomForm;
 using Microsoft.VisualBasic.CompilerServices;

@@ -1,13 +1,12 @@
 using System;
 using System.Windows.Forms;
-using AccountFreeware1;
 using System.Data.SqlClient;
 using System.Data;
 using Microsoft.VisualBasic;
 
-using FormCustom;
+using formCustomForm;
 using System.Drawing;
-using FormHelp;
+using formHelp;
 
 namespace nyukinkanri {
     public partial class FormNyukin : Form {

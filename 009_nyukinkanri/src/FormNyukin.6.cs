@@ -189,7 +189,7 @@ namespace nyukinkanri{
             FormHelp frmヘルプ = new FormHelp();
 
             // The call kind is passed as its integer value.
-            frmヘルプ.dialogCallStatus = Convert.ToInt32(FormHelp.CallKind.入金管理);
+            frmヘルプ.dialogCallStatus = Convert.ToInt32(FormHelp.CallKind.formNyukin);
 
 
             frmヘルプ.Show();

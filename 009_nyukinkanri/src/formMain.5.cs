@@ -1012,7 +1012,7 @@ namespace nyukinkanri
         {
             // The mode must be set before the control comes to the front, so that it opens on the
             // arrears tab.
-            ctlメール送信.メール送信モード = ctlMailSoushin.ctlMailSoushin.enmメール送信モード.未納タブ;
+            ctlメール送信.メール送信モード = ctlMailSoushin.ctlMailSoushin.enmメール送信モード.督促メール;
             ctlメール送信.BringToFront();
         }
         /************************************************************************/
@@ -1033,7 +1033,7 @@ namespace nyukinkanri
         private void tsm未納_印刷_Click(object sender, EventArgs e)
         {
             // Set before bringing the control forward, so that it prints for arrears.
-            ctl宛名印刷.宛名印刷モード = ctlAtenaInsatsu.ctlAtenaInsatsu.enm宛名印刷モード.未納;
+            ctl宛名印刷.宛名印刷モード = ctlAtenaInsatsu.ctlAtenaInsatsu.enm宛名印刷モード.督促ラベル;
             ctl宛名印刷.BringToFront();
         }
 
@@ -1075,7 +1075,7 @@ namespace nyukinkanri
         private void tsm過誤納_メール_Click(object sender, EventArgs e)
         {
             // Set before bringing the control forward, so that it opens on the overpayment tab.
-            ctlメール送信.メール送信モード = ctlMailSoushin.ctlMailSoushin.enmメール送信モード.過誤納タブ;
+            ctlメール送信.メール送信モード = ctlMailSoushin.ctlMailSoushin.enmメール送信モード.過誤納メール;
             ctlメール送信.BringToFront();
         }
 
@@ -1454,7 +1454,7 @@ namespace nyukinkanri
         private void tsm宛名印刷_Click(object sender, EventArgs e)
         {
             //宛名印刷モード設定
-            ctl宛名印刷.宛名印刷モード = ctlAtenaInsatsu.ctlAtenaInsatsu.enm宛名印刷モード.メニュー;
+            ctl宛名印刷.宛名印刷モード = ctlAtenaInsatsu.ctlAtenaInsatsu.enm宛名印刷モード.宛名ラベル;
             //前面表示
             ctl宛名印刷.BringToFront();
         }
@@ -1473,7 +1473,7 @@ namespace nyukinkanri
         private void tsmメール送信_Click(object sender, EventArgs e)
         {
             //前面表示
-            ctlメール送信.メール送信モード = ctlMailSoushin.ctlMailSoushin.enmメール送信モード.メニュー;
+            ctlメール送信.メール送信モード = ctlMailSoushin.ctlMailSoushin.enmメール送信モード.督促メール;
             // Menu mode is set first, so the mail control opens in its general mode instead of an
             // arrears or overpayment tab.
             ctlメール送信.BringToFront();

@@ -1451,7 +1451,7 @@ namespace nyukinkanri
             this.ctl宛名印刷.Name = "ctl宛名印刷";
             this.ctl宛名印刷.Size = new System.Drawing.Size(979, 326);
             this.ctl宛名印刷.TabIndex = 22;
-            this.ctl宛名印刷.宛名印刷モード = ctlAtenaInsatsu.ctlAtenaInsatsu.enm宛名印刷モード.なし;
+            this.ctl宛名印刷.宛名印刷モード = ctlAtenaInsatsu.ctlAtenaInsatsu.enm宛名印刷モード.宛名ラベル;
             // 
             // ctl振替仕訳フリー
             // 
@@ -1467,7 +1467,7 @@ namespace nyukinkanri
             this.ctlメール送信.Name = "ctlメール送信";
             this.ctlメール送信.Size = new System.Drawing.Size(979, 326);
             this.ctlメール送信.TabIndex = 25;
-            this.ctlメール送信.メール送信モード = ctlMailSoushin.ctlMailSoushin.enmメール送信モード.なし;
+            this.ctlメール送信.メール送信モード = ctlMailSoushin.ctlMailSoushin.enmメール送信モード.一般メール;
             // 
             // ctl部門弥生連携専用
             // 

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using FormHelp;
+using formHelp;
 using System.Security;
 namespace nyukinkanri
 {

@@ -1007,7 +1007,7 @@ namespace ctlTsucho
                 if (e.RowIndex >= 0)
                 {
                     long lng = 0;
-                    if (NyuryokuCheck.chk金額情報(this.dgv通帳[e.ColumnIndex, e.RowIndex].Value.ToString(), false, ref lng))
+                    if (NyuryokuCheck.chk金額情報(this.dgv通帳[e.ColumnIndex, e.RowIndex].Value.ToString(), false, out lng))
                     {
                         this.dgv通帳[e.ColumnIndex, e.RowIndex].Value = lng;
                     }
@@ -1045,7 +1045,7 @@ namespace ctlTsucho
         {
             bool blnResults = true;
             string strerrMsg = "";
-            blnResults = NyuryokuCheck.checkDataGridViewData(sender, e, ref strerrMsg);
+            blnResults = NyuryokuCheck.checkDataGridViewData(sender, e, out strerrMsg);
 
             // Error text is shown only for non-empty cells. When a deposit or withdrawal check
             // fails, the message is put on both amount cells so the pair reads as one error.
@@ -1132,7 +1132,7 @@ namespace ctlTsucho
                 if (this.dgv通帳.CurrentCell.ColumnIndex == 4 || this.dgv通帳.CurrentCell.ColumnIndex == 5)
                 {
                     long lng = 0;
-                    if (NyuryokuCheck.chk金額情報(this.dgv通帳.CurrentCell.Value.ToString(), false, ref lng) == true)
+                    if (NyuryokuCheck.chk金額情報(this.dgv通帳.CurrentCell.Value.ToString(), false, out lng) == true)
                     {
                         this.dgv通帳.CurrentCell.Value = lng;
                     }
@@ -1189,23 +1189,23 @@ namespace ctlTsucho
                 long lng金額変換 = 0;
                 bool bln金変換 = false;
 
-                if (NyuryokuCheck.chk金額情報(txb開始頁.Text, false, ref lng) == false)
+                if (NyuryokuCheck.chk金額情報(txb開始頁.Text, false, out lng) == false)
                 {
                     return;
                 }
-                if (NyuryokuCheck.chk金額情報(txb開始行.Text, false, ref lng) == false)
+                if (NyuryokuCheck.chk金額情報(txb開始行.Text, false, out lng) == false)
                 {
                     return;
                 }
                 開始頁 = NyuryokuCheck.castToint(txb開始頁.Text,false);
                 開始行 = NyuryokuCheck.castToint(txb開始行.Text,false);
 
-                if (NyuryokuCheck.chk金額情報(txb繰越残高.Text, false, ref lng) == false)
+                if (NyuryokuCheck.chk金額情報(txb繰越残高.Text, false, out lng) == false)
                 {
                     return;
                 }
                 繰越残高 = NyuryokuCheck.castTolong(txb繰越残高.Text,true);
-                if (NyuryokuCheck.chk金額情報(txb頁内行数.Text, false, ref lng) == false)
+                if (NyuryokuCheck.chk金額情報(txb頁内行数.Text, false, out lng) == false)
                 {
                     return;
                 }
@@ -1257,7 +1257,7 @@ namespace ctlTsucho
                     }
                     else
                     {
-                        bln金額変換 = NyuryokuCheck.chk金額情報(str入金, false, ref lng金額変換);
+                        bln金額変換 = NyuryokuCheck.chk金額情報(str入金, false, out lng金額変換);
                         if (bln金額変換)
                         {
                             this.dt通帳.Rows[i]["入金"] = lng金額変換;
@@ -1269,7 +1269,7 @@ namespace ctlTsucho
                     }
                     else
                     {
-                        bln金額変換 = NyuryokuCheck.chk金額情報(str出金, false, ref lng金額変換);
+                        bln金額変換 = NyuryokuCheck.chk金額情報(str出金, false, out lng金額変換);
                         if (string.IsNullOrEmpty(this.dt通帳.Rows[i]["出金"].ToString()) || this.dt通帳.Rows[i]["出金"].ToString() == "" )
                         {
                             this.dt通帳.Rows[i]["出金"] = "";
@@ -1289,7 +1289,7 @@ namespace ctlTsucho
                     lngTmpZandaka = NyuryokuCheck.castTolong(this.dt通帳.Rows[i]["残高"],true);
                     //金額の取得
                     str入金 = this.dt通帳.Rows[i]["入金"].ToString();
-                    bln金変換 = NyuryokuCheck.chk金額情報(str入金, false, ref lng);
+                    bln金変換 = NyuryokuCheck.chk金額情報(str入金, false, out lng);
                     if (bln金変換)
                     {
                         str入金 = lng.ToString();
@@ -1297,7 +1297,7 @@ namespace ctlTsucho
 
                     //金額の取得
                     str出金 = this.dt通帳.Rows[i]["出金"].ToString();
-                    bln金変換 = NyuryokuCheck.chk金額情報(str出金, false, ref lng);
+                    bln金変換 = NyuryokuCheck.chk金額情報(str出金, false, out lng);
                     if (bln金変換)
                     {
                         str出金 = lng.ToString();
@@ -1362,7 +1362,7 @@ namespace ctlTsucho
             // A date failing the 日付 check, with length limit 10, puts the message on column 3.
             for (int i = 0; i < dgv通帳.Rows.Count - 1; i++)
             {
-                blnResult1 = NyuryokuCheck.InputCheck_dgv("日付", dgv通帳.Rows[i].Cells["入出金日"].Value.ToString(), true, NyuryokuCheck.InputCheckedKind.日付Check, 10, ref strerrMsg);
+                blnResult1 = NyuryokuCheck.InputCheck_dgv("日付", dgv通帳.Rows[i].Cells["入出金日"].Value.ToString(), true, NyuryokuCheck.InputCheckedKind.DateYYYYMMDD_kugiri, 10, out strerrMsg);
                 if (!blnResult1)
                 {
                     dgv通帳[3, i].ErrorText = strerrMsg;
@@ -1798,7 +1798,7 @@ namespace ctlTsucho
 
             // Start page, start line and lines per page are taken from the file only if they pass
             // the 2-digit check. Otherwise the defaults are used.
-            if (NyuryokuCheck.InputCheck_桁数(dr["出金"].ToString(), 2, ref strerrMsg))
+            if (NyuryokuCheck.InputCheck_桁数(dr["出金"].ToString(), 2, out strerrMsg))
             {
                 txb開始頁.Text = dr["出金"].ToString();
             }
@@ -1808,7 +1808,7 @@ namespace ctlTsucho
                 txb開始頁.Text = "1";
             }
 
-            if (NyuryokuCheck.InputCheck_桁数(dr["通帳摘要"].ToString(), 2, ref strerrMsg))
+            if (NyuryokuCheck.InputCheck_桁数(dr["通帳摘要"].ToString(), 2, out strerrMsg))
             {
                 txb開始行.Text = dr["通帳摘要"].ToString();
             }
@@ -1818,7 +1818,7 @@ namespace ctlTsucho
                 txb開始行.Text = "1";
             }
 
-            if (NyuryokuCheck.InputCheck_桁数(dr["入金仕訳、出金仕訳"].ToString(), 2, ref strerrMsg))
+            if (NyuryokuCheck.InputCheck_桁数(dr["入金仕訳、出金仕訳"].ToString(), 2, out strerrMsg))
             {
                 txb頁内行数.Text = dr["入金仕訳、出金仕訳"].ToString();
             }
@@ -1934,7 +1934,7 @@ namespace ctlTsucho
 
             FormSetCsvSettings dlg = new FormSetCsvSettings();
             dlg.setDtCsvSetting(this.cmb入金口座.Text, this.cmb入金口座.SelectedValue.ToString(), selIndex);
-            dlg.dialogCallStatus = Convert.ToInt32(FormSetCsvSettings.CallKind.通帳入力);
+            dlg.dialogCallStatus = Convert.ToInt32(FormSetCsvSettings.CallKind.tsucho);
             dlg.ShowDialog();
 
             if (dlg.is登録 == true)
@@ -2009,7 +2009,7 @@ namespace ctlTsucho
                     }
                 }
 
-                DataTable dt = CsvSettingsParser.入力CSVデータ読込(intTarget, intTarget2, maxColumn, Convert.ToInt32(FormSetCsvSettings.CallKind.通帳入力));
+                DataTable dt = CsvSettingsParser.入力CSVデータ読込(intTarget, intTarget2, maxColumn, Convert.ToInt32(FormSetCsvSettings.CallKind.tsucho));
 
                 //CSV読み込み機能が無かった場合は処理を終了
                 if (dt == null)
@@ -2190,7 +2190,7 @@ namespace ctlTsucho
         private void btnヘルプ_Click(object sender, EventArgs e)
         {
             FormHelp dlg = new FormHelp();
-            dlg.dialogCallStatus = Convert.ToInt32(FormHelp.CallKind.通帳入力);
+            dlg.dialogCallStatus = Convert.ToInt32(FormHelp.CallKind.tsucho);
             dlg.Show();
         }
 

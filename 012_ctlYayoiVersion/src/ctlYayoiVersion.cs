@@ -405,7 +405,7 @@ namespace ctlYayoiVersion {
 
             //登録前
             if (NyuryokuCheck.InputCheck("弥生会計バージョン", this.cmb弥生会計バージョン.Text,
-                            true, NyuryokuCheck.InputCheckedKind.文字列と半角数字のみ, 32767, out strMsg).Equals(false)) {
+                            true, NyuryokuCheck.InputCheckedKind.None, 32767, out strMsg).Equals(false)) {
                 errorProvider1.SetError(this.cmb弥生会計バージョン, strMsg);
                 if (blnResult)
                     this.cmb弥生会計バージョン.Focus();

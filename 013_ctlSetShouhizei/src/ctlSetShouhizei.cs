@@ -398,7 +398,7 @@ namespace ctlSetShouhizei
             {
                 // The result goes into the cell's ErrorText, which shows the error icon in the
                 // grid. strErrorMessage is overwritten on each call.
-                result = NyuryokuCheck.InputCheck_dgv("日付", dgv消費税率.Rows[i].Cells["適用開始年月日"].Value.ToString(), true, NyuryokuCheck.InputCheckedKind.日付, ref strErrorMessage);
+                result = NyuryokuCheck.InputCheck_dgv("日付", dgv消費税率.Rows[i].Cells["適用開始年月日"].Value.ToString(), true, NyuryokuCheck.InputCheckedKind.DateYYYYMMDD_kugiri, 10, out strErrorMessage);
                 if (!result)
                 {
                     dgv消費税率.Rows[i].Cells["適用開始年月日"].ErrorText = str適用開始年月日必須メッセージ;
@@ -422,7 +422,7 @@ namespace ctlSetShouhizei
             for (int i = 0; i < dgv消費税率.Rows.Count - 1; i++)
             {
                 // 100 is passed as the upper limit for the rate.
-                result = NyuryokuCheck.InputCheck("消費税率", dgv消費税率.Rows[i].Cells["消費税率"].Value.ToString(), true, NyuryokuCheck.InputCheckedKind.数字一部許可, ref strErrorMessage, 100);
+                result = NyuryokuCheck.InputCheck("消費税率", dgv消費税率.Rows[i].Cells["消費税率"].Value.ToString(), true, NyuryokuCheck.InputCheckedKind.SingleCeiling, 100, out strErrorMessage);
                 if (!result)
                 {
                      // The decimal-part and integer-part messages hold the same text, so either

@@ -1309,7 +1309,7 @@ namespace ctlExpShiwake
         {
             // A new, non-modal help window opens on every click.
             formHelp.FormHelp frmHelp = new formHelp.FormHelp();
-            frmHelp.dialogCallStatus = (Int32)formHelp.FormHelp.CallKind.仕訳エクスポート;
+            frmHelp.dialogCallStatus = (Int32)formHelp.FormHelp.CallKind.expShiwake;
             frmHelp.Show();
         }
 

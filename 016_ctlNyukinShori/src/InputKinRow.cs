@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using Utility;
-using FormHelp;
+using formHelp;
 using dgvCalendarColumn;
 
 namespace ctlNyukinShori

@@ -14,7 +14,6 @@ namespace ctlNyukinShori
     {
         private const string str入金実績登録タイトル = "入金実績登録";
         private const string str入金実績登録メッセージ = "円の実績登録はできません。\n入金情報画面で実績登録を確認してください";
-        public delegate void 登録ボタンイベントHandler();
         public event 登録ボタンイベントHandler 登録Click;
 
         private const string str登録処理実行完了メッセージ = "実績登録をしませんでした。\n登録処理の前にユニーク名称の変更、\n該当する顧客情報が削除された可能性があります。\n顧客情報や入金情報を確認してください。";
@@ -657,7 +656,7 @@ namespace ctlNyukinShori
             {
                 int intKekka = 0;
 
-                if (NyuryokuCheck.chk金額情報(this.dgv入金口座[e.ColumnIndex, e.RowIndex].Value.ToString(), true, ref intKekka))
+                if (NyuryokuCheck.chk金額情報(this.dgv入金口座[e.ColumnIndex, e.RowIndex].Value.ToString(), true, out intKekka))
                 {
                     dgv入金口座[e.ColumnIndex, e.RowIndex].Value = intKekka.ToString();
                 }
@@ -677,7 +676,7 @@ namespace ctlNyukinShori
                 if (e.ColumnIndex != 5)
                 {
                     // DataGridView上で発生したデータをチェック
-                    blnOK = NyuryokuCheck.checkDataGridViewData(sender, e, ref strErrMessage);
+                    blnOK = NyuryokuCheck.checkDataGridViewData(sender, e, out strErrMessage);
                 }
                 else
                 {
@@ -789,7 +788,7 @@ namespace ctlNyukinShori
                 {
                     int intKekka = 0;
 
-                    if (NyuryokuCheck.chk金額情報(this.dgv入金口座.CurrentCell.Value.ToString(), true, ref intKekka))
+                    if (NyuryokuCheck.chk金額情報(this.dgv入金口座.CurrentCell.Value.ToString(), true, out intKekka))
                     {
                         this.dgv入金口座.CurrentCell.Value = intKekka.ToString();
                     }
@@ -800,7 +799,7 @@ namespace ctlNyukinShori
         private void btnヘルプ_Click(object sender, EventArgs e)
         {
             FormHelp frm = new FormHelp();
-            frm.dialogCallStatus = Convert.ToInt32(FormHelp.CallKind.入金情報処理);
+            frm.dialogCallStatus = Convert.ToInt32(FormHelp.CallKind.nyukinshori);
             frm.Show();
         }
 

@@ -804,7 +804,7 @@ namespace ctlSetShiwakeFurikae
         private void btnヘルプ_Click(object sender, EventArgs e)
         {
             var help = new formHelp.FormHelp();
-            help.dialogCallStatus = Convert.ToInt32(formHelp.FormHelp.CallKind.一般科目設定);
+            help.dialogCallStatus = Convert.ToInt32(formHelp.FormHelp.CallKind.shiwakeFurikae);
             help.Show();
         }
         #endregion

@@ -334,7 +334,7 @@ namespace ctlSetBumonYayoiRenkei
 
             // NyuryokuCheck decides the cell's error display; a false result just ends the handler
             // early.
-            if (NyuryokuCheck.checkDataGridViewData(sender, e, ref blnNewRow) == false)
+            if (NyuryokuCheck.checkDataGridViewData(sender, e, out string strErrorMsg) == false)
             {
                 return;
             }

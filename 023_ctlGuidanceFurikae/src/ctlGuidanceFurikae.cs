@@ -308,7 +308,7 @@ namespace ctlGuidanceFurikae {
             // The index is passed along with the display text because display names come from the
             // journal data and may not be unique.
             form設定.setDtCsvSetting(cmb振替元.Text, str入力フォーマットID, iSelectIndex);
-            form設定.dialogCallStatus = Convert.ToInt32(formSetCsvSettings.FormSetCsvSettings.CallKind.CSV連携);
+            form設定.dialogCallStatus = Convert.ToInt32(formSetCsvSettings.FormSetCsvSettings.CallKind.furikae);
             form設定.ShowDialog();
             //登録が正しくできていれば
             if (form設定.is登録) {

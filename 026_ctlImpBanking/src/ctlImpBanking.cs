@@ -11,6 +11,8 @@ using Utility;
 
 namespace ctlImpBanking
 {
+    public delegate void 登録ボタンイベントHandler();
+
     public partial class ctlImpBanking : UserControl
     {
         #region 固有メッセージ
@@ -588,7 +590,7 @@ namespace ctlImpBanking
                 // SelectedValue is read without a null check, so at least one account must exist.
                 fSetCsvSettings.setDtCsvSetting(cmb入金口座.Text, cmb入金口座.SelectedValue.ToString(), cmb選択位置);
                 fSetCsvSettings.dialogCallStatus
-                    = Convert.ToInt32(formSetCsvSettings.FormSetCsvSettings.CallKind.予定金関連付け);
+                    = Convert.ToInt32(formSetCsvSettings.FormSetCsvSettings.CallKind.impBanking);
                 fSetCsvSettings.ShowDialog();
                 if (fSetCsvSettings.is登録 == true)
                 {
@@ -690,7 +692,7 @@ namespace ctlImpBanking
                 }
 
                 DataTable dtImpCsv =
-                    Utility.CsvSettingsParser.入力CSVデータ読込(intRow_From, intRow_To, intMaxRange, Convert.ToInt32(formSetCsvSettings.FormSetCsvSettings.CallKind.予定金関連付け));
+                    Utility.CsvSettingsParser.入力CSVデータ読込(intRow_From, intRow_To, intMaxRange, Convert.ToInt32(formSetCsvSettings.FormSetCsvSettings.CallKind.impBanking));
                 // A null result means no data was read, and the current grid is left as it is.
                 if (dtImpCsv == null)
                 {
@@ -1222,7 +1224,7 @@ namespace ctlImpBanking
             bool blnチェック結果 = true;
             string strErrorMessage = "";
 
-            blnチェック結果 = Utility.NyuryokuCheck.checkDataGridViewData(sender, e, ref strErrorMessage);
+            blnチェック結果 = Utility.NyuryokuCheck.checkDataGridViewData(sender, e, out strErrorMessage);
 
             // The shared check runs first, and the grid state is checked after it.
             if (dgvNETバンキング == null || dgvNETバンキング.Rows.Count < 1)
@@ -1249,7 +1251,7 @@ namespace ctlImpBanking
         private void btnヘルプ_Click(object sender, EventArgs e)
         {
             formHelp.FormHelp frmHelp = new formHelp.FormHelp();
-            frmHelp.dialogCallStatus = Convert.ToInt32(formHelp.FormHelp.CallKind.NetBanking);
+            frmHelp.dialogCallStatus = Convert.ToInt32(formHelp.FormHelp.CallKind.impBanking);
             frmHelp.Show();
         }
 
@@ -1265,7 +1267,7 @@ namespace ctlImpBanking
             bool blnチェック結果 = true;
 
             //チェック①：ユニーク名称の妥当性チェック
-            if (Utility.NyuryokuCheck.InputCheck("ユニーク名称", str入金先, true, Utility.NyuryokuCheck.InputCheckedKind.ALL文字種可_全角文字集合, 32767, ref strErrorMessage).Equals(false)) blnチェック結果 = false;
+            if (Utility.NyuryokuCheck.InputCheck("ユニーク名称", str入金先, true, Utility.NyuryokuCheck.InputCheckedKind.None, 32767, out strErrorMessage).Equals(false)) blnチェック結果 = false;
 
             //チェック②：ユニーク名称の重複チェック
             DataRow[] GetRowsユニーク名称重複 = dt顧客.Select(@"ユニーク名称 = '" + str入金先.Replace("'", "''") + "'");

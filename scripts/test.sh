@@ -1,0 +1,21 @@
+#!/usr/bin/env bash
+# Builds the program and its tests, then runs the tests with mono under Xvfb in a temporary
+# home folder (the registry of Mono and the data folders live there), so no run touches the
+# user's own settings. Prints "tests: N passed, N failed" and fails when a test fails.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+dotnet build tests/Tests.csproj -c Release -nologo -v q
+runner="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -name xunit.console.exe | head -n 1)"
+home="$(mktemp -d)"
+out="$home/result.xml"
+status=0
+HOME="$home" MONO_IOMAP=all PATH="$PWD/stubs/bin:$PATH" xvfb-run -a mono "$runner" tests/bin/Release/net48/Tests.dll -xml "$out" -noshadow "$@" || status=$?
+if [ -f "$out" ]; then
+  python3 - "$out" <<'PY'
+import sys, xml.etree.ElementTree as ET
+a = ET.parse(sys.argv[1]).getroot().find('assembly')
+total, failed, skipped = int(a.get('total')), int(a.get('failed')) + int(a.get('errors', 0)), int(a.get('skipped'))
+print(f"tests: {total - failed - skipped} passed, {failed} failed, {skipped} skipped")
+PY
+fi
+exit $status
