@@ -302,7 +302,7 @@ namespace nyukinkanri
             string msg = string.Empty;
 
             //保存先
-            if (!NyuryokuCheck.InputCheck("保存先", txb保存復元.Text.Trim(), true, NyuryokuCheck.InputCheckedKind.None, 300, ref msg))
+            if (!NyuryokuCheck.InputCheck("保存先", txb保存復元.Text.Trim(), true, NyuryokuCheck.InputCheckedKind.None, 300, out msg))
             {
                 errorProvider1.SetError(this.txb保存復元, msg);
                 txb保存復元.Focus();
@@ -310,7 +310,7 @@ namespace nyukinkanri
                 return ret;
             }
             //フォルダ名
-            if (!NyuryokuCheck.InputCheck("フォルダ名", txbフォルダファイル.Text.Trim(), true, NyuryokuCheck.InputCheckedKind.None, 300, ref msg))
+            if (!NyuryokuCheck.InputCheck("フォルダ名", txbフォルダファイル.Text.Trim(), true, NyuryokuCheck.InputCheckedKind.None, 300, out msg))
             {
                 errorProvider1.SetError(this.txbフォルダファイル, msg);
                 txbフォルダファイル.Focus();

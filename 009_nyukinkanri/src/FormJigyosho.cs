@@ -166,7 +166,7 @@ namespace nyukinkanri
             errorProvider1.Clear();
             // The trimmed name must not be empty and may be at most 50 characters, matching the
             // text box MaxLength.
-            if (!NyuryokuCheck.InputCheck("事業所名", txb事業所名.Text.Trim(), true, NyuryokuCheck.InputCheckedKind.StringLength, 50, ref errorMessage))
+            if (!NyuryokuCheck.InputCheck("事業所名", txb事業所名.Text.Trim(), true, NyuryokuCheck.InputCheckedKind.StringLength, 50, out errorMessage))
             {
                 errorProvider1.SetError(this.txb事業所名, errorMessage);
                 txb事業所名.Focus();

@@ -410,7 +410,7 @@ namespace nyukinkanri
             // ユニーク名称の入力チェック
             if (NyuryokuCheck.InputCheck("ユニーク名称", this.txbユニーク名称.Text,
                 true, NyuryokuCheck.InputCheckedKind.None, 32767,
-                ref str_Error).Equals(false))
+                out str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txbユニーク名称, str_Error);
                 // Keyboard focus goes only to the first failing field, because boolチェック is still
@@ -440,7 +440,7 @@ namespace nyukinkanri
             // 顧客名の入力チェック
             if (NyuryokuCheck.InputCheck("顧客名", this.txb顧客名.Text,
                 true, NyuryokuCheck.InputCheckedKind.None, 32767,
-                ref str_Error).Equals(false))
+                out str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txb顧客名, str_Error);
                 if (boolチェック)
@@ -452,7 +452,7 @@ namespace nyukinkanri
             if (NyuryokuCheck.InputCheck("顧客名カナ", this.txb顧客名カナ.Text,
                 true,
                 NyuryokuCheck.InputCheckedKind.None, 32767,
-                ref str_Error).Equals(false))
+                out str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txb顧客名カナ, str_Error);
                 if (boolチェック)
@@ -473,7 +473,7 @@ namespace nyukinkanri
             if (NyuryokuCheck.InputCheck("郵便番号", str郵便番号チェック,
                 false,
                 NyuryokuCheck.InputCheckedKind.ZipCode, 8,
-                ref str_Error).Equals(false))
+                out str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txb郵便番号２, str_Error);
                 if (boolチェック)
@@ -493,7 +493,7 @@ namespace nyukinkanri
             if (NyuryokuCheck.InputCheck("電話番号", this.txb電話番号.Text,
                 false,
                 NyuryokuCheck.InputCheckedKind.Tel, 32000,
-                ref str_Error).Equals(false))
+                out str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txb電話番号, str_Error);
                 if (boolチェック)
@@ -509,7 +509,7 @@ namespace nyukinkanri
             if (NyuryokuCheck.InputCheck("連絡先電話番号", this.txb連絡先電話番号.Text,
                 false,
                 NyuryokuCheck.InputCheckedKind.Tel, 32000,
-                ref str_Error).Equals(false))
+                out str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txb連絡先電話番号, str_Error);
                 if (boolチェック)
@@ -525,7 +525,7 @@ namespace nyukinkanri
             if (NyuryokuCheck.InputCheck("ＦＡＸ番号", this.txbＦＡＸ番号.Text,
                 false,
                 NyuryokuCheck.InputCheckedKind.Tel, 32000,
-                ref str_Error).Equals(false))
+                out str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txbＦＡＸ番号, str_Error);
                 if (boolチェック)
@@ -541,7 +541,7 @@ namespace nyukinkanri
             if (NyuryokuCheck.InputCheck("メールアドレス", this.txbメールアドレス.Text,
                 false,
                 NyuryokuCheck.InputCheckedKind.Email, 32000,
-                ref str_Error).Equals(false))
+                out str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txbメールアドレス, str_Error);
                 if (boolチェック)
@@ -559,7 +559,7 @@ namespace nyukinkanri
                 if (NyuryokuCheck.InputCheck("月会費金額", this.txb月会費.GetCommaNoneText(),
                     true,
                     NyuryokuCheck.InputCheckedKind.Numeric, 7,
-                    ref str_Error).Equals(false))
+                    out str_Error).Equals(false))
                 {
                     this.errorProvider.SetError(this.lbl月会費円, str_Error);
                     boolチェック = false;
@@ -585,7 +585,7 @@ namespace nyukinkanri
                 if (NyuryokuCheck.InputCheck("最終回金額", this.txb月会費最終回金額.GetCommaNoneText(),
                     false,
                     NyuryokuCheck.InputCheckedKind.Numeric, 7,
-                    ref str_Error).Equals(false))
+                    out str_Error).Equals(false))
                 {
                     this.errorProvider.SetError(this.lbl月会費最終回金額円, str_Error);
                     boolチェック = false;
@@ -603,7 +603,7 @@ namespace nyukinkanri
                 if (NyuryokuCheck.InputCheck("年会費金額", this.txb年会費.GetCommaNoneText(),
                     true,
                     NyuryokuCheck.InputCheckedKind.Numeric, 7,
-                    ref str_Error).Equals(false))
+                    out str_Error).Equals(false))
                 {
                     this.errorProvider.SetError(this.lbl年会費円, str_Error);
                     boolチェック = false;
@@ -725,7 +725,7 @@ namespace nyukinkanri
             if (NyuryokuCheck.InputCheck("未納額", this.txb未納額計.GetCommaNoneText(),
                 false,
                 NyuryokuCheck.InputCheckedKind.Numeric, 8,
-                ref str_Error).Equals(false))
+                out str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txb未納額計, str_Error);
                 boolチェック = false;
@@ -740,7 +740,7 @@ namespace nyukinkanri
             if (NyuryokuCheck.InputCheck("過誤納額", this.txb過誤納額.GetCommaNoneText(),
                 false,
                 NyuryokuCheck.InputCheckedKind.Numeric, 8,
-                ref str_Error).Equals(false))
+                out str_Error).Equals(false))
             {
                 this.errorProvider.SetError(this.txb過誤納額, str_Error);
                 boolチェック = false;
@@ -981,7 +981,7 @@ namespace nyukinkanri
                 for (int i_index = 0; i_index < p_chars.Length; i_index++)
                 {
                     bln_Check = NyuryokuCheck.InputCheck_種別(p_chars[i_index].ToString(),
-                            NyuryokuCheck.InputCheckedKind.Integer, ref Str_Insert);
+                            NyuryokuCheck.InputCheckedKind.Integer, out Str_Insert);
                     if (bln_Check.Equals(false))
                     {
                         // Removing a character shifts every later character left by one, so the
@@ -1150,7 +1150,7 @@ namespace nyukinkanri
             //入金口座リストの列チェック行う為に都度読み込み行う
 
             //入金仕訳リスト
-            dTable仕訳口座 = ((System.Data.DataTable)ShiwakeKouzaParser.入金口座読込());
+            dTable仕訳口座 = ((DtShiwakeKouza)ShiwakeKouzaParser.入金口座読込());
 
             //入金口座のNETバンキング入金への関連付け入力候補編集で使う
             this.ctl入金口座.setDtShiwakeKouza(dTable仕訳口座);
@@ -1168,7 +1168,7 @@ namespace nyukinkanri
             //入金口座リストの列チェック行う為に都度読み込み行う
 
             //入金仕訳リスト
-            dTable仕訳口座 = ((System.Data.DataTable)ShiwakeKouzaParser.入金口座読込());
+            dTable仕訳口座 = ((DtShiwakeKouza)ShiwakeKouzaParser.入金口座読込());
 
             //入金口座の編集に通帳入力をかぶせて入力候補最新化
             ctl入金口座.setDtShiwakeKouza(dTable仕訳口座);
@@ -1190,7 +1190,7 @@ namespace nyukinkanri
             //振替仕訳リストの列チェック行う為に都度読み込み行う
 
             //振替仕訳リスト
-            dTable仕訳振替 = ((System.Data.DataTable)ShiwakeFurikaeParser.振替仕訳読込());
+            dTable仕訳振替 = ((DtShiwakeFurikae)ShiwakeFurikaeParser.振替仕訳読込());
 
             //振替仕訳定型設定	//詳細作成画面で使う	入力候補の最新化
             ctl振替仕訳定型設定.setDtShiwakeFurikae(dTable仕訳振替);

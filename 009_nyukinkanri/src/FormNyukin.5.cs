@@ -130,7 +130,7 @@ namespace nyukinkanri
 					// characters after commas are removed, which is how the "true" and 7 arguments
 					// are used in every call here. The amount is checked even when the date
 					// failed, so both messages can show together.
-					if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金予定金額臨時.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, ref err1))
+					if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金予定金額臨時.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, out err1))
 					{
 						if (一度フォーカス == false)
 						{
@@ -225,7 +225,7 @@ namespace nyukinkanri
 						成否 = false;
 					}
 
-					if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金予定金額０１.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, ref err1))
+					if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金予定金額０１.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, out err1))
 					{
 						if (一度フォーカス == false)
 						{
@@ -341,7 +341,7 @@ namespace nyukinkanri
 					// this, the row would still be correct, since err1 was already reset at the
 					// start of the block.
 					err1 = string.Empty;
-					if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金予定金額０２.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, ref err1))
+					if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金予定金額０２.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, out err1))
 					{
 						if (一度フォーカス == false)
 						{
@@ -450,7 +450,7 @@ namespace nyukinkanri
 					}
 
 					err1 = string.Empty;
-					if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金予定金額０３.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, ref err1))
+					if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金予定金額０３.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, out err1))
 					{
 						if (一度フォーカス == false)
 						{
@@ -564,7 +564,7 @@ namespace nyukinkanri
 						成否 = false;
 					}
 
-					if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金予定金額０１.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, ref err1))
+					if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金予定金額０１.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, out err1))
 					{
 						if (一度フォーカス == false)
 						{
@@ -653,7 +653,7 @@ namespace nyukinkanri
 					}
 
 					err1 = string.Empty;
-					if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金予定金額０２.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, ref err1))
+					if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金予定金額０２.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, out err1))
 					{
 						if (一度フォーカス == false)
 						{
@@ -745,7 +745,7 @@ namespace nyukinkanri
 					}
 					err1 = string.Empty;
 
-					if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金予定金額０３.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, ref err1))
+					if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金予定金額０３.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, out err1))
 					{
 						if (一度フォーカス == false)
 						{
@@ -842,7 +842,7 @@ namespace nyukinkanri
 				// message in it, and InputCheck's handling of an existing value is not relied
 				// upon.
 				err1 = string.Empty;
-				if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金額０１.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, ref err1))
+				if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金額０１.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, out err1))
 				{
 					if (一度フォーカス == false)
 					{
@@ -930,7 +930,7 @@ namespace nyukinkanri
 				}
 
 				err1 = string.Empty;
-				if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金額０２.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, ref err1))
+				if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金額０２.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, out err1))
 				{
 					if (一度フォーカス == false)
 					{
@@ -1018,7 +1018,7 @@ namespace nyukinkanri
 				}
 				err1 = string.Empty;
 
-				if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金額０３.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, ref err1))
+				if (!Utility.NyuryokuCheck.InputCheck("金額", this.txb入金額０３.GetCommaNoneText(), true, Utility.NyuryokuCheck.InputCheckedKind.Numeric, 7, out err1))
 				{
 					if (一度フォーカス == false)
 					{
