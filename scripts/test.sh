@@ -9,13 +9,16 @@ runner="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.
 home="$(mktemp -d)"
 out="$home/result.xml"
 status=0
-HOME="$home" MONO_IOMAP=all PATH="$PWD/stubs/bin:$PATH" xvfb-run -a mono "$runner" tests/bin/Release/net48/Tests.dll -xml "$out" -noshadow "$@" || status=$?
-if [ -f "$out" ]; then
-  python3 - "$out" <<'PY'
+HOME="$home" bash scripts/install.sh
+# The runner's exit code is not used: Mono may fail in a form's finalizer while the process shuts
+# down after the results are written. The results file decides.
+HOME="$home" MONO_IOMAP=all PATH="$PWD/stubs/bin:$PATH" xvfb-run -a mono "$runner" tests/bin/Release/net48/Tests.dll -xml "$out" -noshadow "$@" || true
+[ -f "$out" ] || { echo "tests: no results written"; exit 1; }
+python3 - "$out" <<'PY' || status=$?
 import sys, xml.etree.ElementTree as ET
 a = ET.parse(sys.argv[1]).getroot().find('assembly')
 total, failed, skipped = int(a.get('total')), int(a.get('failed')) + int(a.get('errors', 0)), int(a.get('skipped'))
 print(f"tests: {total - failed - skipped} passed, {failed} failed, {skipped} skipped")
+sys.exit(1 if failed or total == 0 else 0)
 PY
-fi
 exit $status

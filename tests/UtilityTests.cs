@@ -4,7 +4,6 @@ using Xunit;
 
 namespace Tests
 {
-    [Collection("registry")]
     public class UtilityTests
     {
         [Fact]
@@ -26,7 +25,7 @@ namespace Tests
             BumonParser.部門保存(dt);
             DtBumon read = BumonParser.部門読込();
 
-            Assert.True(File.Exists(Path.Combine(dir, "mbumon.ssv")));
+            Assert.True(File.Exists(dir + "/mbumon.ssv"));
             Assert.Equal(1, read.Rows.Count);
             for (int i = 0; i < dt.Columns.Count; i++) Assert.Equal("値\"," + i, read.Rows[0][i]);
         }

@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    /// <summary>
+    /// Drives the program's forms as a person would: runs an action inside a message loop on the
+    /// test's thread and answers each modal dialog (forms and message boxes) as it comes to the
+    /// front, in the order the answers were given.
+    /// </summary>
+    class Ui
+    {
+        private readonly Queue<KeyValuePair<Func<Form, bool>, Action<Form>>> answers = new Queue<KeyValuePair<Func<Form, bool>, Action<Form>>>();
+        public readonly List<string> Messages = new List<string>();
+        private readonly HashSet<Form> seen = new HashSet<Form>();
+
+        /// <summary>Answers the next dialog whose title contains <paramref name="title"/>.</summary>
+        public Ui On(string title, Action<Form> act)
+        {
+            answers.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f.Text.Contains(title), act));
+            return this;
+        }
+
+        /// <summary>Answers the next message box by the button that gives <paramref name="result"/>.</summary>
+        public Ui Message(DialogResult result)
+        {
+            answers.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(IsMessageBox, f => Press(f, result)));
+            return this;
+        }
+
+        public static bool IsMessageBox(Form f)
+        {
+            return f.GetType().Name.StartsWith("MessageBox");
+        }
+
+        public static void Press(Form f, DialogResult result)
+        {
+            // Mono's message box buttons carry no DialogResult; their text names it.
+            All<Button>(f).First(b => b.DialogResult == result || b.Text == result.ToString()).PerformClick();
+        }
+
+        /// <summary>The text of a message box (Mono's MessageBoxForm keeps it in msgbox_text).</summary>
+        public static string MessageText(Form f)
+        {
+            return (string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+        }
+
+        public static T Get<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        public static void Click(Control parent, string name)
+        {
+            Button b = Get<Button>(parent, name);
+            if (!b.Enabled) throw new InvalidOperationException(name + " is not enabled");
+            b.PerformClick();
+        }
+
+        public static IEnumerable<T> All<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T) yield return (T)c;
+                foreach (T inner in All<T>(c)) yield return inner;
+            }
+        }
+
+        /// <summary>
+        /// Runs <paramref name="start"/>; each message box that no answer is waiting for is
+        /// recorded in Messages and closed with OK. Fails when an answer was not used in time.
+        /// </summary>
+        public void Run(Action start, int timeoutMs = 30000)
+        {
+            Exception error = null;
+            bool busy = false;
+            DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
+            ApplicationContext context = new ApplicationContext();
+            // Mono does not fire a timer again while its Tick handler runs, so one timer starts
+            // the action (which may stay in nested modal loops) and another answers the dialogs,
+            // each answer posted to the dialog so that the answering timer is free again at once.
+            Timer starter = new Timer { Interval = 10 };
+            Timer answerer = new Timer { Interval = 30 };
+            starter.Tick += (s, e) =>
+            {
+                starter.Stop();
+                try { start(); }
+                catch (Exception ex) { error = error ?? ex; }
+                answerer.Stop();
+                context.ExitThread();
+            };
+            answerer.Tick += (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                seen.UnionWith(Application.OpenForms.Cast<Form>());
+                if (Environment.GetEnvironmentVariable("UI_TRACE") != null)
+                    Console.Error.WriteLine("forms: " + string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text + (f.Visible ? "+v" : "") + (f.Modal ? "+m" : ""))));
+                if (top == null || busy || !top.IsHandleCreated) return;
+                if (DateTime.Now > end)
+                {
+                    error = error ?? new TimeoutException("no answer for " + top.Text);
+                    top.Close();
+                    return;
+                }
+                Action<Form> act = null;
+                if (answers.Count > 0 && answers.Peek().Key(top))
+                {
+                    act = answers.Dequeue().Value;
+                }
+                else if (IsMessageBox(top))
+                {
+                    Messages.Add(MessageText(top));
+                    act = f => All<Button>(f).First().PerformClick();
+                }
+                if (act == null) return;
+                busy = true;
+                top.BeginInvoke(new Action(() =>
+                {
+                    busy = false;
+                    try { act(top); }
+                    catch (Exception ex) { error = error ?? ex; top.Close(); }
+                }));
+            };
+            starter.Start();
+            answerer.Start();
+            Application.Run(context);
+            starter.Dispose();
+            answerer.Dispose();
+            // Closed dialogs are disposed here, on this thread: Mono's finalizer of an undisposed
+            // form lays out its owner and can fail once the fonts are gone.
+            foreach (Form f in seen)
+                if (!f.IsDisposed && !f.Visible) f.Dispose();
+            if (error != null) throw new Exception("UI run failed", error);
+            if (answers.Count > 0) throw new Exception(answers.Count + " dialog answers not used");
+        }
+    }
+}
