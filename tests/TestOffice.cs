@@ -27,6 +27,22 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// A new office as after its first start: made from the templates, with the office's
+        /// details and this year as the processing period.
+        /// </summary>
+        public static string Open()
+        {
+            string dir = Create();
+            DtJigyosho jigyosho = new DtJigyosho();
+            jigyosho.Rows.Add("テスト事業所", "税込", "", "");
+            JigyoshoParser.事業所保存(jigyosho);
+            DtSagyouYukouKikan kikan = new DtSagyouYukouKikan();
+            kikan.Rows.Add(DateTime.Today.Year + "01", DateTime.Today.Year + "12", DtSagyouYukouKikan.CONST_繰越フラグ_未実行, "", "");
+            SagyouYukouKikanParser.作業有効期間保存(kikan);
+            return dir;
+        }
+
         /// <summary>A new office folder from the templates, chosen as the current office.</summary>
         public static string Create()
         {

@@ -16,6 +16,10 @@ namespace Tests
         public readonly List<string> Messages = new List<string>();
         private readonly HashSet<Form> seen = new HashSet<Form>();
 
+        /// <summary>Dialogs that no answer waits for are closed (their titles kept in Dialogs).</summary>
+        public bool CloseOtherDialogs;
+        public readonly List<string> Dialogs = new List<string>();
+
         /// <summary>Answers the next dialog whose title contains <paramref name="title"/>.</summary>
         public Ui On(string title, Action<Form> act)
         {
@@ -114,6 +118,16 @@ namespace Tests
                     Messages.Add(MessageText(top));
                     act = f => All<Button>(f).First().PerformClick();
                 }
+                else if (CloseOtherDialogs)
+                {
+                    Dialogs.Add(top.Text);
+                    act = f =>
+                    {
+                        formCustomForm.formCustomForm custom = f as formCustomForm.formCustomForm;
+                        if (custom != null) custom.Finished = true;
+                        f.Close();
+                    };
+                }
                 if (act == null) return;
                 busy = true;
                 top.BeginInvoke(new Action(() =>
@@ -123,9 +137,12 @@ namespace Tests
                     catch (Exception ex) { error = error ?? ex; top.Close(); }
                 }));
             };
+            System.Threading.ThreadExceptionEventHandler onError = (s, e) => { error = error ?? e.Exception; };
+            Application.ThreadException += onError;
             starter.Start();
             answerer.Start();
             Application.Run(context);
+            Application.ThreadException -= onError;
             starter.Dispose();
             answerer.Dispose();
             // Closed dialogs are disposed here, on this thread: Mono's finalizer of an undisposed

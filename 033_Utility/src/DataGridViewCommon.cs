@@ -31,6 +31,8 @@ namespace Utility
 
                 // 文字色
                 cellStyleEnabled.ForeColor = Color.Black;
+                // DataGridView が既定値を補わない環境（Mono）のため、フォントも指定する
+                cellStyleEnabled.Font = Font;
                 cellStyleDisabled.ForeColor = Color.Gray;
                 this.DefaultCellStyle = cellStyleEnabled;
 

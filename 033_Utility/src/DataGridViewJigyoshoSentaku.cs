@@ -29,7 +29,7 @@ namespace Utility
                 // カラムの初期サイズ指定
                 Columns["カレント"].Width = 25;
                 Columns["事業所名"].Width = 380;
-                Columns["フォルダ名"].Width = 0;
+                Columns["フォルダ名"].Width = Columns["フォルダ名"].MinimumWidth;
 
                 // カラムの編集を禁止する
                 Columns["カレント"].ReadOnly = true;

@@ -37,7 +37,7 @@ namespace Utility
                 this.Columns["エラー詳細"].Visible = true;
 
                 // 項目幅の調整
-                this.Columns["ファイル名"].Width = 0;
+                this.Columns["ファイル名"].Width = this.Columns["ファイル名"].MinimumWidth;
                 this.Columns["行数"].Width = 40;
                 this.Columns["位置"].Width = 50;
                 this.Columns["カラム名"].Width = 120;
