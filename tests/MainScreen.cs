@@ -27,8 +27,7 @@ namespace Tests
 
         public static ToolStripMenuItem Menu(FormMain main, string name)
         {
-            return Ui.Get<MenuStrip>(main, "menuStrip1").Items.Cast<ToolStripItem>()
-                .SelectMany(Flatten).First(i => i.Name == name);
+            return Ui.Get<ToolStripMenuItem>(main, name);
         }
 
         public static System.Collections.Generic.IEnumerable<ToolStripMenuItem> Flatten(ToolStripItem item)

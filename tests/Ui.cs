@@ -51,9 +51,15 @@ namespace Tests
             return (string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
         }
 
-        public static T Get<T>(Control parent, string name) where T : Control
+        /// <summary>The control that the form or panel holds in its field of that name.</summary>
+        public static T Get<T>(Control parent, string name) where T : class
         {
-            return (T)parent.Controls.Find(name, true).Single();
+            for (Type t = parent.GetType(); t != null; t = t.BaseType)
+            {
+                System.Reflection.FieldInfo field = t.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly);
+                if (field != null) return (T)field.GetValue(parent);
+            }
+            return (T)(object)parent.Controls.Find(name, true).Single();
         }
 
         public static void Click(Control parent, string name)

@@ -360,7 +360,7 @@ namespace nyukinkanri
                 // working area 1920 wide and a form 1200 wide give Left = 360.
                 this.Left = (ScreenWidth - this.Width) / 2;    //画面を横方向の中央におく
                 this.Top = (ScreenHeight - this.Height) / 2;   //画面を縦方向の中央に
-                errorProvider.BlinkRate = 0;
+                errorProvider.BlinkStyle = ErrorBlinkStyle.NeverBlink;
             }
 
         }

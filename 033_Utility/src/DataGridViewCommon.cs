@@ -31,8 +31,6 @@ namespace Utility
 
                 // 文字色
                 cellStyleEnabled.ForeColor = Color.Black;
-                // DataGridView が既定値を補わない環境（Mono）のため、フォントも指定する
-                cellStyleEnabled.Font = Font;
                 cellStyleDisabled.ForeColor = Color.Gray;
                 this.DefaultCellStyle = cellStyleEnabled;
 
@@ -50,6 +48,46 @@ namespace Utility
                 // 呼び出し元に再送
                 throw ex;
             }
+        }
+
+        /// <summary>
+        /// データにバインドした行の削除はデータの行を削除する（.NETのDataGridViewと同じ。Monoはグリッドの行だけを消す）
+        /// </summary>
+        protected override DataGridViewRowCollection CreateRowsInstance()
+        {
+            return new DataGridViewCommonRowCollection(this);
+        }
+
+        private class DataGridViewCommonRowCollection : DataGridViewRowCollection
+        {
+            public DataGridViewCommonRowCollection(DataGridView dataGridView) : base(dataGridView)
+            {
+            }
+
+            public override void Remove(DataGridViewRow dataGridViewRow)
+            {
+                System.Data.DataRowView item = dataGridViewRow.DataBoundItem as System.Data.DataRowView;
+                if (item != null)
+                {
+                    item.Delete();
+                }
+                else
+                {
+                    base.Remove(dataGridViewRow);
+                }
+            }
+        }
+
+        /// <summary>
+        /// フォントのないDefaultCellStyleにはグリッドのフォントを補う（.NETのDataGridViewと同じ。Monoは補わず描画できない）
+        /// </summary>
+        protected override void OnDefaultCellStyleChanged(EventArgs e)
+        {
+            if (DefaultCellStyle.Font == null)
+            {
+                DefaultCellStyle.Font = Font;
+            }
+            base.OnDefaultCellStyleChanged(e);
         }
     }
 }
