@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Reflection;
 using Microsoft.Win32;
 using Utility;
@@ -41,6 +42,44 @@ namespace Tests
             kikan.Rows.Add(DateTime.Today.Year + "01", DateTime.Today.Year + "12", DtSagyouYukouKikan.CONST_繰越フラグ_未実行, "", "");
             SagyouYukouKikanParser.作業有効期間保存(kikan);
             return dir;
+        }
+
+        /// <summary>
+        /// Customers written to the office's customer file as the program stores them: each with
+        /// the twelve months of the processing year, and one scheduled payment (yyyyMMdd, amount)
+        /// where it is given.
+        /// </summary>
+        public static void Customers(params string[][] customers)
+        {
+            DtKokyaku dt = new DtKokyaku();
+            foreach (string[] c in customers)
+            {
+                DataRow row = dt.NewRow();
+                foreach (DataColumn col in dt.Columns)
+                    if (col.DataType == typeof(string)) row[col] = "";
+                row[" "] = false;
+                row["ユニーク名称"] = c[0];
+                row["管理番号"] = c[1];
+                row["顧客表示名"] = c[2];
+                row["顧客表示名カナ"] = c[3];
+                DtKokyakuTsukiNyukin months = new DtKokyakuTsukiNyukin();
+                for (int m = 1; m <= 12; m++)
+                {
+                    DataRow month = months.NewRow();
+                    foreach (DataColumn col in months.Columns) month[col] = "";
+                    month["処理年月"] = DateTime.Today.Year + m.ToString("00");
+                    if (c.Length > 4 && c[4].Substring(4, 2) == m.ToString("00"))
+                    {
+                        month["入金予定業態区分"] = "1";
+                        month["入金予定年月日１"] = c[4];
+                        month["入金予定金額１"] = c[5];
+                    }
+                    months.Rows.Add(month);
+                }
+                row["月別入金情報"] = months;
+                dt.Rows.Add(row);
+            }
+            KokyakuParser.顧客保存(dt);
         }
 
         /// <summary>A new office folder from the templates, chosen as the current office.</summary>

@@ -29,6 +29,8 @@ namespace Utility
                 // 行全体を選択
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 
+                RowTemplate = new DataGridViewCommonRow();
+
                 // 文字色
                 cellStyleEnabled.ForeColor = Color.Black;
                 cellStyleDisabled.ForeColor = Color.Gray;
@@ -56,6 +58,39 @@ namespace Utility
         protected override DataGridViewRowCollection CreateRowsInstance()
         {
             return new DataGridViewCommonRowCollection(this);
+        }
+
+        /// <summary>
+        /// カレンシーマネージャの位置の行を非表示にするときは、位置を他の行に移してから非表示にする
+        /// （Monoは位置を移さないと非表示にできない）
+        /// </summary>
+        private class DataGridViewCommonRow : DataGridViewRow
+        {
+            public override bool Visible
+            {
+                get { return base.Visible; }
+                set
+                {
+                    if (!value && DataGridView != null && DataGridView.DataSource != null && Index >= 0 && DataGridView.BindingContext != null)
+                    {
+                        CurrencyManager manager = DataGridView.BindingContext[DataGridView.DataSource, DataGridView.DataMember] as CurrencyManager;
+                        if (manager != null && manager.Position == Index && DataGridView.Rows.Count > 1)
+                        {
+                            int other = Index == 0 ? 1 : 0;
+                            for (int i = 0; i < DataGridView.Rows.Count; i++)
+                            {
+                                if (i != Index && DataGridView.Rows[i].Visible)
+                                {
+                                    other = i;
+                                    break;
+                                }
+                            }
+                            manager.Position = other;
+                        }
+                    }
+                    base.Visible = value;
+                }
+            }
         }
 
         private class DataGridViewCommonRowCollection : DataGridViewRowCollection

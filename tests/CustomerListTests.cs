@@ -1,0 +1,78 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using nyukinkanri;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The customer list of the main window: kana buttons, display order and the due-date filter.</summary>
+    public class CustomerListTests : IDisposable
+    {
+        private readonly FormMain main;
+        private readonly DataGridView list;
+        private static readonly string year = DateTime.Today.Year.ToString();
+
+        public CustomerListTests()
+        {
+            TestOffice.Open();
+            TestOffice.Customers(
+                new[] { "ｻﾄｳ", "001", "佐藤", "サトウ", year + "0310", "5000" },
+                new[] { "ｱｵｷ", "003", "青木", "アオキ" },
+                new[] { "ｶﾄｳ", "002", "加藤", "カトウ", year + "0615", "8000" });
+            main = MainScreen.Start();
+            list = Ui.Get<DataGridView>(main, "dgv顧客リスト");
+        }
+
+        public void Dispose()
+        {
+            MainScreen.Close(main);
+        }
+
+        private string[] 表示中(string column)
+        {
+            return list.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Cells[column].Value.ToString()).ToArray();
+        }
+
+        private void 表示順(string order)
+        {
+            new Ui().Run(() => Ui.Get<ComboBox>(main, "cmb顧客表示順").SelectedItem = order);
+        }
+
+        [Fact]
+        public void かなボタンでその行の顧客に移る()
+        {
+            表示順("顧客名（カナ）順");
+            new Ui().Run(() => Ui.Click(main, "btnか"));
+            Assert.Equal("カトウ", list.CurrentRow.Cells["顧客表示名カナ"].Value);
+            Assert.Equal("加藤", Ui.Get<TextBox>(main, "txb顧客名").Text);
+
+            new Ui().Run(() => Ui.Click(main, "btn先頭を表示"));
+            Assert.Equal("アオキ", list.CurrentRow.Cells["顧客表示名カナ"].Value);
+        }
+
+        [Fact]
+        public void 表示順を管理番号順にする()
+        {
+            表示順("顧客名（カナ）順");
+            Assert.Equal(new[] { "アオキ", "カトウ", "サトウ" }, 表示中("顧客表示名カナ"));
+            表示順("管理番号順");
+            Assert.Equal(new[] { "001", "002", "003" }, 表示中("管理番号"));
+        }
+
+        [Fact]
+        public void 入金予定日の範囲にある顧客だけを表示する()
+        {
+            new Ui().Run(() =>
+            {
+                Ui.Get<DateTimePicker>(main, "dtp検索入金予定年月日開始").Value = new DateTime(DateTime.Today.Year, 6, 1);
+                Ui.Get<DateTimePicker>(main, "dtp検索入金予定年月日終了").Value = new DateTime(DateTime.Today.Year, 6, 30);
+                Ui.Get<CheckBox>(main, "ckb検索入金予定日").Checked = true;
+            });
+            Assert.Equal(new[] { "カトウ" }, 表示中("顧客表示名カナ"));
+
+            new Ui().Run(() => Ui.Get<CheckBox>(main, "ckb検索入金予定日").Checked = false);
+            Assert.Equal(3, 表示中("顧客表示名カナ").Length);
+        }
+    }
+}
