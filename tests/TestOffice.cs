@@ -47,7 +47,7 @@ namespace Tests
         /// <summary>
         /// Customers written to the office's customer file as the program stores them: each with
         /// the twelve months of the processing year, and one scheduled payment (yyyyMMdd, amount)
-        /// where it is given.
+        /// and a receipt in its month (yyyyMMdd, amount) where they are given.
         /// </summary>
         public static void Customers(params string[][] customers)
         {
@@ -73,6 +73,12 @@ namespace Tests
                         month["入金予定業態区分"] = "1";
                         month["入金予定年月日１"] = c[4];
                         month["入金予定金額１"] = c[5];
+                        if (c.Length > 6)
+                        {
+                            month["入金年月日１"] = c[6];
+                            month["入金額１"] = c[7];
+                            month["入金業態区分１"] = "1";
+                        }
                     }
                     months.Rows.Add(month);
                 }

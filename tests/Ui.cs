@@ -27,6 +27,13 @@ namespace Tests
             return this;
         }
 
+        /// <summary>Answers the next dialog of type T.</summary>
+        public Ui On<T>(Action<T> act) where T : Form
+        {
+            answers.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f is T, f => act((T)f)));
+            return this;
+        }
+
         /// <summary>Answers the next message box by the button that gives <paramref name="result"/>.</summary>
         public Ui Message(DialogResult result)
         {

@@ -288,7 +288,7 @@ namespace FormMailTemplate
                                 + ブロック内編集(i);
                         }
                         //メーラー起動
-                        System.Diagnostics.Process.Start(s);
+                        Utility.MailProgram.Start(s);
                     }
                     // This is reached only after every launch succeeded. A failure part way leaves
                     // the earlier windows and this form open.

@@ -1289,7 +1289,7 @@ namespace nyukinkanri
                 proStr = "mailto:" + mailAddress;
 
                 //mailtoプロトコルを指定して起動する
-                Process.Start(proStr);
+                Utility.MailProgram.Start(proStr);
             }
             catch (System.ComponentModel.Win32Exception win32Err)
             {
