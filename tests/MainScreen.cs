@@ -20,8 +20,12 @@ namespace Tests
 
         public static void Close(FormMain main)
         {
-            main.Finished = true;
-            main.Close();
+            // A panel left in editing asks before closing; the message box is answered with its first button.
+            new Ui().Run(() =>
+            {
+                main.Finished = true;
+                main.Close();
+            });
             main.Dispose();
         }
 

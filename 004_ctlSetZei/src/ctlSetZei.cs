@@ -167,7 +167,7 @@ namespace ctlSetZei
                 //バージョン未設定の表示行に選択中のバージョンを設定
                 for (int i = 0; i < dgv税.Rows.Count; i++)
                 {
-                    if (dgv税.Rows[i].Visible)
+                    if (dgv税.Rows[i].Visible && !dgv税.Rows[i].IsNewRow)
                     {
                         if (dgv税.Rows[i].Cells["弥生会計バージョン"].Value == null)
                         {

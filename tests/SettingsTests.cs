@@ -1,0 +1,135 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using nyukinkanri;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The リスト menu: each item brings its settings panel to the front of the main window, the
+    /// panel is edited and registered, and its .ssv holds the entry.
+    /// </summary>
+    public class SettingsTests : IDisposable
+    {
+        private readonly string office;
+        private readonly FormMain main;
+
+        public SettingsTests()
+        {
+            office = TestOffice.Open();
+            main = MainScreen.Start();
+        }
+
+        public void Dispose()
+        {
+            MainScreen.Close(main);
+        }
+
+        private Control 表示(string menu)
+        {
+            new Ui().Run(() => MainScreen.Menu(main, menu).PerformClick());
+            return Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0];
+        }
+
+        /// <summary>編集, the change, 登録; returns the messages shown.</summary>
+        private Ui 編集して登録(Control panel, Action<Control> change)
+        {
+            Ui ui = new Ui();
+            ui.Run(() =>
+            {
+                Ui.Click(panel, "btn編集");
+                change(panel);
+                Ui.Click(panel, "btn登録");
+            });
+            return ui;
+        }
+
+        private string 保存内容(string file)
+        {
+            return File.ReadAllText(Path.Combine(office, file), Encoding.GetEncoding("Shift_JIS"));
+        }
+
+        private static void 行を設定(Control panel, string grid, string[] columns, string[] values)
+        {
+            DataGridView dgv = Ui.Get<DataGridView>(panel, grid);
+            DataTable table = (DataTable)dgv.DataSource;
+            DataRow row = table.NewRow();
+            for (int i = 0; i < columns.Length; i++) row[columns[i]] = values[i];
+            table.Rows.Add(row);
+        }
+
+        [Theory]
+        [InlineData("tsm入金口座", "ctlSetShiwakeKoza", "dgv入金口座", "mshiwakekouza.ssv", "入金種別,勘定科目,補助科目,コメント", "預金,普通預金,テスト銀行,給与口座")]
+        [InlineData("入金処理設定", "ctlSetShiwakeNyukinShori", "dgv入金処理", "mshiwakenyukinshori.ssv", "名称,業態区分,勘定科目,補助科目区分,税区分", "会員,0,雑収入,2,対象外")]
+        [InlineData("tsm入金仕訳", "ctlSetShiwakeNyukin", "dgv入金仕訳", "mshiwakenyukin.ssv", "名称,勘定科目,補助科目,税区分,摘要", "利息,受取利息,,対象外,普通預金利息")]
+        [InlineData("tsm出金仕訳", "ctlSetShiwakeShukkin", "dgv出金仕訳", "mshiwakeshukkin.ssv", "名称,勘定科目,補助科目,税区分,摘要", "手数料,支払手数料,,課税仕入込,振込手数料")]
+        [InlineData("tsm振替仕訳定型設定", "ctlSetShiwakeFurikae", "dgv振替仕訳", "mshiwakefurikae.ssv", "名称,勘定科目,税区分,借方／貸方", "雑収入,雑収入,課税売上込,貸方")]
+        [InlineData("tsm振替仕訳定型振替先設定", "ctlSetShiwakeFurikaesaki", "dgv振替仕訳", "mshiwakefurikaesaki.ssv", "名称,勘定科目,税区分,摘要", "未収入金,未収入金,対象外,未収計上")]
+        [InlineData("tsm部門弥生連携専用", "ctlSetBumonYayoiRenkei", "dgv部門弥生連携", "mbumonyayoirenkei.ssv", "部門", "営業部")]
+        [InlineData("tsm消費税率", "ctlSetShouhizei", "dgv消費税率", "mshouhizei.ssv", "適用開始年月日,消費税率", "2031/04/01,12")]
+        public void 一覧を編集して登録する(string menu, string panelType, string grid, string file, string columns, string values)
+        {
+            Control panel = 表示(menu);
+            Assert.Equal(panelType, panel.GetType().Name);
+            編集して登録(panel, p => 行を設定(p, grid, columns.Split(','), values.Split(',')));
+            string saved = 保存内容(file);
+            foreach (string value in values.Split(',').Where(v => v.Length > 1))
+                Assert.Contains("\"" + value + "\"", saved);
+        }
+
+        [Fact]
+        public void 税区分を編集して登録する()
+        {
+            Control panel = 表示("tsm税区分");
+            Assert.Equal("ctlSetZei", panel.GetType().Name);
+            編集して登録(panel, p =>
+            {
+                DataTable table = (DataTable)Ui.Get<DataGridView>(p, "dgv税").DataSource;
+                table.Rows[0]["弥生税区分"] = "課税売上込10%";
+            });
+            Assert.Contains("\"課税売上込10%\"", 保存内容("mzei.ssv"));
+        }
+
+        [Fact]
+        public void 部門と売上計上と会計ソフトのバージョンを登録する()
+        {
+            Control panel = 表示("tsm部門");
+            Assert.Equal("ctlSetBumon", panel.GetType().Name);
+            編集して登録(panel, p => Ui.Get<TextBox>(p, "txb部門").Text = "本社");
+            Assert.Contains("\"本社\"", 保存内容("mbumon.ssv"));
+
+            panel = 表示("tsm売上計上");
+            Assert.Equal("ctlSetShiwakeUriageKeijou", panel.GetType().Name);
+            編集して登録(panel, p => Ui.Get<TextBox>(p, "txb摘要").Text = "月次売上計上");
+            Assert.Contains("\"月次売上計上\"", 保存内容("mshiwakeuriagekeijou.ssv"));
+
+            panel = 表示("tsm弥生会計バージョン");
+            Assert.Equal("ctlYayoiVersion", panel.GetType().Name);
+            編集して登録(panel, p => Ui.Get<ComboBox>(p, "cmb弥生会計バージョン").SelectedItem = "弥生会計 23");
+            Assert.StartsWith("\"弥生会計 23\"", 保存内容("mykversion.ssv"));
+        }
+
+        [Fact]
+        public void 振替先の勘定科目が空なら登録しない()
+        {
+            string before = 保存内容("mshiwakefurikaesaki.ssv");
+            Control panel = 表示("tsm振替仕訳定型振替先設定");
+            Ui ui = 編集して登録(panel, p => 行を設定(p, "dgv振替仕訳", new[] { "名称", "税区分" }, new[] { "前受金", "対象外" }));
+            Assert.Equal(before, 保存内容("mshiwakefurikaesaki.ssv"));
+            Assert.Contains("入力エラー", ui.Messages.Single());
+        }
+
+        [Fact]
+        public void 消費税率が数値でなければ登録しない()
+        {
+            string before = 保存内容("mshouhizei.ssv");
+            Control panel = 表示("tsm消費税率");
+            編集して登録(panel, p => 行を設定(p, "dgv消費税率", new[] { "適用開始年月日", "消費税率" }, new[] { "2031/04/01", "十" }));
+            Assert.Equal(before, 保存内容("mshouhizei.ssv"));
+        }
+    }
+}
