@@ -34,6 +34,22 @@ namespace Tests
             return this;
         }
 
+        /// <summary>
+        /// Answers the next open or save file dialog with <paramref name="path"/>; a file type
+        /// (1-based, as FileDialog.FilterIndex) is chosen first where it is given.
+        /// </summary>
+        public Ui File(string path, int filterIndex = 0)
+        {
+            answers.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f.GetType().FullName.Contains("CommonDialog"), f =>
+            {
+                List<ComboBox> combos = All<ComboBox>(f).Where(c => c.GetType() == typeof(ComboBox)).ToList();
+                if (filterIndex > 0) combos.First(c => c.DropDownStyle == ComboBoxStyle.DropDownList).SelectedIndex = filterIndex - 1;
+                combos.First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
+                All<Button>(f).First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            }));
+            return this;
+        }
+
         /// <summary>Answers the next message box by the button that gives <paramref name="result"/>.</summary>
         public Ui Message(DialogResult result)
         {
