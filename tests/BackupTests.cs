@@ -1,0 +1,49 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using nyukinkanri;
+using Utility;
+using Xunit;
+
+namespace Tests
+{
+    public class BackupTests
+    {
+        /// <summary>バックアップ writes the office's files to a folder; 復元 brings them back.</summary>
+        [Fact]
+        public void バックアップから復元するとデータが戻る()
+        {
+            TestOffice.Open();
+            TestOffice.Customers(new[] { "ｻﾄｳ", "001", "佐藤", "サトウ" });
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            FormMain main = MainScreen.Start();
+            try
+            {
+                new Ui().On<FormBackupFukugen>(f =>
+                {
+                    Ui.Get<TextBox>(f, "txb保存復元").Text = folder;
+                    Ui.Get<TextBox>(f, "txbフォルダファイル").Text = "backup1";
+                    Ui.Click(f, "btn処理");
+                }).Message(DialogResult.OK).Run(() => MainScreen.Menu(main, "tsmバックアップ").PerformClick());
+                string written = Directory.GetDirectories(folder).Single();
+                Assert.True(File.Exists(Path.Combine(written, "mkokyaku.ssv")));
+
+                KokyakuParser.顧客保存(new DtKokyaku());
+                new Ui().On<FormBackupFukugen>(f =>
+                {
+                    // The backup is chosen by its folder and the marker file in it.
+                    Ui.Get<TextBox>(f, "txb保存復元").Text = written;
+                    Ui.Get<TextBox>(f, "txbフォルダファイル").Text = "backup1";
+                    Ui.Click(f, "btn処理");
+                }).Message(DialogResult.OK).Run(() => MainScreen.Menu(main, "tsm復元").PerformClick());
+            }
+            finally
+            {
+                MainScreen.Close(main);
+            }
+            Assert.Equal("ｻﾄｳ", KokyakuParser.顧客読込().Rows[0]["ユニーク名称"]);
+        }
+    }
+}
