@@ -32,10 +32,10 @@ namespace Utility
                     foreach (string str in System.IO.Directory.GetDirectories(strベースディレクトリー))
                     {
                         // A folder that holds a file named after the folder itself is skipped.
-                        if (!System.IO.File.Exists(str + str.Substring(str.LastIndexOf("\\"))))
+                        if (!System.IO.File.Exists(str + str.Substring(str.LastIndexOf(System.IO.Path.DirectorySeparatorChar))))
                         {
                             strファイルパス = str + "\\mjigyosho.ssv";
-                            strフォルダー = str.Substring(str.LastIndexOf("\\") + 1);
+                            strフォルダー = str.Substring(str.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
                             if (System.IO.File.Exists(strファイルパス))
                             {
                                 parser = new TextFieldParser(strファイルパス, System.Text.Encoding.GetEncoding("Shift_JIS"));
