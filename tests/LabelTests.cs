@@ -1,0 +1,64 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using nyukinkanri;
+using Utility;
+using Xunit;
+
+namespace Tests
+{
+    public class LabelTests
+    {
+        /// <summary>
+        /// 宛名印刷: the chosen customers go to the label template dialog, a template is made there
+        /// with the template editor, and the address labels of the built-in template are shown.
+        /// </summary>
+        [Fact]
+        public void 宛名ラベルの定型文を作成してラベルを表示する()
+        {
+            TestOffice.Open();
+            TestOffice.Customers(new[] { "ｻﾄｳ", "001", "佐藤", "サトウ" }, new[] { "ｶﾄｳ", "002", "加藤", "カトウ" });
+            FormMain main = MainScreen.Start();
+            string[] templates = null;
+            int labelCustomers = -1;
+            try
+            {
+                new Ui().Run(() => MainScreen.Menu(main, "tsm宛名印刷").PerformClick());
+                Control panel = Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0];
+                Assert.Equal("ctlAtenaInsatsu", panel.GetType().Name);
+                new Ui()
+                    .On<FormLabel.FormSelectLabelTemplate>(f =>
+                    {
+                        Ui.Click(f, "btn新規");
+                        FormLabel.FormEditLabelTemplate edit = Application.OpenForms.OfType<FormLabel.FormEditLabelTemplate>().Single();
+                        Ui.Get<TextBox>(edit, "txb件名").Text = "お知らせラベル";
+                        Ui.Get<RichTextBox>(edit, "rtb本文").Text = "年会費のお知らせ";
+                        Ui.Click(edit, "btn登録");
+                        DataGridView grid = Ui.Get<DataGridView>(f, "dgvラベル定型文");
+                        templates = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["件名"].Value.ToString()).ToArray();
+                        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["件名"].Value.ToString() == "宛名ラベル").Cells["件名"];
+                        Ui.Click(f, "btnラベル印刷");
+                    })
+                    .On<FormLabel.FormLabelForAddress>(f =>
+                    {
+                        labelCustomers = ((System.Data.DataTable)f.GetType().GetField("dt対象顧客", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).Rows.Count;
+                        Ui.Click(f, "btn閉じる");
+                    })
+                    .On<FormLabel.FormSelectLabelTemplate>(f => Ui.Click(f, "btn閉じる"))
+                    .Run(() =>
+                    {
+                        Ui.Click(panel, "btn検索");
+                        Ui.Click(panel, "btn全選択");
+                        Ui.Click(panel, "btn印刷");
+                    });
+            }
+            finally
+            {
+                MainScreen.Close(main);
+            }
+            Assert.Equal(new[] { "宛名ラベル", "督促ラベル", "お知らせラベル" }, templates);
+            Assert.Equal("お知らせラベル", LabelTemplateParser.ラベル定型文読込().Rows[2]["件名"]);
+            Assert.Equal(2, labelCustomers);
+        }
+    }
+}
