@@ -1,0 +1,155 @@
+using System;
+using System.Data;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using nyukinkanri;
+using Utility;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The 補助 menu: data files read with their column mapping (mcsvsettings.ssv) and written as
+    /// the accounting software's journal CSV.
+    /// </summary>
+    public class JournalTests : IDisposable
+    {
+        private static readonly string year = DateTime.Today.Year.ToString();
+        private FormMain main;
+
+        public JournalTests()
+        {
+            TestOffice.Open();
+        }
+
+        public void Dispose()
+        {
+            if (main != null) MainScreen.Close(main);
+        }
+
+        /// <summary>A mapping of the given kind and id: each item with its column.</summary>
+        private static void 関連付け(string kind, string id, params string[] itemColumns)
+        {
+            DtCsvSettings settings = CsvSettingsParser.CSV関連付け読み込み();
+            DataRow mapping = settings.NewRow();
+            foreach (DataColumn c in settings.Columns) mapping[c] = "";
+            mapping["形式対応名称"] = kind + id;
+            mapping["CSV入力フォーマット種別"] = kind;
+            mapping["CSV入力フォーマットID"] = id;
+            mapping["除外行数先頭"] = "1";
+            mapping["除外行数末尾"] = "0";
+            mapping["取込データカラム数"] = (itemColumns.Length / 2).ToString();
+            for (int i = 0; i < itemColumns.Length; i += 2) mapping[itemColumns[i]] = itemColumns[i + 1];
+            settings.Rows.Add(mapping);
+            CsvSettingsParser.CSV関連付け保存(settings);
+        }
+
+        private static string 一時ファイル(string ext)
+        {
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ext);
+        }
+
+        private static string Csv(params string[] lines)
+        {
+            string file = 一時ファイル(".csv");
+            File.WriteAllText(file, string.Join("\r\n", lines) + "\r\n", Encoding.GetEncoding("Shift_JIS"));
+            return file;
+        }
+
+        /// <summary>An .xlsx whose first sheet holds the rows, each cell an inline string.</summary>
+        private static string Xlsx(params string[][] rows)
+        {
+            string file = 一時ファイル(".xlsx");
+            using (ZipArchive zip = ZipFile.Open(file, ZipArchiveMode.Create))
+            {
+                Action<string, string> add = (name, text) =>
+                {
+                    using (StreamWriter w = new StreamWriter(zip.CreateEntry(name).Open(), new UTF8Encoding(false))) w.Write(text);
+                };
+                add("[Content_Types].xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>");
+                add("_rels/.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
+                add("xl/workbook.xml", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
+                add("xl/_rels/workbook.xml.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>");
+                StringBuilder sheet = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\"?><worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>");
+                for (int r = 0; r < rows.Length; r++)
+                {
+                    sheet.Append("<row r=\"" + (r + 1) + "\">");
+                    for (int c = 0; c < rows[r].Length; c++)
+                        sheet.Append("<c r=\"" + (char)('A' + c) + (r + 1) + "\" t=\"inlineStr\"><is><t>" + System.Security.SecurityElement.Escape(rows[r][c]) + "</t></is></c>");
+                    sheet.Append("</row>");
+                }
+                add("xl/worksheets/sheet1.xml", sheet.Append("</sheetData></worksheet>").ToString());
+            }
+            return file;
+        }
+
+        private static string[][] 仕訳(string file)
+        {
+            return File.ReadAllLines(file, Encoding.GetEncoding("Shift_JIS")).Select(l => l.Split(',').Select(f => f.Trim('"')).ToArray()).ToArray();
+        }
+
+        private Control 表示(string menu)
+        {
+            main = main ?? MainScreen.Start();
+            new Ui().Run(() => MainScreen.Menu(main, menu).PerformClick());
+            return Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0];
+        }
+
+        /// <summary>
+        /// 振替仕訳（定型）: sales rows read from a CSV become journal lines between the transfer
+        /// source 売上 (credit) and the destination 売掛金 (debit).
+        /// </summary>
+        [Fact]
+        public void 振替仕訳定型でCSVの売上を仕訳にする()
+        {
+            関連付け("振替", "1", "入出金日", "0", "入金額", "1", "摘要", "2");
+            DtShiwakeFurikae sources = ShiwakeFurikaeParser.振替仕訳読込();
+            sources.Rows[0]["CSV入力フォーマットID"] = "1";
+            ShiwakeFurikaeParser.振替仕訳保存(sources);
+            string data = Csv("日付,金額,摘要", year + "/04/01,11000,A社売上", year + "/04/15,5500,B社売上");
+            string output = 一時ファイル(".csv");
+
+            Control panel = 表示("tsm振替仕訳定型");
+            Assert.Equal("ctlFurikae", panel.GetType().Name);
+            new Ui().File(data, 2).Run(() =>
+            {
+                Ui.Get<ComboBox>(panel, "cmb振替元").SelectedIndex = 1;
+                Ui.Get<ComboBox>(panel, "cmb振替先").SelectedIndex = 1;
+                Ui.Click(panel, "btnデータ読込");
+            });
+            new Ui().Message(DialogResult.OK).File(output).Run(() => Ui.Click(panel, "btn仕訳"));
+
+            string[][] lines = 仕訳(output);
+            Assert.Equal(2, lines.Length);
+            Assert.Equal(new[] { "2000", "", "", year + "0401", "売掛金", "", "", "対象外", "11000", "", "売上高", "", "", "課税売上込", "11000", "", "A社売上" }, lines[0].Take(17));
+            Assert.Equal(year + "0415", lines[1][3]);
+            Assert.Equal("5500", lines[1][8]);
+        }
+
+        /// <summary>A data file without the mapped amount column gives rows without amounts: no journal is written.</summary>
+        [Fact]
+        public void 金額のない行があれば仕訳を書き出さない()
+        {
+            関連付け("振替", "1", "入出金日", "0", "入金額", "3", "摘要", "2");
+            DtShiwakeFurikae sources = ShiwakeFurikaeParser.振替仕訳読込();
+            sources.Rows[0]["CSV入力フォーマットID"] = "1";
+            ShiwakeFurikaeParser.振替仕訳保存(sources);
+            string data = Csv("日付,金額,摘要", year + "/04/01,11000,A社売上");
+            string output = 一時ファイル(".csv");
+
+            Control panel = 表示("tsm振替仕訳定型");
+            new Ui().File(data, 2).Run(() =>
+            {
+                Ui.Get<ComboBox>(panel, "cmb振替元").SelectedIndex = 1;
+                Ui.Click(panel, "btnデータ読込");
+            });
+            Ui ui = new Ui();
+            ui.Run(() => Ui.Click(panel, "btn仕訳"));
+            Assert.Contains("入力エラー", ui.Messages.Single());
+            Assert.False(File.Exists(output));
+        }
+    }
+}
