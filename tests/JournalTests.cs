@@ -151,5 +151,61 @@ namespace Tests
             Assert.Contains("入力エラー", ui.Messages.Single());
             Assert.False(File.Exists(output));
         }
+
+        /// <summary>振替仕訳（フリー）: each row's debit and credit accounts come from the file.</summary>
+        [Fact]
+        public void 振替仕訳フリーでCSVの借方貸方を仕訳にする()
+        {
+            関連付け("振替フリー", "1", "入出金日", "0", "入金額", "1", "摘要", "2", "勘定科目", "3", "勘定科目２", "4", "税区分２", "5");
+            DtShiwakeFurikaeFree names = ShiwakeFurikaeFreeParser.振替仕訳フリー読込();
+            names.Rows[0]["CSV入力フォーマットID"] = "1";
+            ShiwakeFurikaeFreeParser.振替仕訳保存フリー(names);
+            string data = Csv("日付,金額,摘要,借方,貸方,貸方税区分", year + "/05/10,3300,C社売上,売掛金,売上高,課税売上込");
+            string output = 一時ファイル(".csv");
+
+            Control panel = 表示("tsm振分仕訳フリー");
+            Assert.Equal("ctlFurikaeFree", panel.GetType().Name);
+            new Ui().File(data, 2).Run(() =>
+            {
+                Ui.Get<ComboBox>(panel, "cmbCSV関連付け名称").SelectedIndex = 1;
+                Ui.Click(panel, "btnデータ読込");
+            });
+            new Ui().Message(DialogResult.OK).File(output).Run(() => Ui.Click(panel, "btn仕訳"));
+
+            string[] line = 仕訳(output).Single();
+            Assert.Equal(new[] { "2000", "", "", year + "0510", "売掛金", "", "", "", "3300", "", "売上高", "", "", "課税売上込", "3300", "", "C社売上" }, line.Take(17));
+        }
+
+        /// <summary>
+        /// 通帳入力: a bankbook sheet (.xlsx, turned into CSV by the Excel step) is read with the
+        /// account's mapping; a deposit becomes 普通預金 / the counter account, a withdrawal the reverse.
+        /// </summary>
+        [Fact]
+        public void 通帳入力でExcelの通帳を仕訳にする()
+        {
+            関連付け("通帳", "2", "入出金日", "0", "入金額", "1", "出金額", "2", "通帳摘要", "3", "勘定科目", "4", "税区分", "5", "摘要", "6");
+            DtShiwakeKouza kouza = ShiwakeKouzaParser.入金口座読込();
+            kouza.Rows[1]["CSV入力フォーマットID"] = "2";
+            ShiwakeKouzaParser.入金口座保存(kouza);
+            string data = Xlsx(
+                new[] { "日付", "入金", "出金", "通帳摘要", "科目", "税区分", "摘要" },
+                new[] { year + "/06/01", "20000", "", "ﾌﾘｺﾐ ｻﾄｳ", "売掛金", "対象外", "佐藤様入金" },
+                new[] { year + "/06/05", "", "1100", "ﾃｽｳﾘｮｳ", "支払手数料", "課税仕入込", "振込手数料" });
+            string output = 一時ファイル(".csv");
+
+            Control panel = 表示("tsm通帳入力");
+            Assert.Equal("ctlTsucho", panel.GetType().Name);
+            new Ui().File(data, 1).Run(() =>
+            {
+                Ui.Get<ComboBox>(panel, "cmb入金口座").SelectedIndex = 1;
+                Ui.Click(panel, "btn銀行CSV読込");
+            });
+            new Ui().Message(DialogResult.OK).File(output).Run(() => Ui.Click(panel, "btn仕訳"));
+
+            string[][] lines = 仕訳(output);
+            Assert.Equal(2, lines.Length);
+            Assert.Equal(new[] { year + "0601", "普通預金", "", "", "対象外", "20000", "", "売掛金", "", "", "対象外", "20000" }, lines[0].Skip(3).Take(12));
+            Assert.Equal(new[] { year + "0605", "支払手数料", "", "", "課税仕入込", "1100", "", "普通預金", "", "", "対象外", "1100" }, lines[1].Skip(3).Take(12));
+        }
     }
 }
