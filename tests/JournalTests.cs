@@ -207,5 +207,38 @@ namespace Tests
             Assert.Equal(new[] { year + "0601", "普通預金", "", "", "対象外", "20000", "", "売掛金", "", "", "対象外", "20000" }, lines[0].Skip(3).Take(12));
             Assert.Equal(new[] { year + "0605", "支払手数料", "", "", "課税仕入込", "1100", "", "普通預金", "", "", "対象外", "1100" }, lines[1].Skip(3).Take(12));
         }
+
+        private string 前面()
+        {
+            return Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0].GetType().Name;
+        }
+
+        /// <summary>The preparation guides lead to the settings panels they name and back.</summary>
+        [Fact]
+        public void 事前準備のガイダンスから設定画面に移って戻る()
+        {
+            Control tsucho = 表示("tsm通帳入力");
+            new Ui().Run(() => Ui.Click(tsucho, "btn事前準備"));
+            Control guide = Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0];
+            Assert.Equal("ctlGuidanceTsucho", guide.GetType().Name);
+            new Ui().Run(() => Ui.Click(guide, "btn現預金口座登録"));
+            Assert.Equal("ctlSetShiwakeKoza", 前面());
+            new Ui().Run(() => Ui.Click(Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0], "btn戻る"));
+            Assert.Equal("ctlGuidanceTsucho", 前面());
+            new Ui().Run(() => Ui.Click(guide, "btn部門登録"));
+            Assert.Equal("ctlSetBumonYayoiRenkei", 前面());
+            new Ui().Run(() => Ui.Click(Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0], "btn戻る"));
+            new Ui().Run(() => Ui.Click(guide, "btn戻る"));
+            Assert.Equal("ctlTsucho", 前面());
+
+            Control furikae = 表示("tsm振替仕訳定型");
+            new Ui().Run(() => Ui.Click(furikae, "btn事前準備"));
+            Control furikaeGuide = Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0];
+            Assert.Equal("ctlGuidanceFurikae", furikaeGuide.GetType().Name);
+            new Ui().Run(() => Ui.Click(furikaeGuide, "btn振替仕訳定型振替先登録"));
+            Assert.Equal("ctlSetShiwakeFurikaesaki", 前面());
+            new Ui().Run(() => Ui.Click(Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0], "btn戻る"));
+            Assert.Equal("ctlGuidanceFurikae", 前面());
+        }
     }
 }
