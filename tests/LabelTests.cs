@@ -11,12 +11,15 @@ namespace Tests
     {
         /// <summary>
         /// 宛名印刷: the chosen customers go to the label template dialog, a template is made there
-        /// with the template editor, and the address labels of the built-in template are shown.
+        /// with the template editor, and the address labels of the built-in template are printed.
         /// </summary>
         [Fact]
         public void 宛名ラベルの定型文を作成してラベルを表示する()
         {
             TestOffice.Open();
+            // The printer's stand-in (scripts/printer.sh) writes each job as a PDF there.
+            string printed = Environment.GetEnvironmentVariable("PRINT_OUT") ?? "/var/spool/cups-pdf/out";
+            int before = System.IO.Directory.GetFiles(printed, "*.pdf").Length;
             TestOffice.Customers(new[] { "ｻﾄｳ", "001", "佐藤", "サトウ" }, new[] { "ｶﾄｳ", "002", "加藤", "カトウ" });
             FormMain main = MainScreen.Start();
             string[] templates = null;
@@ -42,8 +45,10 @@ namespace Tests
                     .On<FormLabel.FormLabelForAddress>(f =>
                     {
                         labelCustomers = ((System.Data.DataTable)f.GetType().GetField("dt対象顧客", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).Rows.Count;
+                        Ui.Click(f, "btn印刷");
                         Ui.Click(f, "btn閉じる");
                     })
+                    .Print()
                     .On<FormLabel.FormSelectLabelTemplate>(f => Ui.Click(f, "btn閉じる"))
                     .Run(() =>
                     {
@@ -59,6 +64,8 @@ namespace Tests
             Assert.Equal(new[] { "宛名ラベル", "督促ラベル", "お知らせラベル" }, templates);
             Assert.Equal("お知らせラベル", LabelTemplateParser.ラベル定型文読込().Rows[2]["件名"]);
             Assert.Equal(2, labelCustomers);
+            for (int i = 0; i < 100 && System.IO.Directory.GetFiles(printed, "*.pdf").Length == before; i++) System.Threading.Thread.Sleep(100);
+            Assert.Equal(before + 1, System.IO.Directory.GetFiles(printed, "*.pdf").Length);
         }
     }
 }

@@ -50,6 +50,14 @@ namespace Tests
             return this;
         }
 
+        /// <summary>Answers the next print dialog with its print button.</summary>
+        public Ui Print()
+        {
+            answers.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f.GetType().FullName.Contains("CommonDialog") || f.GetType().Name.Contains("Print"),
+                f => All<Button>(f).First(b => b.Text == "Print" || b.Text == "OK" || b.Text == "&Print").PerformClick()));
+            return this;
+        }
+
         /// <summary>Answers the next message box by the button that gives <paramref name="result"/>.</summary>
         public Ui Message(DialogResult result)
         {
