@@ -76,5 +76,34 @@ namespace Tests
             Assert.NotEqual("", slashError);
             Assert.Equal("新しい事業所", JigyoshoParser.事業所読込().Rows[0]["事業所名"]);
         }
+
+        /// <summary>
+        /// 処理年: the processing period starts from the chosen month (not after the month of the
+        /// earliest payment, March here) and ends in December of that year.
+        /// </summary>
+        [Fact]
+        public void 処理年の開始月を変えて登録する()
+        {
+            new Ui()
+                .On<FormShoriNengetsu>(f =>
+                {
+                    Ui.Click(f, "btn編集");
+                    Ui.Get<DateTimePicker>(f, "dtp開始月").Value = new DateTime(year, 3, 1);
+                    Ui.Click(f, "btn登録");
+                })
+                .Message(DialogResult.OK)
+                .On<FormShoriNengetsu>(f => Ui.Click(f, "btn閉じる"))
+                .Run(() => MainScreen.Menu(main, "tsm基本情報処理年").PerformClick());
+            DtSagyouYukouKikan period = SagyouYukouKikanParser.作業有効期間読込();
+            Assert.Equal(year + "03", period.Rows[0]["処理開始年月"]);
+            Assert.Equal(year + "12", period.Rows[0]["処理終了年月"]);
+        }
+
+        [Fact]
+        public void プログラム終了でメインウィンドウを閉じる()
+        {
+            new Ui().Run(() => MainScreen.Menu(main, "tsmプログラム終了").PerformClick());
+            Assert.False(main.Visible);
+        }
     }
 }
