@@ -120,5 +120,18 @@ namespace Tests
             });
             Assert.Equal(new[] { "カトウ 9000" }, 行(panel, "dgv月報", "顧客表示名カナ", "入金額"));
         }
+
+        /// <summary>The lists' メール and 印刷 items hand over to the mail and label panels in their modes.</summary>
+        [Theory]
+        [InlineData("tsm未納_メール", "ctlMailSoushin", "rbt督促メール")]
+        [InlineData("tsm日報_メール", "ctlMailSoushin", "rbt入金確認メール")]
+        [InlineData("tsm過誤納_メール", "ctlMailSoushin", "rbt過誤納メール")]
+        [InlineData("tsm未納_印刷", "ctlAtenaInsatsu", "rbt督促ラベル")]
+        public void メールと印刷を各モードで表示する(string menu, string panelType, string mode)
+        {
+            Control panel = 表示(menu);
+            Assert.Equal(panelType, panel.GetType().Name);
+            Assert.True(Ui.Get<RadioButton>(panel, mode).Checked);
+        }
     }
 }
