@@ -23,7 +23,7 @@ namespace Tests
             TestOffice.Customers(new[] { "ｻﾄｳ", "001", "佐藤", "サトウ" }, new[] { "ｶﾄｳ", "002", "加藤", "カトウ" });
             FormMain main = MainScreen.Start();
             string[] templates = null;
-            int labelCustomers = -1;
+            int labelCustomers = -1, previewPages = 0;
             try
             {
                 new Ui().Run(() => MainScreen.Menu(main, "tsm宛名印刷").PerformClick());
@@ -45,8 +45,14 @@ namespace Tests
                     .On<FormLabel.FormLabelForAddress>(f =>
                     {
                         labelCustomers = ((System.Data.DataTable)f.GetType().GetField("dt対象顧客", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).Rows.Count;
+                        Ui.Click(f, "btnプレビュー");
                         Ui.Click(f, "btn印刷");
                         Ui.Click(f, "btn閉じる");
+                    })
+                    .On<PrintPreviewDialog>(f =>
+                    {
+                        previewPages = Ui.All<PrintPreviewControl>(f).Single().Document == null ? -1 : 1;
+                        f.Close();
                     })
                     .Print()
                     .On<FormLabel.FormSelectLabelTemplate>(f => Ui.Click(f, "btn閉じる"))
@@ -64,6 +70,7 @@ namespace Tests
             Assert.Equal(new[] { "宛名ラベル", "督促ラベル", "お知らせラベル" }, templates);
             Assert.Equal("お知らせラベル", LabelTemplateParser.ラベル定型文読込().Rows[2]["件名"]);
             Assert.Equal(2, labelCustomers);
+            Assert.Equal(1, previewPages);
             for (int i = 0; i < 100 && System.IO.Directory.GetFiles(printed, "*.pdf").Length == before; i++) System.Threading.Thread.Sleep(100);
             Assert.Equal(before + 1, System.IO.Directory.GetFiles(printed, "*.pdf").Length);
         }
