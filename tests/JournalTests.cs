@@ -240,5 +240,36 @@ namespace Tests
             new Ui().Run(() => Ui.Click(Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0], "btn戻る"));
             Assert.Equal("ctlGuidanceFurikae", 前面());
         }
+
+        /// <summary>
+        /// データ関連付け for a transfer source: the columns of a sample file are named in
+        /// FormSetCsvSettings, and the mapping is kept and linked to the source.
+        /// </summary>
+        [Fact]
+        public void データ関連付けで列を指定すると振替元に関連付く()
+        {
+            string sample = Csv("日付,金額,摘要", year + "/04/01,11000,A社売上");
+            Control panel = 表示("tsm振替仕訳定型");
+            new Ui()
+                .On<formSetCsvSettings.FormSetCsvSettings>(f =>
+                {
+                    Ui.Click(f, "btnCSV参照");
+                    DataTable columns = (DataTable)Ui.Get<DataGridView>(f, "dgvCSV関連付け").DataSource;
+                    columns.Rows[0]["項目"] = "計上日";
+                    columns.Rows[1]["項目"] = "金額";
+                    columns.Rows[2]["項目"] = "摘要";
+                    Ui.Click(f, "btn登録");
+                    Ui.Click(f, "btn閉じる");
+                })
+                .File(sample, 2)
+                .Run(() =>
+                {
+                    Ui.Get<ComboBox>(panel, "cmb振替元").SelectedIndex = 1;
+                    Ui.Click(panel, "btnCSV関連付け");
+                });
+            DataRow mapping = CsvSettingsParser.CSV関連付け読み込み().Rows.Cast<DataRow>().Single(r => r["CSV入力フォーマット種別"].ToString() == "振替");
+            Assert.Equal(new[] { "0", "1", "2" }, new[] { mapping["入出金日"], mapping["入金額"], mapping["摘要"] });
+            Assert.Equal(mapping["CSV入力フォーマットID"], ShiwakeFurikaeParser.振替仕訳読込().Rows[0]["CSV入力フォーマットID"]);
+        }
     }
 }

@@ -761,7 +761,7 @@ namespace formSetCsvSettings
 				for (int i = 0; i < dts.Rows.Count; i++)
 				{
 					if (str選択コンボボックス == dts.Rows[i]["名称"].ToString() && 
-						int選択コンボボックスインデックス == i)
+						int選択コンボボックスインデックス-1 == i)
 					{
 						dts.Rows[i]["CSV入力フォーマットID"] = str入力フォーマットID;
 						break;
