@@ -11,7 +11,7 @@ namespace Tests
     {
         private readonly FormMain main;
         private readonly DataGridView list;
-        private static readonly string year = DateTime.Today.Year.ToString();
+        private static readonly string year = TestOffice.Year.ToString();
 
         public CustomerListTests()
         {
@@ -65,8 +65,8 @@ namespace Tests
         {
             new Ui().Run(() =>
             {
-                Ui.Get<DateTimePicker>(main, "dtp検索入金予定年月日開始").Value = new DateTime(DateTime.Today.Year, 6, 1);
-                Ui.Get<DateTimePicker>(main, "dtp検索入金予定年月日終了").Value = new DateTime(DateTime.Today.Year, 6, 30);
+                Ui.Get<DateTimePicker>(main, "dtp検索入金予定年月日開始").Value = new DateTime(TestOffice.Year, 6, 1);
+                Ui.Get<DateTimePicker>(main, "dtp検索入金予定年月日終了").Value = new DateTime(TestOffice.Year, 6, 30);
                 Ui.Get<CheckBox>(main, "ckb検索入金予定日").Checked = true;
             });
             Assert.Equal(new[] { "カトウ" }, 表示中("顧客表示名カナ"));

@@ -11,7 +11,7 @@ namespace Tests
     /// <summary>The File menu: 繰越処理 and the office's details.</summary>
     public class FileMenuTests : IDisposable
     {
-        private static readonly int year = DateTime.Today.Year;
+        private static readonly int year = TestOffice.Year;
         private readonly FormMain main;
 
         public FileMenuTests()

@@ -11,7 +11,7 @@ namespace Tests
         [Fact]
         public void 入金情報で予定と実績と未納額を表示する()
         {
-            string year = DateTime.Today.Year.ToString();
+            string year = TestOffice.Year.ToString();
             TestOffice.Open();
             TestOffice.Customers(new[] { "ｻﾄｳ", "001", "佐藤", "サトウ", year + "0310", "5000", year + "0312", "3000" });
             FormMain main = MainScreen.Start();

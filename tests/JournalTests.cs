@@ -17,7 +17,7 @@ namespace Tests
     /// </summary>
     public class JournalTests : IDisposable
     {
-        private static readonly string year = DateTime.Today.Year.ToString();
+        private static readonly string year = TestOffice.Year.ToString();
         private FormMain main;
 
         public JournalTests()

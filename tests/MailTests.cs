@@ -19,7 +19,7 @@ namespace Tests
         [Fact]
         public void 督促メールをメールプログラムで作成する()
         {
-            string year = DateTime.Today.Year.ToString();
+            string year = TestOffice.Year.ToString();
             TestOffice.Open();
             TestOffice.Customers(new[] { "ｻﾄｳ", "001", "佐藤", "サトウ", year + "0310", "5000", year + "0312", "3000" });
             DtKokyaku customers = KokyakuParser.顧客読込();

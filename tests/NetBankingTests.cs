@@ -20,7 +20,7 @@ namespace Tests
         [Fact]
         public void 銀行CSVの入金を顧客に照合して登録する()
         {
-            string year = DateTime.Today.Year.ToString();
+            string year = TestOffice.Year.ToString();
             TestOffice.Open();
             TestOffice.Customers(new[] { "ｻﾄｳ", "001", "佐藤", "サトウ", year + "0310", "5000" });
             DtShiwakeKouza kouza = ShiwakeKouzaParser.入金口座読込();

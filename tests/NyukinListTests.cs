@@ -15,7 +15,7 @@ namespace Tests
     /// </summary>
     public class NyukinListTests : IDisposable
     {
-        private static readonly string year = DateTime.Today.Year.ToString();
+        private static readonly string year = TestOffice.Year.ToString();
         private readonly FormMain main;
 
         public NyukinListTests()
@@ -61,8 +61,8 @@ namespace Tests
             new Ui().Run(() =>
             {
                 Ui.Get<CheckBox>(panel, "ckb検索入金予定日").Checked = true;
-                Ui.Get<DateTimePicker>(panel, "dtp入金予定日FROM").Value = new DateTime(DateTime.Today.Year, 3, 1);
-                Ui.Get<DateTimePicker>(panel, "dtp入金予定日TO").Value = new DateTime(DateTime.Today.Year, 6, 30);
+                Ui.Get<DateTimePicker>(panel, "dtp入金予定日FROM").Value = new DateTime(TestOffice.Year, 3, 1);
+                Ui.Get<DateTimePicker>(panel, "dtp入金予定日TO").Value = new DateTime(TestOffice.Year, 6, 30);
                 Ui.Click(panel, "btn検索");
             });
             Assert.Equal(new[] { "サトウ 5000", "カトウ 8000" }, 行(panel, "dgv入金予定リスト", "顧客表示名カナ", "入金予定金額"));

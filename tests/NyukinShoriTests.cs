@@ -14,7 +14,7 @@ namespace Tests
         [Fact]
         public void 入金を登録すると顧客の入金実績になる()
         {
-            string year = DateTime.Today.Year.ToString();
+            string year = TestOffice.Year.ToString();
             TestOffice.Open();
             TestOffice.Customers(new[] { "ｻﾄｳ", "001", "佐藤", "サトウ", year + "0310", "5000" });
             FormMain main = MainScreen.Start();

@@ -13,6 +13,12 @@ namespace Tests
     /// </summary>
     static class TestOffice
     {
+        /// <summary>
+        /// The processing year of the test offices: last year, so that every date of it lies
+        /// before today, whatever day the tests run on.
+        /// </summary>
+        public static readonly int Year = DateTime.Today.Year - 1;
+
         private static string KeyName
         {
             get { return (string)typeof(AppSettings).GetField("keyName", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null); }
@@ -30,7 +36,7 @@ namespace Tests
 
         /// <summary>
         /// A new office as after its first start: made from the templates, with the office's
-        /// details and this year as the processing period.
+        /// details and TestOffice.Year as the processing period.
         /// </summary>
         public static string Open()
         {
@@ -39,7 +45,7 @@ namespace Tests
             jigyosho.Rows.Add("テスト事業所", "税込", "", "");
             JigyoshoParser.事業所保存(jigyosho);
             DtSagyouYukouKikan kikan = new DtSagyouYukouKikan();
-            kikan.Rows.Add(DateTime.Today.Year + "01", DateTime.Today.Year + "12", DtSagyouYukouKikan.CONST_繰越フラグ_未実行, "", "");
+            kikan.Rows.Add(Year + "01", Year + "12", DtSagyouYukouKikan.CONST_繰越フラグ_未実行, "", "");
             SagyouYukouKikanParser.作業有効期間保存(kikan);
             return dir;
         }
@@ -67,7 +73,7 @@ namespace Tests
                 {
                     DataRow month = months.NewRow();
                     foreach (DataColumn col in months.Columns) month[col] = "";
-                    month["処理年月"] = DateTime.Today.Year + m.ToString("00");
+                    month["処理年月"] = Year + m.ToString("00");
                     if (c.Length > 4 && c[4].Substring(4, 2) == m.ToString("00"))
                     {
                         month["入金予定業態区分"] = "1";
