@@ -6,6 +6,11 @@
 #   the office folders are made in the home folder, and the empty CLSID key;
 # - the template data folder (AppSettings.GetTemplatePath: CommonApplicationData, /usr/share under
 #   Mono) that every new office folder is copied from.
+# - the fonts: Windows' Microsoft Sans Serif (Mono's default font) and MS UI Gothic (the grids'
+#   font) are not on this machine; a fontconfig alias in the home folder maps both to Debian's
+#   IPAGothic (fonts-ipafont-gothic), which draws Japanese and has the metrics the forms were laid
+#   out for;
+# - the Desktop folder, which Windows always has (the NETバンキング error log is written there).
 # Nothing about the licence or the trial is written: the program writes the trial on its first start.
 set -euo pipefail
 cd "$(dirname "$0")/.."
@@ -23,3 +28,12 @@ fi
 templates="/usr/share/DALTARA/入金管理10データフォルダ"
 mkdir -p "$templates"
 cp template/*.ssv "$templates/"
+mkdir -p "$HOME/.config/fontconfig" "$HOME/Desktop"
+cat > "$HOME/.config/fontconfig/fonts.conf" <<'XML'
+<?xml version="1.0"?>
+<!DOCTYPE fontconfig SYSTEM "fonts.dtd">
+<fontconfig>
+  <alias binding="same"><family>Microsoft Sans Serif</family><prefer><family>IPAGothic</family></prefer></alias>
+  <alias binding="same"><family>MS UI Gothic</family><prefer><family>IPAGothic</family></prefer></alias>
+</fontconfig>
+XML

@@ -1,6 +1,7 @@
 // Stand-in for Microsoft.Office.Interop.Excel (Excel driven through COM), which needs Excel itself.
 // Only what CsvSettingsParser calls: open a workbook and save its first sheet as CSV. The reading
-// is done for real by the NuGet package ExcelDataReader (.xls and .xlsx); the CSV is written in
+// is done for real by the NuGet package ExcelDataReader (.xls and .xlsx, and a .csv as Excel opens it,
+// Shift_JIS where it has no byte order mark); the CSV is written in
 // Shift_JIS, as Excel writes a CSV on a Japanese system, so the importers read it as before.
 using System;
 using System.Data;
@@ -40,7 +41,9 @@ namespace Microsoft.Office.Interop.Excel
             // The first sheet, row by row, as ExcelDataReader reads it.
             DataTable sheet = new DataTable();
             using (FileStream stream = File.Open(Filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            using (IExcelDataReader reader = ExcelReaderFactory.CreateReader(stream))
+            using (IExcelDataReader reader = Path.GetExtension(Filename).Equals(".csv", StringComparison.OrdinalIgnoreCase)
+                ? ExcelReaderFactory.CreateCsvReader(stream, new ExcelReaderConfiguration { FallbackEncoding = Encoding.GetEncoding("Shift_JIS") })
+                : ExcelReaderFactory.CreateReader(stream))
             {
                 while (reader.Read())
                 {

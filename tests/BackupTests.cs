@@ -10,7 +10,10 @@ namespace Tests
 {
     public class BackupTests
     {
-        /// <summary>バックアップ writes the office's files to a folder; 復元 brings them back.</summary>
+        /// <summary>
+        /// バックアップ writes the office's files to a folder; 復元 brings them back. Both are
+        /// chosen with 参照 (the file dialogs give paths with the system's separator).
+        /// </summary>
         [Fact]
         public void バックアップから復元するとデータが戻る()
         {
@@ -23,21 +26,19 @@ namespace Tests
             {
                 new Ui().On<FormBackupFukugen>(f =>
                 {
-                    Ui.Get<TextBox>(f, "txb保存復元").Text = folder;
-                    Ui.Get<TextBox>(f, "txbフォルダファイル").Text = "backup1";
+                    Ui.Click(f, "btn参照");
                     Ui.Click(f, "btn処理");
-                }).Message(DialogResult.OK).Run(() => MainScreen.Menu(main, "tsmバックアップ").PerformClick());
+                }).File(Path.Combine(folder, "backup1")).Message(DialogResult.OK).Run(() => MainScreen.Menu(main, "tsmバックアップ").PerformClick());
                 string written = Directory.GetDirectories(folder).Single();
                 Assert.True(File.Exists(Path.Combine(written, "mkokyaku.ssv")));
 
                 KokyakuParser.顧客保存(new DtKokyaku());
                 new Ui().On<FormBackupFukugen>(f =>
                 {
-                    // The backup is chosen by its folder and the marker file in it.
-                    Ui.Get<TextBox>(f, "txb保存復元").Text = written;
-                    Ui.Get<TextBox>(f, "txbフォルダファイル").Text = "backup1";
+                    // The backup is chosen by the marker file in its folder.
+                    Ui.Click(f, "btn参照");
                     Ui.Click(f, "btn処理");
-                }).Message(DialogResult.OK).Run(() => MainScreen.Menu(main, "tsm復元").PerformClick());
+                }).File(Path.Combine(written, "backup1.jnbk")).Message(DialogResult.OK).Run(() => MainScreen.Menu(main, "tsm復元").PerformClick());
             }
             finally
             {

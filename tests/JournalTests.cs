@@ -100,7 +100,7 @@ namespace Tests
 
         /// <summary>
         /// 振替仕訳（定型）: sales rows read from a CSV become journal lines between the transfer
-        /// source 売上 (credit) and the destination 売掛金 (debit).
+        /// source 売上 (credit) and the destination 売掛金 (debit); a negative amount swaps the sides.
         /// </summary>
         [Fact]
         public void 振替仕訳定型でCSVの売上を仕訳にする()
@@ -109,7 +109,7 @@ namespace Tests
             DtShiwakeFurikae sources = ShiwakeFurikaeParser.振替仕訳読込();
             sources.Rows[0]["CSV入力フォーマットID"] = "1";
             ShiwakeFurikaeParser.振替仕訳保存(sources);
-            string data = Csv("日付,金額,摘要", year + "/04/01,11000,A社売上", year + "/04/15,5500,B社売上");
+            string data = Csv("日付,金額,摘要", year + "/04/01,11000,A社売上", year + "/04/15,5500,B社売上", year + "/04/20,-2200,A社返品");
             string output = 一時ファイル(".csv");
 
             Control panel = 表示("tsm振替仕訳定型");
@@ -123,10 +123,11 @@ namespace Tests
             new Ui().Message(DialogResult.OK).File(output).Run(() => Ui.Click(panel, "btn仕訳"));
 
             string[][] lines = 仕訳(output);
-            Assert.Equal(2, lines.Length);
+            Assert.Equal(3, lines.Length);
             Assert.Equal(new[] { "2000", "", "", year + "0401", "売掛金", "", "", "対象外", "11000", "", "売上高", "", "", "課税売上込", "11000", "", "A社売上" }, lines[0].Take(17));
             Assert.Equal(year + "0415", lines[1][3]);
             Assert.Equal("5500", lines[1][8]);
+            Assert.Equal(new[] { "2000", "", "", year + "0420", "売上高", "", "", "課税売上込", "2200", "", "売掛金", "", "", "対象外", "2200", "", "A社返品" }, lines[2].Take(17));
         }
 
         /// <summary>A data file without the mapped amount column gives rows without amounts: no journal is written.</summary>
@@ -152,7 +153,10 @@ namespace Tests
             Assert.False(File.Exists(output));
         }
 
-        /// <summary>振替仕訳（フリー）: each row's debit and credit accounts come from the file.</summary>
+        /// <summary>
+        /// 振替仕訳（フリー）: each row's debit and credit accounts come from the file (a CSV chosen
+        /// with the Excel filter, which Excel opens too); a negative amount swaps the sides.
+        /// </summary>
         [Fact]
         public void 振替仕訳フリーでCSVの借方貸方を仕訳にする()
         {
@@ -160,20 +164,22 @@ namespace Tests
             DtShiwakeFurikaeFree names = ShiwakeFurikaeFreeParser.振替仕訳フリー読込();
             names.Rows[0]["CSV入力フォーマットID"] = "1";
             ShiwakeFurikaeFreeParser.振替仕訳保存フリー(names);
-            string data = Csv("日付,金額,摘要,借方,貸方,貸方税区分", year + "/05/10,3300,C社売上,売掛金,売上高,課税売上込");
+            string data = Csv("日付,金額,摘要,借方,貸方,貸方税区分", year + "/05/10,3300,C社売上,売掛金,売上高,課税売上込", year + "/05/20,\"-1,100\",C社値引,売掛金,売上高,課税売上込");
             string output = 一時ファイル(".csv");
 
             Control panel = 表示("tsm振分仕訳フリー");
             Assert.Equal("ctlFurikaeFree", panel.GetType().Name);
-            new Ui().File(data, 2).Run(() =>
+            new Ui().File(data, 1).Run(() =>
             {
                 Ui.Get<ComboBox>(panel, "cmbCSV関連付け名称").SelectedIndex = 1;
                 Ui.Click(panel, "btnデータ読込");
             });
             new Ui().Message(DialogResult.OK).File(output).Run(() => Ui.Click(panel, "btn仕訳"));
 
-            string[] line = 仕訳(output).Single();
-            Assert.Equal(new[] { "2000", "", "", year + "0510", "売掛金", "", "", "", "3300", "", "売上高", "", "", "課税売上込", "3300", "", "C社売上" }, line.Take(17));
+            string[][] lines = 仕訳(output);
+            Assert.Equal(2, lines.Length);
+            Assert.Equal(new[] { "2000", "", "", year + "0510", "売掛金", "", "", "", "3300", "", "売上高", "", "", "課税売上込", "3300", "", "C社売上" }, lines[0].Take(17));
+            Assert.Equal(new[] { "2000", "", "", year + "0520", "売上高", "", "", "課税売上込", "1100", "", "売掛金", "", "", "", "1100", "", "C社値引" }, lines[1].Take(17));
         }
 
         /// <summary>

@@ -60,5 +60,52 @@ namespace Tests
             Assert.StartsWith("mailto:sato@example.com?subject=", mail);
             Assert.Contains("body=", mail);
         }
+
+        /// <summary>
+        /// 日報 > メール (入金確認メール): of a customer's two payments, the mail carries the ticked one.
+        /// </summary>
+        [Fact]
+        public void 入金確認メールはチェックした入金を伝える()
+        {
+            string year = TestOffice.Year.ToString();
+            TestOffice.Open();
+            TestOffice.Customers(new[] { "ｻﾄｳ", "001", "佐藤", "サトウ", year + "0110", "8000", year + "0110", "5000" });
+            DtKokyaku customers = KokyakuParser.顧客読込();
+            customers.Rows[0]["メールアドレス"] = "sato@example.com";
+            DataRow january = ((DtKokyakuTsukiNyukin)customers.Rows[0]["月別入金情報"]).Rows[0];
+            january["入金年月日２"] = year + "0120";
+            january["入金額２"] = "3000";
+            january["入金業態区分２"] = "1";
+            KokyakuParser.顧客保存(customers);
+            string log = Path.Combine(Path.GetTempPath(), "mailto-" + Guid.NewGuid().ToString("N") + ".log");
+            Environment.SetEnvironmentVariable("MAILTO_LOG", log);
+            FormMain main = MainScreen.Start();
+            try
+            {
+                new Ui().Run(() => MainScreen.Menu(main, "tsm日報_メール").PerformClick());
+                Control panel = Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0];
+                new Ui()
+                    .On<FormMailTemplate.FormSelectMailTemplate>(f =>
+                    {
+                        DataGridView templates = Ui.Get<DataGridView>(f, "dgvメール定型文");
+                        templates.CurrentCell = templates.Rows.Cast<DataGridViewRow>().First(r => r.Cells["分類"].Value.ToString() == "入金確認メール").Cells["件名"];
+                        Ui.Click(f, "btnメーラー起動");
+                    })
+                    .Run(() =>
+                    {
+                        Ui.Click(panel, "btn検索");
+                        DataGridView list = Ui.Get<DataGridView>(panel, "dgvメール送信");
+                        list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["入金年月日"].Value.ToString() == year + "/01/20").Cells[" "].Value = true;
+                        Ui.Click(panel, "btnメール");
+                    });
+            }
+            finally
+            {
+                MainScreen.Close(main);
+            }
+            for (int i = 0; i < 100 && !File.Exists(log); i++) Thread.Sleep(100);
+            string mail = File.ReadAllLines(log).Single();
+            Assert.Contains("入金日 ： " + year + "/01/20%0D%0A金額 ： 3,000円", mail);
+        }
     }
 }

@@ -15,7 +15,7 @@ namespace Tests
         /// <summary>
         /// NETバンキング入金: a bank CSV mapped to the account (date, amount, payer) is read, the payer
         /// is matched to the customer whose ユニーク名称 is the payer's name, and the receipt is
-        /// registered into that customer's month.
+        /// registered into that customer's month with the month's kind.
         /// </summary>
         [Fact]
         public void 銀行CSVの入金を顧客に照合して登録する()
@@ -59,6 +59,19 @@ namespace Tests
                 matched = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                     .Select(r => r.Cells["ユニーク名称"].Value + " " + r.Cells["未納金合計"].Value).ToArray();
                 new Ui().Run(() => Ui.Click(panel, "btn登録"));
+
+                // The receipt's kind is the month's scheduled kind (会社: 売掛), as 入金処理 gives it.
+                new Ui().Run(() => MainScreen.Menu(main, "tsm月報").PerformClick());
+                Control geppou = Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0];
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+                new Ui().Message(DialogResult.No).File(file).Run(() =>
+                {
+                    Ui.Get<ComboBox>(geppou, "cmb入金月From").SelectedItem = "3";
+                    Ui.Get<ComboBox>(geppou, "cmb入金月To").SelectedItem = "3";
+                    Ui.Click(geppou, "btn検索");
+                    Ui.Click(geppou, "btnエクスポート");
+                });
+                Assert.Contains("\"売掛\"", File.ReadAllText(file, Encoding.GetEncoding("Shift_JIS")));
             }
             finally
             {

@@ -43,5 +43,62 @@ namespace Tests
             Assert.Equal(year + "0320", march["入金年月日１"]);
             Assert.Equal("5000", march["入金額１"]);
         }
+
+        /// <summary>
+        /// 入金処理: only the ticked rows are registered, and a ticked row whose amount typed into the
+        /// grid is not a number is refused with nothing registered.
+        /// </summary>
+        [Fact]
+        public void チェックした行だけを登録し金額の誤りは断る()
+        {
+            string year = TestOffice.Year.ToString();
+            TestOffice.Open();
+            TestOffice.Customers(new[] { "ｻﾄｳ", "001", "佐藤", "サトウ", year + "0310", "5000" },
+                new[] { "ｽｽﾞｷ", "002", "鈴木", "スズキ", year + "0310", "36000" },
+                new[] { "ﾀﾅｶ", "003", "田中", "タナカ", year + "0310", "96000" });
+            FormMain main = MainScreen.Start();
+            Ui refused = new Ui();
+            try
+            {
+                new Ui().Run(() => MainScreen.Menu(main, "tsm入金処理").PerformClick());
+                Control panel = Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0];
+                DataGridView grid = Ui.Get<DataGridView>(panel, "dgv入金口座");
+                Action<string> 金額を入力 = text =>
+                {
+                    DataGridViewRow sato = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ユニーク名称"].Value.ToString() == "ｻﾄｳ");
+                    sato.Cells[" "].Value = true;
+                    sato.Cells["入金実績日"].Value = year + "/03/20";
+                    grid.CurrentCell = sato.Cells["未納金合計"];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = text;
+                    grid.EndEdit();
+                };
+                refused.Run(() =>
+                {
+                    Ui.Click(panel, "btn検索");
+                    金額を入力("12a");
+                    Ui.Click(panel, "btn登録");
+                });
+                Assert.Equal(string.Empty, 入金額(KokyakuParser.顧客読込(), "ｻﾄｳ"));
+                new Ui().Run(() =>
+                {
+                    金額を入力("3000");
+                    Ui.Click(panel, "btn登録");
+                });
+            }
+            finally
+            {
+                MainScreen.Close(main);
+            }
+            Assert.Contains("登録行に入力エラーが存在します。\n修正してください。", refused.Messages);
+            DtKokyaku saved = KokyakuParser.顧客読込();
+            Assert.Equal(new[] { "3000", "", "" }, new[] { "ｻﾄｳ", "ｽｽﾞｷ", "ﾀﾅｶ" }.Select(name => 入金額(saved, name)));
+        }
+
+        private static string 入金額(DtKokyaku customers, string name)
+        {
+            DataRow customer = customers.Rows.Cast<DataRow>().Single(r => r["ユニーク名称"].ToString() == name);
+            return ((DtKokyakuTsukiNyukin)customer["月別入金情報"]).Rows[2]["入金額１"].ToString();
+        }
     }
 }

@@ -131,5 +131,38 @@ namespace Tests
             編集して登録(panel, p => 行を設定(p, "dgv消費税率", new[] { "適用開始年月日", "消費税率" }, new[] { "2031/04/01", "十" }));
             Assert.Equal(before, 保存内容("mshouhizei.ssv"));
         }
+
+        [Fact]
+        public void 振替元の借方貸方を選び直すと登録する()
+        {
+            Control panel = 表示("tsm振替仕訳定型設定");
+            Ui ui = 編集して登録(panel, p => 行を設定(p, "dgv振替仕訳", new[] { "名称", "勘定科目", "税区分" }, new[] { "受取利息", "受取利息", "対象外" }));
+            Assert.DoesNotContain("受取利息", 保存内容("mshiwakefurikae.ssv"));
+            new Ui().Run(() =>
+            {
+                DataTable table = (DataTable)Ui.Get<DataGridView>(panel, "dgv振替仕訳").DataSource;
+                table.Rows[table.Rows.Count - 1]["借方／貸方"] = "貸方";
+                Ui.Click(panel, "btn登録");
+            });
+            Assert.Contains("\"受取利息\",\"受取利息\",\"\",\"対象外\",\"貸方\"", 保存内容("mshiwakefurikae.ssv"));
+        }
+
+        /// <summary>A row typed into the grid and registered at once, still in the cell, is saved.</summary>
+        [Theory]
+        [InlineData("tsm入金仕訳", "dgv入金仕訳", "mshiwakenyukin.ssv")]
+        [InlineData("tsm出金仕訳", "dgv出金仕訳", "mshiwakeshukkin.ssv")]
+        public void 入力中の行も登録する(string menu, string grid, string file)
+        {
+            Control panel = 表示(menu);
+            編集して登録(panel, p =>
+            {
+                DataGridView dgv = Ui.Get<DataGridView>(p, grid);
+                dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells["名称"];
+                dgv.BeginEdit(true);
+                dgv.EditingControl.Text = "振込手数料";
+                dgv.NotifyCurrentCellDirty(true);
+            });
+            Assert.Contains("\"振込手数料\"", 保存内容(file));
+        }
     }
 }

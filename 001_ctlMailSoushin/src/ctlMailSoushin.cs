@@ -1553,9 +1553,7 @@ namespace ctlMailSoushin
                     if (メール送信モード == enmメール送信モード.督促メール)
                     {
                         r = dtメール送信.Select("ユニーク名称 = '" + this.dgvメール送信.Rows[i].Cells["ユニーク名称"].Value.ToString().Replace("'", "''") + "'");
-                        // Takes the first match only. In payment-confirmation mode several grid
-                        // rows can share a name, so every checked duplicate imports that same
-                        // first row.
+                        // Takes the first match only.
                         dt督促送信顧客.ImportRow(r[0]);
                     }
                     else if (メール送信モード == enmメール送信モード.過誤納メール)
@@ -1566,8 +1564,8 @@ namespace ctlMailSoushin
                     }
                     else if (メール送信モード == enmメール送信モード.入金確認メール)
                     {
-                        r = dtメール送信.Select("ユニーク名称 = '" + this.dgvメール送信.Rows[i].Cells["ユニーク名称"].Value.ToString().Replace("'", "''") + "'");
-                        dt入金確認送信顧客.ImportRow(r[0]);
+                        // 入金確認は同じ顧客の入金が複数行になるので、チェックした行そのものを渡す
+                        dt入金確認送信顧客.ImportRow(((DataRowView)this.dgvメール送信.Rows[i].DataBoundItem).Row);
                     }
 
                     // Locks and greys the row so that 全選択/全解除 and later mail runs skip it until

@@ -286,13 +286,13 @@ namespace ctlSetZei
                 {
                     if (dt税.Rows[i]["税区分"].ToString().EndsWith("内"))
                     {
-                        dgv税.Rows[i].Cells["税区分"].ErrorText = "   事業所の税処理方式が「税抜」のときは「～込」でなければなりません";                        
+                        dgv税.Rows[i].Cells["税区分"].ErrorText = "   事業所の税処理方式が「税込」のときは「～込」でなければなりません";                        
                         strReVersion = dgv税.Rows[i].Cells["弥生会計バージョン"].Value.ToString();                        
                         
                     }
                     if (dt税.Rows[i]["弥生税区分"].ToString().EndsWith("内"))
                     {
-                        dgv税.Rows[i].Cells["弥生税区分"].ErrorText = "   事業所の税処理方式が「税抜」のときは「～込」でなければなりません";
+                        dgv税.Rows[i].Cells["弥生税区分"].ErrorText = "   事業所の税処理方式が「税込」のときは「～込」でなければなりません";
                         strReVersion = dgv税.Rows[i].Cells["弥生会計バージョン"].Value.ToString();
 
                     }
@@ -301,13 +301,13 @@ namespace ctlSetZei
                 {
                     if (dt税.Rows[i]["税区分"].ToString().EndsWith("込"))
                     {
-                        dgv税.Rows[i].Cells["税区分"].ErrorText = "   事業所の税処理方式が「税込」のときは「～内」でなければなりません";
+                        dgv税.Rows[i].Cells["税区分"].ErrorText = "   事業所の税処理方式が「税抜」のときは「～内」でなければなりません";
                         strReVersion = dgv税.Rows[i].Cells["弥生会計バージョン"].Value.ToString();  
 
                     }
                     if (dt税.Rows[i]["弥生税区分"].ToString().EndsWith("込"))
                     {
-                        dgv税.Rows[i].Cells["弥生税区分"].ErrorText = "   事業所の税処理方式が「税込」のときは「～内」でなければなりません";
+                        dgv税.Rows[i].Cells["弥生税区分"].ErrorText = "   事業所の税処理方式が「税抜」のときは「～内」でなければなりません";
                         strReVersion = dgv税.Rows[i].Cells["弥生会計バージョン"].Value.ToString();  
 
                     }
@@ -453,7 +453,7 @@ namespace ctlSetZei
                 //カレンシーマネージャの位置の行は非表示にできないので、先に表示する最初の行をカレント行にする
                 for (int i = 0; i < dgv税.Rows.Count; i++)
                 {
-                    if (!dgv税.Rows[i].IsNewRow && dgv税.Rows[i].Cells["弥生会計バージョン"].Value.ToString() == str該当弥生バージョン)
+                    if (!dgv税.Rows[i].IsNewRow && Convert.ToString(dgv税.Rows[i].Cells["弥生会計バージョン"].Value) == str該当弥生バージョン)
                     {
                         dgv税.CurrentCell = dgv税["税区分", i];
                         break;
@@ -465,7 +465,7 @@ namespace ctlSetZei
                     {
                         // Rows whose version differs are hidden. The new-row placeholder is
                         // skipped because its cells hold no value.
-                        if (dgv税.Rows[i].Cells["弥生会計バージョン"].Value.ToString() == str該当弥生バージョン)
+                        if (Convert.ToString(dgv税.Rows[i].Cells["弥生会計バージョン"].Value) == str該当弥生バージョン)
                         {
                             blnChk = true;
                         }

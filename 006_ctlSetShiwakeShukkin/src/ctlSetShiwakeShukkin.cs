@@ -181,6 +181,7 @@ namespace ctlSetShiwakeShukkin {
         private void btn登録_Click(object sender, EventArgs e) {
 
             try {
+                dgv出金仕訳.EndEdit();
             
                 bool blnTargetRow = false;
                 if (dt出金仕訳 != null && dt出金仕訳.Rows.Count > 0) {

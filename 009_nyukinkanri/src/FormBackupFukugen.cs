@@ -233,18 +233,18 @@ namespace nyukinkanri
                                 // Picking the existing marker file, e.g. "C:\bk\a.jnbk\a.jnbk",
                                 // strips two levels to "C:\bk" so the backup folder name becomes
                                 // the name box value.
-                                txb保存復元.Text = str保存先.Substring(0, str保存先.LastIndexOf(@"\"));
+                                txb保存復元.Text = str保存先.Substring(0, str保存先.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 
-                                txb保存復元.Text = txb保存復元.Text.Substring(0, txb保存復元.Text.LastIndexOf(@"\"));
+                                txb保存復元.Text = txb保存復元.Text.Substring(0, txb保存復元.Text.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                             }
                             else
                             {
                                 // A new name, e.g. "C:\bk\a.jnbk", only loses its last segment,
                                 // giving "C:\bk".
-                                txb保存復元.Text = str保存先.Substring(0, str保存先.LastIndexOf(@"\"));
+                                txb保存復元.Text = str保存先.Substring(0, str保存先.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                             }
 
-                            txbフォルダファイル.Text = str保存先.Substring(str保存先.LastIndexOf(@"\") + 1);
+                            txbフォルダファイル.Text = str保存先.Substring(str保存先.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
                         }
                         break;
                     case 処理.復元:
@@ -267,14 +267,14 @@ namespace nyukinkanri
                             {
                                 // The marker file "C:\bk\a.jnbk\a.jnbk" gives location
                                 // "C:\bk\a.jnbk" and name "a.jnbk".
-                                txb保存復元.Text = str復元元.Substring(0, str復元元.LastIndexOf(@"\"));
+                                txb保存復元.Text = str復元元.Substring(0, str復元元.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                             }
                             else
                             {
                                 txb保存復元.Text = str復元元;
                             }
 
-                            txbフォルダファイル.Text = str復元元.Substring(str復元元.LastIndexOf(@"\") + 1);
+                            txbフォルダファイル.Text = str復元元.Substring(str復元元.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
                         }
                         break;
                     default:

@@ -257,6 +257,8 @@ namespace nyukinkanri
             this.ctl通帳入力.setdt顧客(dTable顧客);
             this.ctl通帳入力.setコンボボックスリスト作成();
             this.ctl通帳入力.setコンボボックスリスト作成_部門();
+            this.ctlNETバンキング入金.setコンボボックスリスト作成();
+            this.ctlガイダンス通帳入力.setコンボボックスリスト作成();
 
             ctl振替仕訳定型.setdt事業所(dTable事業所);
             ctl振替仕訳定型.setdt消費税率(this.dTable消費税率);

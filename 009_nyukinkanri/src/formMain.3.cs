@@ -307,6 +307,8 @@ namespace nyukinkanri
             // export reflects what the dialog wrote.
             ctl仕訳エクスポート.setDtNyukinShori(dTable入金処理);
             ctl仕訳エクスポート.画面最新化処理();
+            ctl宛名印刷.宛名印刷データ作成処理();
+            ctlメール送信.メール送信データ作成処理();
         }
 
         //BackColor:#FFFACD

@@ -374,6 +374,7 @@ namespace nyukinkanri
             }
             //基本情報の初期化
             dgv顧客リスト.DataSource = dTable顧客;
+            dgv顧客リスト.InitView();
 
             //画面項目セットイベントを実施する
             if (dgv顧客リスト.Rows.Count > 0)

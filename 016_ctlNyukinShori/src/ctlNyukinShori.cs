@@ -305,7 +305,7 @@ namespace ctlNyukinShori
                 //エラーチェック
                 for (int intRow = 0; intRow < dgv入金口座.Rows.Count; intRow++)
                 {
-                    if (dgv入金口座.Rows[intRow].Cells[0].Value.Equals(true))
+                    if (dgv入金口座.Rows[intRow].Cells[" "].Value.Equals(true))
                     {
                         //入力値エラーチェック
                         if (dgv入金口座.Rows[intRow].Cells["未納金合計"].ErrorText != "" ||
@@ -320,10 +320,7 @@ namespace ctlNyukinShori
 
                 for (int intRow = 0; intRow < dgv入金口座.Rows.Count; intRow++)
                 {
-                    // Any value other than false counts as ticked here, while the error pass only
-                    // checks rows whose value equals true, so the two passes can disagree on a
-                    // null or non-bool cell.
-                    if (!dgv入金口座.Rows[intRow].Cells[0].Value.Equals(false))
+                    if (dgv入金口座.Rows[intRow].Cells[" "].Value.Equals(true))
                     {
                         blnDataExistFlg = true;
 
@@ -650,9 +647,8 @@ namespace ctlNyukinShori
 
         private void dgv入金口座_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Column 6 is the amount column by position; clicking normalises its text to a plain
-            // integer so it can be edited.
-            if (e.ColumnIndex == 6 && e.RowIndex >= 0)
+            // Clicking the amount column normalises its text to a plain integer so it can be edited.
+            if (e.ColumnIndex == dgv入金口座.Columns["未納金合計"].Index && e.RowIndex >= 0)
             {
                 int intKekka = 0;
 
@@ -671,9 +667,9 @@ namespace ctlNyukinShori
                 bool blnOK = true;
                 string strErrMessage = "";
 
-                // Column 5 is the payment date column by position; every other column uses the
-                // shared input check.
-                if (e.ColumnIndex != 5)
+                // The payment date column has its own check; every other column uses the shared
+                // input check.
+                if (e.ColumnIndex != dgv入金口座.Columns["入金実績日"].Index)
                 {
                     // DataGridView上で発生したデータをチェック
                     blnOK = NyuryokuCheck.checkDataGridViewData(sender, e, out strErrMessage);
@@ -744,7 +740,7 @@ namespace ctlNyukinShori
                 int intKekka = 0;
 
                 //金額書式チェック
-                if (e.ColumnIndex == 6)
+                if (e.ColumnIndex == dgv入金口座.Columns["未納金合計"].Index)
                 {
                     // After validation the amount is shown with separators again, but only when it
                     // has no error and fits in Int32.
@@ -781,7 +777,7 @@ namespace ctlNyukinShori
 
         private void dgv入金口座_KeyUp(object sender, KeyEventArgs e)
         {
-            if (this.dgv入金口座 != null && this.dgv入金口座.Rows.Count > 0 && (this.dgv入金口座.CurrentCell.ColumnIndex == 6))
+            if (this.dgv入金口座 != null && this.dgv入金口座.Rows.Count > 0 && (this.dgv入金口座.CurrentCell.ColumnIndex == dgv入金口座.Columns["未納金合計"].Index))
             {
                 //金額書式チェック
                 if (e.Shift || e.KeyValue == 229 || (e.KeyValue < 48 || e.KeyValue > 57))

@@ -487,16 +487,16 @@ namespace ctlSetShiwakeFurikae
         {
             try
             {
+                //振替元エラーチェック（入力された行のエラーは消す）
+                if (!this.chk振替元())
+                {
+                    return;
+                }
+
                 //エラーチェック
                 if (this.chk入力エラーメッセージ())
                 {
                     MessageBox.Show(str振替元入力エラーメッセージ, str振替元保存タイトル, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
-
-                //振替元エラーチェック
-                if (!this.chk振替元())
-                {
                     return;
                 }
 
@@ -686,11 +686,12 @@ namespace ctlSetShiwakeFurikae
                 //入力なければ
                 if (dgv振替仕訳.Rows[i].Cells["借方／貸方"].Value.ToString() == "")
                 {
-                    // This ErrorText stays on the cell and makes chk入力エラーメッセージ report an error on
-                    // the next save attempt. It is only overwritten when CellErrorTextNeeded fires
-                    // for a non-empty value.
                     dgv振替仕訳.Rows[i].Cells["借方／貸方"].ErrorText = "   借方または貸方のどちらかを選択してください。";
                     blnStatus = false;
+                }
+                else
+                {
+                    dgv振替仕訳.Rows[i].Cells["借方／貸方"].ErrorText = "";
                 }
             }
 

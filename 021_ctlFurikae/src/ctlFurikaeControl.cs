@@ -293,7 +293,9 @@ namespace ctlFurikae
                 if (r.IsNewRow) continue;
                 bool bln日付 = NyuryokuCheck.InputCheck_dgv("計上日", Convert.ToString(r.Cells["計上日"].Value), true, NyuryokuCheck.InputCheckedKind.DateYYYYMMDD_kugiri, 10, out strMsg);
                 r.Cells["計上日"].ErrorText = bln日付 ? "" : strMsg;
-                bool bln金額 = NyuryokuCheck.InputCheck_dgv("金額", Convert.ToString(r.Cells["金額"].Value).Replace(",", ""), true, NyuryokuCheck.InputCheckedKind.Numeric, 9, out strMsg);
+                // マイナスの金額は貸借を逆にする（FormSetCsvSettingsの補足 *1）
+                string str金額 = Convert.ToString(r.Cells["金額"].Value).Replace(",", "");
+                bool bln金額 = NyuryokuCheck.InputCheck_dgv("金額", str金額.StartsWith("-") ? str金額.Substring(1) : str金額, true, NyuryokuCheck.InputCheckedKind.Numeric, 9, out strMsg);
                 r.Cells["金額"].ErrorText = bln金額 ? "" : strMsg;
                 blnOK &= bln日付 && bln金額;
             }

@@ -344,6 +344,11 @@ namespace ctlImpBanking
                             {
                                 if (dtTmp.Rows[k]["処理年月"].ToString() == strMatch)
                                 {
+                                    // 業態区分は入金月の入金予定業態区分（入金処理と同じ）
+                                    if (RowsSel[i]["業態区分"].ToString() == "")
+                                    {
+                                        RowsSel[i]["業態区分"] = dtTmp.Rows[k]["入金予定業態区分"];
+                                    }
                                     if (dtTmp.Rows[k]["入金額１"].ToString() == "")
                                     {
                                         dtTmp.Rows[k]["入金年月日１"] = nyuukinbi;
@@ -536,6 +541,7 @@ namespace ctlImpBanking
                 {
                     cmb入金口座.SelectedIndex = 0;
                 }
+                set入金情報ボタン制御();
             }
             catch (Exception ex)
             {

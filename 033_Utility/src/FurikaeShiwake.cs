@@ -94,12 +94,20 @@ namespace Utility
         /// <summary>
         /// 仕訳行を作成します。借方・貸方は { 勘定科目, 補助科目, 部門, 税区分 }。
         /// 税抜の事業所では、課税（税区分が「課」で始まる）側に計上日の消費税率で内税額を付けます。
+        /// 金額がマイナスのときは貸借を逆にし、金額はその絶対値にします。
         /// </summary>
         public DataRow new仕訳行(DtShiwakeCsv dt仕訳, string str計上日, string str金額, object obj摘要, string[] str借方, string[] str貸方)
         {
             DataRow dr = dt仕訳.NewRow();
             DateTime dt計上日 = DateTime.Parse(str計上日);
-            string str金額なし = str金額.Replace(",", "");
+            long lng金額 = long.Parse(str金額.Replace(",", ""));
+            if (lng金額 < 0)
+            {
+                string[] str逆 = str借方;
+                str借方 = str貸方;
+                str貸方 = str逆;
+            }
+            string str金額なし = Math.Abs(lng金額).ToString();
             dr["識別フラグ"] = "2000";
             dr["伝票Ｎｏ"] = "";
             dr["決算"] = "";

@@ -170,6 +170,7 @@ namespace ctlSetShiwakeNyukin {
         private void btn登録_Click(object sender, EventArgs e) {
 
             try {
+                dgv入金仕訳.EndEdit();
             
                 bool blnTargetRow = false;
                 if (dt入金仕訳 != null && dt入金仕訳.Rows.Count > 0) {
