@@ -70,6 +70,7 @@ namespace Tests
                 Ui.Get<CheckBox>(main, "ckb検索入金予定日").Checked = true;
             });
             Assert.Equal(new[] { "カトウ" }, 表示中("顧客表示名カナ"));
+            Assert.Equal("加藤", Ui.Get<TextBox>(main, "txb顧客名").Text);
 
             new Ui().Run(() => Ui.Get<CheckBox>(main, "ckb検索入金予定日").Checked = false);
             Assert.Equal(3, 表示中("顧客表示名カナ").Length);

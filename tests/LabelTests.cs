@@ -11,7 +11,8 @@ namespace Tests
     {
         /// <summary>
         /// 宛名印刷: the chosen customers go to the label template dialog, a template is made there
-        /// with the template editor, and the address labels of the built-in template are printed.
+        /// with the template editor, and the address labels of the built-in template are previewed,
+        /// then printed.
         /// </summary>
         [Fact]
         public void 宛名ラベルの定型文を作成してラベルを表示する()
@@ -51,7 +52,10 @@ namespace Tests
                     })
                     .On<PrintPreviewDialog>(f =>
                     {
-                        previewPages = Ui.All<PrintPreviewControl>(f).Single().Document == null ? -1 : 1;
+                        // The preview is drawn (its pages made) before it is closed; the print after it reaches the printer.
+                        PrintPreviewControl preview = Ui.All<PrintPreviewControl>(f).Single();
+                        preview.Refresh();
+                        previewPages = ((Array)typeof(PrintPreviewControl).GetField("page_infos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(preview)).Length;
                         f.Close();
                     })
                     .Print()

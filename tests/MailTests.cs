@@ -107,5 +107,43 @@ namespace Tests
             string mail = File.ReadAllLines(log).Single();
             Assert.Contains("入金日 ： " + year + "/01/20%0D%0A金額 ： 3,000円", mail);
         }
+
+        /// <summary>The mail template list: the template chosen and deleted is gone from the template file.</summary>
+        [Fact]
+        public void メール定型文を削除するとファイルから消える()
+        {
+            string year = TestOffice.Year.ToString();
+            string office = TestOffice.Open();
+            TestOffice.Customers(new[] { "ｻﾄｳ", "001", "佐藤", "サトウ", year + "0310", "5000" });
+            FormMain main = MainScreen.Start();
+            try
+            {
+                new Ui().Run(() => MainScreen.Menu(main, "tsm未納_メール").PerformClick());
+                Control panel = Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0];
+                new Ui()
+                    .On<FormMailTemplate.FormSelectMailTemplate>(f =>
+                    {
+                        DataGridView templates = Ui.Get<DataGridView>(f, "dgvメール定型文");
+                        templates.CurrentCell = templates.Rows.Cast<DataGridViewRow>().First(r => r.Cells["分類"].Value.ToString() == "督促メール").Cells["件名"];
+                        Ui.Click(f, "btn削除");
+                        Ui.Click(f, "btn閉じる");
+                    })
+                    .Message(DialogResult.OK)
+                    .Run(() =>
+                    {
+                        Ui.Click(panel, "btn検索");
+                        DataGridView list = Ui.Get<DataGridView>(panel, "dgvメール送信");
+                        list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ユニーク名称"].Value.ToString() == "ｻﾄｳ").Cells[" "].Value = true;
+                        Ui.Click(panel, "btnメール");
+                    });
+            }
+            finally
+            {
+                MainScreen.Close(main);
+            }
+            string saved = File.ReadAllText(Path.Combine(office, "mmailtemplate.ssv"), System.Text.Encoding.GetEncoding("Shift_JIS"));
+            Assert.DoesNotContain("督促メール", saved);
+            Assert.Contains("過誤納メール", saved);
+        }
     }
 }

@@ -70,7 +70,6 @@ namespace Tests
         [InlineData("tsm振替仕訳定型設定", "ctlSetShiwakeFurikae", "dgv振替仕訳", "mshiwakefurikae.ssv", "名称,勘定科目,税区分,借方／貸方", "雑収入,雑収入,課税売上込,貸方")]
         [InlineData("tsm振替仕訳定型振替先設定", "ctlSetShiwakeFurikaesaki", "dgv振替仕訳", "mshiwakefurikaesaki.ssv", "名称,勘定科目,税区分,摘要", "未収入金,未収入金,対象外,未収計上")]
         [InlineData("tsm部門弥生連携専用", "ctlSetBumonYayoiRenkei", "dgv部門弥生連携", "mbumonyayoirenkei.ssv", "部門", "営業部")]
-        [InlineData("tsm消費税率", "ctlSetShouhizei", "dgv消費税率", "mshouhizei.ssv", "適用開始年月日,消費税率", "2031/04/01,12")]
         public void 一覧を編集して登録する(string menu, string panelType, string grid, string file, string columns, string values)
         {
             Control panel = 表示(menu);
@@ -163,6 +162,26 @@ namespace Tests
                 dgv.NotifyCurrentCellDirty(true);
             });
             Assert.Contains("\"振込手数料\"", 保存内容(file));
+        }
+
+        /// <summary>消費税率: a new rate row whose start date is picked in the calendar cell is stored.</summary>
+        [Fact]
+        public void 消費税率の適用開始年月日をカレンダーで入力して登録する()
+        {
+            Control panel = 表示("tsm消費税率");
+            編集して登録(panel, p =>
+            {
+                DataGridView dgv = Ui.Get<DataGridView>(p, "dgv消費税率");
+                dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells["適用開始年月日"];
+                dgv.BeginEdit(true);
+                ((DateTimePicker)dgv.EditingControl).Value = new DateTime(2031, 4, 1);
+                int row = dgv.CurrentCell.RowIndex;
+                dgv.CurrentCell = dgv.Rows[row].Cells["消費税率"];
+                dgv.BeginEdit(true);
+                dgv.EditingControl.Text = "12";
+                dgv.CurrentCell = dgv.Rows[row].Cells["適用開始年月日"];
+            });
+            Assert.Contains("\"2031/04/01\",\"12\"", 保存内容("mshouhizei.ssv"));
         }
     }
 }

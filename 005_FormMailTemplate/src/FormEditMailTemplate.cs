@@ -33,6 +33,7 @@ namespace FormMailTemplate
         public FormEditMailTemplate()
         {
             InitializeComponent();
+            Utility.RichTextBoxPaste.文字列で貼り付ける(this.rtb本文);
         }
 
         private void FormEditMailTemplate_Shown(object sender, EventArgs e)

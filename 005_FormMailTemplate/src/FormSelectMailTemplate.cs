@@ -208,9 +208,10 @@ namespace FormMailTemplate
                 // disabled when no template is left.
                 int rowIndex = this.dgvメール定型文.CurrentRow.Index;
                 DataGridViewRow deleteR = this.dgvメール定型文.Rows[rowIndex];
-                // The grid is bound to dtメール定型文, so removing the grid row changes the table that
-                // is saved next.
-                this.dgvメール定型文.Rows.Remove(deleteR);
+                // The grid is bound to dtメール定型文: the row's data is deleted from the table that is
+                // saved next, and the grid drops the row with it (as .NET's Rows.Remove does; Mono's
+                // only drops a grid row).
+                ((System.Data.DataRowView)deleteR.DataBoundItem).Delete();
 
                 Utility.MailTemplateParser.メール定型文保存( dtメール定型文);
                 MessageBox.Show("メール定型文を１件削除しました。", "削除処理完了", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

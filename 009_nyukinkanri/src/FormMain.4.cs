@@ -413,8 +413,7 @@ namespace nyukinkanri
 
 			//選択をクリアしておく
 			dgv顧客リスト.ClearSelection();
-			// Clearing CurrentCell makes CurrentRow null, which is what lets the first matching
-			// row below become the selected one.
+			// The first matching row below becomes the selected one (selectRowNo).
 			dgv顧客リスト.CurrentCell = null;
 
 			//条件で表示しない時は消したい
@@ -446,14 +445,17 @@ namespace nyukinkanri
 						isJoken1 = true;
 					}
 
-					// Visibility is set on every inner pass, so a row ends hidden only when no
-					// month matches; the break below stops at the first matching month.
-					dgv顧客リスト.Rows[i].Visible = isJoken1;
+					// A row is shown at its first matching month (the break below stops there) and
+					// hidden after its last month when none matches.
+					if (isJoken1 || j == len - 1)
+					{
+						dgv顧客リスト.Rows[i].Visible = isJoken1;
+					}
 
 					if (isJoken1)
 					{
 						//検索後、最初に表示されている行を選択状態にし表示しコードBoxへセットする
-						if (selectRowNo == -1 && dgv顧客リスト.CurrentRow == null)
+						if (selectRowNo == -1)
 						{
 							dgv顧客リスト.Rows[i].Selected = true;
 							dgv顧客リスト.CurrentCell = dgv顧客リスト["管理番号", i];

@@ -40,6 +40,7 @@ namespace FormLabel
         public FormEditLabelTemplate()
         {
             InitializeComponent();
+            Utility.RichTextBoxPaste.文字列で貼り付ける(this.rtb本文);
         }
 
         private void FormEditLabelTemplate_Shown(object sender, EventArgs e)

@@ -39,6 +39,11 @@ namespace FormLabel
 		private int i顧客;
 		private int iPage;
 		/// <summary>
+		/// 印刷に使うコントローラ（最初のもの）。Monoのプレビューは文書のコントローラをプレビュー用に替えたまま戻さないので、
+		/// プレビューと印刷の前に戻す
+		/// </summary>
+		private System.Drawing.Printing.PrintController 印刷コントローラ;
+		/// <summary>
 		/// Design-time panel positions of the twelve preview rectangles. They are captured once, so
 		/// each adjustment is applied to the original spot and never piles up on the last one.
 		/// </summary>
@@ -58,6 +63,7 @@ namespace FormLabel
 		{
 			InitializeComponent();
 			InitializeForm();
+			印刷コントローラ = printDocument1.PrintController;
 		}
 
         public string setテンプレート
@@ -495,6 +501,7 @@ namespace FormLabel
 		{
 			try
 			{
+				printDocument1.PrintController = 印刷コントローラ;
 				printPreviewDialog1.Document = this.printDocument1;
 
 				// The preview window is sized from the screen height, minus 100, with a width of
@@ -541,6 +548,7 @@ namespace FormLabel
 				this.printDialog1.ShowHelp = true;
 				if (this.printDialog1.ShowDialog() == DialogResult.OK)
 				{
+					printDocument1.PrintController = 印刷コントローラ;
 					printDocument1.Print();
 				}
 

@@ -166,10 +166,11 @@ namespace FormLabel
             {
                 // 削除処理実行
                 int currentIndex = dgvラベル定型文.CurrentRow.Index;
-                // The row is removed through the grid, which is bound to dtラベル定型文, so the saved
-                // table no longer holds it.
+                // The grid is bound to dtラベル定型文: the row's data is deleted, so the saved table no
+                // longer holds it, and the grid drops the row with it (as .NET's Rows.Remove does;
+                // Mono's only drops a grid row).
                 DataGridViewRow r = (DataGridViewRow)dgvラベル定型文.Rows[currentIndex];
-                dgvラベル定型文.Rows.Remove(r);
+                ((System.Data.DataRowView)r.DataBoundItem).Delete();
 
                 // 印刷メッセージファイル保存
                 LabelTemplateParser.ラベル定型文保存(dtラベル定型文);

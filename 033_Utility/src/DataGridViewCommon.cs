@@ -82,9 +82,9 @@ namespace Utility
                     if (!value && DataGridView != null && DataGridView.DataSource != null && Index >= 0 && DataGridView.BindingContext != null)
                     {
                         CurrencyManager manager = DataGridView.BindingContext[DataGridView.DataSource, DataGridView.DataMember] as CurrencyManager;
-                        if (manager != null && manager.Position == Index && DataGridView.Rows.Count > 1)
+                        if (manager != null && manager.Position == Index)
                         {
-                            int other = Index == 0 ? 1 : 0;
+                            int other = -1;
                             for (int i = 0; i < DataGridView.Rows.Count; i++)
                             {
                                 if (i != Index && DataGridView.Rows[i].Visible)
@@ -93,7 +93,16 @@ namespace Utility
                                     break;
                                 }
                             }
-                            manager.Position = other;
+                            if (other >= 0)
+                            {
+                                manager.Position = other;
+                            }
+                            else
+                            {
+                                // 表示する行が残らないときは、位置をなしにする（位置を他の非表示の行に移すと、Monoはそこから下の表示行、
+                                // つまりこの行に位置を戻す）
+                                typeof(CurrencyManager).GetField("listposition", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(manager, -1);
+                            }
                         }
                     }
                     base.Visible = value;
@@ -175,6 +184,29 @@ namespace Utility
         }
 
         /// <summary>
+        /// 表示している列がすべて幅に収まるときは横にスクロールしない（Monoは非表示の列の幅も数えるので、Tabで
+        /// 右の列に移ると先頭の列を隠し、スクロールバーも出ないので戻せなくなる）
+        /// </summary>
+        protected override void OnScroll(ScrollEventArgs e)
+        {
+            if (blnMono)
+            {
+                System.Reflection.FieldInfo firstColumn = typeof(DataGridView).GetField("first_col_index", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                int width = RowHeadersVisible ? RowHeadersWidth : 0;
+                foreach (DataGridViewColumn column in Columns)
+                {
+                    width += column.Visible ? column.Width : 0;
+                }
+                if ((int)firstColumn.GetValue(this) > 0 && width <= ClientSize.Width)
+                {
+                    firstColumn.SetValue(this, 0);
+                    Invalidate();
+                }
+            }
+            base.OnScroll(e);
+        }
+
+        /// <summary>
         /// Monoでバインドしたグリッドの新しい行に入力を始めたときは、データの行を加え、新しい行をその下に作り直して、
         /// 加えた行のセルの入力を始める
         /// </summary>
@@ -213,13 +245,29 @@ namespace Utility
         }
 
         /// <summary>
-        /// フォントのないDefaultCellStyleにはグリッドのフォントを補う（.NETのDataGridViewと同じ。Monoは補わず描画できない）
+        /// フォントや色のないDefaultCellStyleにはグリッドのフォントと既定の色を補う（.NETのDataGridViewと同じ。Monoは補わず描画できない）
         /// </summary>
         protected override void OnDefaultCellStyleChanged(EventArgs e)
         {
             if (DefaultCellStyle.Font == null)
             {
                 DefaultCellStyle.Font = Font;
+            }
+            if (DefaultCellStyle.ForeColor.IsEmpty)
+            {
+                DefaultCellStyle.ForeColor = ForeColor;
+            }
+            if (DefaultCellStyle.BackColor.IsEmpty)
+            {
+                DefaultCellStyle.BackColor = SystemColors.Window;
+            }
+            if (DefaultCellStyle.SelectionForeColor.IsEmpty)
+            {
+                DefaultCellStyle.SelectionForeColor = SystemColors.HighlightText;
+            }
+            if (DefaultCellStyle.SelectionBackColor.IsEmpty)
+            {
+                DefaultCellStyle.SelectionBackColor = SystemColors.Highlight;
             }
             base.OnDefaultCellStyleChanged(e);
         }

@@ -40,7 +40,12 @@ namespace dgvCalendarColumn
 
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // MonoのDataGridViewTextBoxCellは編集コントロールを自分のテキストボックスに替えるので、Monoでは呼ばない
+            // （Monoのグリッドは編集コントロールをBeginEditで既に加えている）
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            }
             dgvCalendarEditingControl ctl = (dgvCalendarEditingControl)DataGridView.EditingControl;
             DateTime dt日付;
             // 日付として読めない値は本日で編集を始める
