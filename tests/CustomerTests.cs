@@ -43,6 +43,9 @@ namespace Tests
                 Assert.Equal("123", saved.Rows[0]["郵便番号１"]);
                 Assert.Equal("taro@example.com", saved.Rows[0]["メールアドレス"]);
                 Assert.Equal(1, Ui.Get<DataGridView>(main, "dgv顧客リスト").Rows.Count);
+                // 新規 and 登録 give the list a style without selection colours; its rows still get text colours.
+                DataGridViewCellStyle style = Ui.Get<DataGridView>(main, "dgv顧客リスト").Rows[0].Cells["顧客表示名"].InheritedStyle;
+                Assert.False(style.ForeColor.IsEmpty || style.SelectionForeColor.IsEmpty);
 
                 new Ui().Message(DialogResult.OK).Run(() =>
                 {

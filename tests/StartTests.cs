@@ -21,18 +21,20 @@ namespace Tests
         {
             TestOffice.Install();
             FormMain main = null;
+            System.Collections.Generic.List<string> cut = new System.Collections.Generic.List<string>();
             Ui ui = new Ui()
                 .On("事業所", f =>
                 {
+                    cut.AddRange(MenuTests.はみ出し(f));
                     Ui.Get<TextBox>(f, "txb事業所名").Text = "サンプル事業所";
                     Ui.Click(f, "btn登録");
                 })
                 .Message(DialogResult.OK)
                 .On("事業所", f => Ui.Click(f, "btn閉じる"))
-                .On("作業有効期間", f => Ui.Click(f, "btn登録"))
+                .On("作業有効期間", f => { cut.AddRange(MenuTests.はみ出し(f)); Ui.Click(f, "btn登録"); })
                 .Message(DialogResult.OK)
                 .On("作業有効期間", f => Ui.Click(f, "btn閉じる"))
-                .On("口座", f => Ui.Click(f, "btn登録"))
+                .On("口座", f => { cut.AddRange(MenuTests.はみ出し(f)); Ui.Click(f, "btn登録"); })
                 .Message(DialogResult.OK)
                 .On("口座", f => Ui.Click(f, "btn閉じる"));
             ui.Run(() =>
@@ -47,6 +49,8 @@ namespace Tests
             Assert.Equal(1, AppSettings.IsTrialLicensed() == 0 || AppSettings.IsTrialLicensed() == 1 ? 1 : 0);
             Assert.True(main.Visible);
             Assert.NotNull(Ui.Get<DataGridView>(main, "dgv顧客リスト").DataSource);
+            // The first start's dialogs show all their controls.
+            Assert.Empty(cut);
             main.Finished = true;
             main.Close();
         }

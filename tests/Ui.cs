@@ -18,6 +18,8 @@ namespace Tests
 
         /// <summary>Dialogs that no answer waits for are closed (their titles kept in Dialogs).</summary>
         public bool CloseOtherDialogs;
+        /// <summary>Called with each such dialog before it is closed.</summary>
+        public Action<Form> Inspect;
         public readonly List<string> Dialogs = new List<string>();
 
         /// <summary>Answers the next dialog whose title contains <paramref name="title"/>.</summary>
@@ -160,6 +162,7 @@ namespace Tests
                     Dialogs.Add(top.Text);
                     act = f =>
                     {
+                        if (Inspect != null) Inspect(f);
                         formCustomForm.formCustomForm custom = f as formCustomForm.formCustomForm;
                         if (custom != null) custom.Finished = true;
                         f.Close();

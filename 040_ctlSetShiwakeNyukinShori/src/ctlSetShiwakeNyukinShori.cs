@@ -55,8 +55,8 @@ namespace ctlSetShiwakeNyukinShori
             // 
             // label3
             // 
-            this.label3.AutoSize = true;
             this.label3.Location = new System.Drawing.Point(700, 30);
+            this.label3.Size = new System.Drawing.Size(270, 36);
             this.label3.Name = "label3";
             this.label3.Text = "仕訳エクスポートで、入金仕訳の貸方として参照する科目と税区分です。";
             // 
@@ -73,6 +73,8 @@ namespace ctlSetShiwakeNyukinShori
             this.dgv入金処理.Size = new System.Drawing.Size(689, 255);
             this.dgv入金処理.TabIndex = 0;
             this.dgv入金処理.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgv入金処理_DataError);
+            this.dgv入金処理.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgv入金処理_CellFormatting);
+            this.dgv入金処理.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv入金処理_CellValueChanged);
             // 
             // btn編集
             // 
@@ -238,6 +240,35 @@ namespace ctlSetShiwakeNyukinShori
             dgv入金処理.Columns.Insert(dgv入金処理.Columns["補助科目区分"].Index, cmb区分);
             dgv入金処理.Columns.Remove("補助科目区分");
             cmb区分.Name = "補助科目区分";
+        }
+
+        /// <summary>
+        /// 補助科目区分は値（"0","1","2"）を表示名で見せる（Monoのコンボボックスのセルは値のまま表示する）
+        /// </summary>
+        private void dgv入金処理_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            int int区分;
+            if (e.ColumnIndex >= 0 && dgv入金処理.Columns[e.ColumnIndex].Name == "補助科目区分" && int.TryParse(Convert.ToString(e.Value), out int区分)
+                && int区分 >= 0 && int区分 < strコンボボックスリスト_補助科目区分.Length)
+            {
+                e.Value = strコンボボックスリスト_補助科目区分[int区分];
+                e.FormattingApplied = true;
+            }
+        }
+
+        /// <summary>
+        /// 選んだ表示名は値にして持つ（Monoのコンボボックスのセルは表示名のまま値にする）
+        /// </summary>
+        private void dgv入金処理_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && dgv入金処理.Columns[e.ColumnIndex].Name == "補助科目区分")
+            {
+                int int区分 = Array.IndexOf(strコンボボックスリスト_補助科目区分, Convert.ToString(dgv入金処理[e.ColumnIndex, e.RowIndex].Value));
+                if (int区分 >= 0)
+                {
+                    dgv入金処理[e.ColumnIndex, e.RowIndex].Value = int区分.ToString();
+                }
+            }
         }
         #endregion
 
