@@ -6,7 +6,7 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build nyukinkanri.csproj -c Release -nologo -v q
 bash scripts/install.sh
-export MONO_IOMAP=all PATH="$PWD/stubs/path:$PATH"
+export MONO_IOMAP=all LANG=ja_JP.UTF-8 PATH="$PWD/stubs/path:$PATH"
 if [ -n "${DISPLAY:-}" ]; then
   exec mono bin/Release/net48/nyukinkanri.exe "$@"
 else

@@ -12,7 +12,7 @@ status=0
 HOME="$home" bash scripts/install.sh
 # The runner's exit code is not used: Mono may fail in a form's finalizer while the process shuts
 # down after the results are written. The results file decides.
-HOME="$home" MONO_IOMAP=all PATH="$PWD/stubs/path:$PATH" xvfb-run -a mono --debug "$runner" tests/bin/Release/net48/Tests.dll -xml "$out" -noshadow "$@" || true
+HOME="$home" MONO_IOMAP=all LANG=ja_JP.UTF-8 PATH="$PWD/stubs/path:$PATH" xvfb-run -a mono --debug "$runner" tests/bin/Release/net48/Tests.dll -xml "$out" -noshadow "$@" || true
 [ -f "$out" ] || { echo "tests: no results written"; exit 1; }
 python3 - "$out" <<'PY' || status=$?
 import sys, xml.etree.ElementTree as ET

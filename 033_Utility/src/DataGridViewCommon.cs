@@ -184,6 +184,31 @@ namespace Utility
         }
 
         /// <summary>
+        /// クリックしたグリッドにフォーカスを移す（Monoはコンテナの ActiveControl がすでにこのグリッドのとき、
+        /// 編集コントロールやメッセージボックスにフォーカスが移った後でも、クリックでフォーカスを戻さない）
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (blnMono && !ContainsFocus)
+            {
+                Focus();
+            }
+            base.OnMouseDown(e);
+        }
+
+        /// <summary>
+        /// グリッドからマウスが出たら、エラーアイコンのツールチップを消す（Monoは他のエラーアイコンの上に移るまで出したままにする）
+        /// </summary>
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            if (blnMono)
+            {
+                typeof(DataGridView).GetMethod("MouseLeftErrorIcon", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, new object[] { null });
+            }
+            base.OnMouseLeave(e);
+        }
+
+        /// <summary>
         /// 表示している列がすべて幅に収まるときは横にスクロールしない（Monoは非表示の列の幅も数えるので、Tabで
         /// 右の列に移ると先頭の列を隠し、スクロールバーも出ないので戻せなくなる）
         /// </summary>
