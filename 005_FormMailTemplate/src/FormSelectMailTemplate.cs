@@ -39,6 +39,7 @@ namespace FormMailTemplate
         public FormSelectMailTemplate()
         {
             InitializeComponent();
+            Utility.DataGridViewCommon.生成列を保つ(this.dgvメール定型文);
             // Templates are loaded here, before a caller can set メール送信モード, so until then the mode
             // is 一般メール, the enum's zero value.
             InitializeForm();
@@ -211,7 +212,7 @@ namespace FormMailTemplate
                 // The grid is bound to dtメール定型文: the row's data is deleted from the table that is
                 // saved next, and the grid drops the row with it (as .NET's Rows.Remove does; Mono's
                 // only drops a grid row).
-                ((System.Data.DataRowView)deleteR.DataBoundItem).Delete();
+                Utility.DataGridViewCommon.データ行を削除(deleteR);
 
                 Utility.MailTemplateParser.メール定型文保存( dtメール定型文);
                 MessageBox.Show("メール定型文を１件削除しました。", "削除処理完了", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -28,6 +28,7 @@ namespace FormLabel
         public FormSelectLabelTemplate()
         {
             InitializeComponent();
+            Utility.DataGridViewCommon.生成列を保つ(this.dgvラベル定型文);
             InitializeForm();
         }
 
@@ -170,7 +171,7 @@ namespace FormLabel
                 // longer holds it, and the grid drops the row with it (as .NET's Rows.Remove does;
                 // Mono's only drops a grid row).
                 DataGridViewRow r = (DataGridViewRow)dgvラベル定型文.Rows[currentIndex];
-                ((System.Data.DataRowView)r.DataBoundItem).Delete();
+                Utility.DataGridViewCommon.データ行を削除(r);
 
                 // 印刷メッセージファイル保存
                 LabelTemplateParser.ラベル定型文保存(dtラベル定型文);
