@@ -27,6 +27,9 @@ namespace Utility
         /// <summary>Monoで動いているか（.NETとの違いを補う処理はMonoのときだけ行う）</summary>
         private static readonly bool blnMono = Type.GetType("Mono.Runtime") != null;
 
+        /// <summary>Monoのグリッドで表示している先頭の列（スクロールのたびに読むので一度だけ探す）</summary>
+        private static readonly System.Reflection.FieldInfo 先頭列 = blnMono ? typeof(DataGridView).GetField("first_col_index", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) : null;
+
 
         public DataGridViewCommon()
         {
@@ -248,17 +251,16 @@ namespace Utility
         /// </summary>
         protected override void OnScroll(ScrollEventArgs e)
         {
-            if (blnMono)
+            if (blnMono && (int)先頭列.GetValue(this) > 0)
             {
-                System.Reflection.FieldInfo firstColumn = typeof(DataGridView).GetField("first_col_index", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                 int width = RowHeadersVisible ? RowHeadersWidth : 0;
                 foreach (DataGridViewColumn column in Columns)
                 {
                     width += column.Visible ? column.Width : 0;
                 }
-                if ((int)firstColumn.GetValue(this) > 0 && width <= ClientSize.Width)
+                if (width <= ClientSize.Width)
                 {
-                    firstColumn.SetValue(this, 0);
+                    先頭列.SetValue(this, 0);
                     Invalidate();
                 }
             }
