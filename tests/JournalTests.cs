@@ -214,6 +214,42 @@ namespace Tests
             Assert.Equal(new[] { year + "0605", "支払手数料", "", "", "課税仕入込", "1100", "", "普通預金", "", "", "対象外", "1100" }, lines[1].Skip(3).Take(12));
         }
 
+        /// <summary>
+        /// 通帳入力 (税抜): a withdrawal dated on a tax rate's first day takes that rate for its tax amount.
+        /// </summary>
+        [Fact]
+        public void 通帳入力は適用開始日から新しい税率を使う()
+        {
+            DtJigyosho jigyosho = JigyoshoParser.事業所読込();
+            jigyosho.Rows[0]["税処理方式"] = "税抜";
+            JigyoshoParser.事業所保存(jigyosho);
+            DtShouhizei rates = ShouhizeiParser.消費税率読込();
+            DataRow rate = rates.NewRow();
+            foreach (DataColumn c in rates.Columns) rate[c] = rates.Rows[0][c];
+            rate["適用開始年月日"] = year + "/06/01";
+            rate["消費税率"] = "12";
+            rates.Rows.Add(rate);
+            ShouhizeiParser.消費税率保存(rates);
+            関連付け("通帳", "2", "入出金日", "0", "入金額", "1", "出金額", "2", "通帳摘要", "3", "勘定科目", "4", "税区分", "5", "摘要", "6");
+            DtShiwakeKouza kouza = ShiwakeKouzaParser.入金口座読込();
+            kouza.Rows[1]["CSV入力フォーマットID"] = "2";
+            ShiwakeKouzaParser.入金口座保存(kouza);
+            string data = Xlsx(
+                new[] { "日付", "入金", "出金", "通帳摘要", "科目", "税区分", "摘要" },
+                new[] { year + "/06/01", "", "1120", "ﾃｽｳﾘｮｳ", "支払手数料", "課税仕入込", "振込手数料" });
+            string output = 一時ファイル(".csv");
+
+            Control panel = 表示("tsm通帳入力");
+            new Ui().File(data, 1).Run(() =>
+            {
+                Ui.Get<ComboBox>(panel, "cmb入金口座").SelectedIndex = 1;
+                Ui.Click(panel, "btn銀行CSV読込");
+            });
+            new Ui().Message(DialogResult.OK).File(output).Run(() => Ui.Click(panel, "btn仕訳"));
+
+            Assert.Equal(new[] { year + "0601", "支払手数料", "", "", "課税仕入込", "1120", "120" }, 仕訳(output).Single().Skip(3).Take(7));
+        }
+
         private string 前面()
         {
             return Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0].GetType().Name;

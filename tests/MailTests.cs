@@ -108,23 +108,26 @@ namespace Tests
             Assert.Contains("入金日 ： " + year + "/01/20%0D%0A金額 ： 3,000円", mail);
         }
 
-        /// <summary>The mail template list: the template chosen and deleted is gone from the template file.</summary>
+        /// <summary>
+        /// The mail template list: the template chosen and deleted (過誤納メール, the row above the
+        /// last) is gone from the template file.
+        /// </summary>
         [Fact]
         public void メール定型文を削除するとファイルから消える()
         {
             string year = TestOffice.Year.ToString();
             string office = TestOffice.Open();
-            TestOffice.Customers(new[] { "ｻﾄｳ", "001", "佐藤", "サトウ", year + "0310", "5000" });
+            TestOffice.Customers(new[] { "ｻﾄｳ", "001", "佐藤", "サトウ", year + "0310", "5000", year + "0310", "8000" });
             FormMain main = MainScreen.Start();
             try
             {
-                new Ui().Run(() => MainScreen.Menu(main, "tsm未納_メール").PerformClick());
+                new Ui().Run(() => MainScreen.Menu(main, "tsm過誤納_メール").PerformClick());
                 Control panel = Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0];
                 new Ui()
                     .On<FormMailTemplate.FormSelectMailTemplate>(f =>
                     {
                         DataGridView templates = Ui.Get<DataGridView>(f, "dgvメール定型文");
-                        templates.CurrentCell = templates.Rows.Cast<DataGridViewRow>().First(r => r.Cells["分類"].Value.ToString() == "督促メール").Cells["件名"];
+                        templates.CurrentCell = templates.Rows.Cast<DataGridViewRow>().First(r => r.Cells["分類"].Value.ToString() == "過誤納メール").Cells["件名"];
                         Ui.Click(f, "btn削除");
                         Ui.Click(f, "btn閉じる");
                     })
@@ -142,8 +145,9 @@ namespace Tests
                 MainScreen.Close(main);
             }
             string saved = File.ReadAllText(Path.Combine(office, "mmailtemplate.ssv"), System.Text.Encoding.GetEncoding("Shift_JIS"));
-            Assert.DoesNotContain("督促メール", saved);
-            Assert.Contains("過誤納メール", saved);
+            Assert.DoesNotContain("過誤納メール", saved);
+            Assert.Contains("督促メール", saved);
+            Assert.Contains("入金確認メール", saved);
         }
     }
 }

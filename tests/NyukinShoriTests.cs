@@ -95,6 +95,47 @@ namespace Tests
             Assert.Equal(new[] { "3000", "", "" }, new[] { "ｻﾄｳ", "ｽｽﾞｷ", "ﾀﾅｶ" }.Select(name => 入金額(saved, name)));
         }
 
+        /// <summary>
+        /// 入金処理: with the 入金日 picker in another year than the period, the listed rows are
+        /// marked and 登録 refuses them as input errors.
+        /// </summary>
+        [Fact]
+        public void 期間外の入金日の行に印を付けて登録を断る()
+        {
+            string year = TestOffice.Year.ToString();
+            TestOffice.Open();
+            TestOffice.Customers(new[] { "ｻﾄｳ", "001", "佐藤", "サトウ", year + "0310", "5000" });
+            FormMain main = MainScreen.Start();
+            Ui refused = new Ui();
+            string errorText;
+            try
+            {
+                new Ui().Run(() => MainScreen.Menu(main, "tsm入金処理").PerformClick());
+                Control panel = Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0];
+                DataGridView grid = Ui.Get<DataGridView>(panel, "dgv入金口座");
+                new Ui().Run(() =>
+                {
+                    Ui.Get<DateTimePicker>(panel, "dtp入金日").Value = new DateTime(TestOffice.Year + 1, 3, 20);
+                    Ui.Click(panel, "btn検索");
+                });
+                refused.Run(() =>
+                {
+                    // The grid is drawn as the person sees it before the row is ticked.
+                    grid.Refresh();
+                    grid.Rows[0].Cells[" "].Value = true;
+                    Ui.Click(panel, "btn登録");
+                });
+                errorText = grid.Rows[0].Cells["入金実績日"].ErrorText;
+            }
+            finally
+            {
+                MainScreen.Close(main);
+            }
+            Assert.NotEqual("", errorText);
+            Assert.Equal(new[] { "登録行に入力エラーが存在します。\n修正してください。" }, refused.Messages);
+            Assert.Equal(string.Empty, 入金額(KokyakuParser.顧客読込(), "ｻﾄｳ"));
+        }
+
         private static string 入金額(DtKokyaku customers, string name)
         {
             DataRow customer = customers.Rows.Cast<DataRow>().Single(r => r["ユニーク名称"].ToString() == name);

@@ -652,9 +652,10 @@ namespace ctlMailSoushin
                                 if (v_延滞.Equals(string.Empty) || (!v_延滞.Equals(string.Empty) && lngdic >= Convert.ToInt32(v_延滞)))
                                 {
                                     // Collects the two-digit month (MM) once per month into a
-                                    // comma list, for example "04,05,". The trailing comma is
+                                    // comma list, for example "04,05,", when the payments do not
+                                    // cover the month (the balance is still negative). The trailing comma is
                                     // removed before the list is stored.
-                                    if (strSeikyuStr.IndexOf(v_dt入金.Rows[j]["入金予定年月日１"].ToString().Substring(4, 2)) == -1)
+                                    if (intNyukogaku < 0 && strSeikyuStr.IndexOf(v_dt入金.Rows[j]["入金予定年月日１"].ToString().Substring(4, 2)) == -1)
                                     {
                                         strSeikyuStr = strSeikyuStr + v_dt入金.Rows[j]["入金予定年月日１"].ToString().Substring(4, 2) + ",";
                                     }
@@ -696,7 +697,7 @@ namespace ctlMailSoushin
                                 //延滞閾値が無いか、延滞閾値が顧客の祖の日に合致してるか
                                 if (v_延滞.Equals(string.Empty) || (!v_延滞.Equals(string.Empty) && lngdic >= Convert.ToInt32(v_延滞)))
                                 {
-                                    if (strSeikyuStr.IndexOf(v_dt入金.Rows[j]["入金予定年月日２"].ToString().Substring(4, 2)) == -1)
+                                    if (intNyukogaku < 0 && strSeikyuStr.IndexOf(v_dt入金.Rows[j]["入金予定年月日２"].ToString().Substring(4, 2)) == -1)
                                     {
                                         strSeikyuStr = strSeikyuStr + v_dt入金.Rows[j]["入金予定年月日２"].ToString().Substring(4, 2) + ",";
                                     }
@@ -736,7 +737,7 @@ namespace ctlMailSoushin
                                 //延滞閾値が無いか、延滞閾値が顧客の祖の日に合致してるか
                                 if (v_延滞.Equals(string.Empty) || (!v_延滞.Equals(string.Empty) && lngdic >= Convert.ToInt32(v_延滞)))
                                 {
-                                    if (strSeikyuStr.IndexOf(v_dt入金.Rows[j]["入金予定年月日３"].ToString().Substring(4, 2)) == -1)
+                                    if (intNyukogaku < 0 && strSeikyuStr.IndexOf(v_dt入金.Rows[j]["入金予定年月日３"].ToString().Substring(4, 2)) == -1)
                                     {
                                         strSeikyuStr = strSeikyuStr + v_dt入金.Rows[j]["入金予定年月日３"].ToString().Substring(4, 2) + ",";
                                     }

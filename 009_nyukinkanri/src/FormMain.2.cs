@@ -527,8 +527,8 @@ namespace nyukinkanri
                 if (dgv顧客リスト.Columns["管理番号"].DisplayIndex > dgv顧客リスト.Columns["顧客表示名カナ"].DisplayIndex)
                 {
                     intサーチ順番保存用 = dgv顧客リスト.Columns["管理番号"].DisplayIndex;
-                    dgv顧客リスト.Columns["管理番号"].DisplayIndex = dgv顧客リスト.Columns["顧客表示名カナ"].DisplayIndex;
-                    dgv顧客リスト.Columns["顧客表示名カナ"].DisplayIndex = intサーチ順番保存用;
+                    Utility.DataGridViewCommon.表示位置を設定(dgv顧客リスト.Columns["管理番号"], dgv顧客リスト.Columns["顧客表示名カナ"].DisplayIndex);
+                    Utility.DataGridViewCommon.表示位置を設定(dgv顧客リスト.Columns["顧客表示名カナ"], intサーチ順番保存用);
                     dgv顧客リスト.Sort(dgv顧客リスト.Columns["管理番号"], System.ComponentModel.ListSortDirection.Ascending);
 
                     bool bol仕訳件数 = ckb検索入金予定日.Checked;
@@ -545,8 +545,8 @@ namespace nyukinkanri
                 if (dgv顧客リスト.Columns["管理番号"].DisplayIndex < dgv顧客リスト.Columns["顧客表示名カナ"].DisplayIndex)
                 {
                     intサーチ順番保存用 = dgv顧客リスト.Columns["顧客表示名カナ"].DisplayIndex;
-                    dgv顧客リスト.Columns["顧客表示名カナ"].DisplayIndex = dgv顧客リスト.Columns["管理番号"].DisplayIndex;
-                    dgv顧客リスト.Columns["管理番号"].DisplayIndex = intサーチ順番保存用;
+                    Utility.DataGridViewCommon.表示位置を設定(dgv顧客リスト.Columns["顧客表示名カナ"], dgv顧客リスト.Columns["管理番号"].DisplayIndex);
+                    Utility.DataGridViewCommon.表示位置を設定(dgv顧客リスト.Columns["管理番号"], intサーチ順番保存用);
                     dgv顧客リスト.Sort(dgv顧客リスト.Columns["顧客表示名カナ"], System.ComponentModel.ListSortDirection.Ascending);
                     if (ckb検索入金予定日.Checked.Equals(true))
                     {

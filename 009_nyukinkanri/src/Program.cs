@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Threading;
 
 using System.Windows.Forms;
@@ -20,6 +21,11 @@ namespace nyukinkanri
         private static Mutex mutex;
 
         /// <summary>
+        /// Monoでは名前付きMutexがプロセス間で共有されないので、利用者のフォルダのファイルのロックで二重起動を見る
+        /// </summary>
+        private static FileStream lockFile;
+
+        /// <summary>
         /// アプリケーションのメイン エントリ ポイントです。
         /// </summary>
         [STAThread]
@@ -27,8 +33,8 @@ namespace nyukinkanri
         {
             mutex = new Mutex(false, "DALTARANyukinKanri");
             // A zero timeout tests ownership without blocking; false means another process already
-            // holds the named mutex.
-            if (mutex.WaitOne(0, false) == false)
+            // holds the named mutex (under Mono, the lock on the file).
+            if (mutex.WaitOne(0, false) == false || (Type.GetType("Mono.Runtime") != null && ファイルロック() == false))
             {
                 MessageBox.Show("プログラムはすでに起動しています。", "入金管理");
                 return;   //二重起動を防止
@@ -43,6 +49,25 @@ namespace nyukinkanri
             System.Threading.Thread.GetDomain().UnhandledException += new UnhandledExceptionEventHandler(Application_UnhandledException);
 
             Application.Run(new FormMain());
+        }
+
+        /// <summary>
+        /// 二重起動防止用のファイルをロックする（ロックできなければ他のプロセスが起動中）
+        /// </summary>
+        private static bool ファイルロック()
+        {
+            string dir = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            Directory.CreateDirectory(dir);
+            lockFile = new FileStream(Path.Combine(dir, "DALTARANyukinKanri.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            try
+            {
+                lockFile.Lock(0, 1);
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
         }
 
         /// <summary>

@@ -497,7 +497,7 @@ namespace nyukinkanri
         private void tsm基本情報事業所_Click(object sender, EventArgs e)
         {
             // The office dialog edits the shared office table in place. Afterwards, the controls
-            // that depend on office settings are initialised again.
+            // that depend on office settings are initialised again and the title is rebuilt.
             FormJigyosho frmJigyosho = new FormJigyosho();
             frmJigyosho.setDtJigyosho(dTable事業所);
             frmJigyosho.ShowDialog();
@@ -506,6 +506,7 @@ namespace nyukinkanri
             ctl振替仕訳定型.Initialize();
             ctl振替仕訳フリー.Initialize();
             ctl税区分.Initialize();
+            タイトル作成();
         }
 
         private void ckb月会費_CheckedChanged(object sender, EventArgs e)

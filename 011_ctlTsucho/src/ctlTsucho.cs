@@ -1035,7 +1035,8 @@ namespace ctlTsucho
         /// </summary>
         private void dgv通帳_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
-            strtest = dgv通帳.CurrentCell.Value.ToString();
+            // Monoでは新しい行のセルの値はnull（.NETは新しい行に入るとデータの行を加えるのでDBNull）
+            strtest = Convert.ToString(dgv通帳.CurrentCell.Value);
         }
 
         /// <summary>
@@ -1715,10 +1716,9 @@ namespace ctlTsucho
 
         /// <summary>
         /// Returns the consumption tax rate for a posting date. Among the rows whose 適用開始年月日 is
-        /// strictly before 計上日, the one with the latest start date wins. The result is 0 when no
-        /// row qualifies. For example, with rows (start A, 8) and (start B, 10) and A &lt; B &lt;
-        /// 計上日, the result is 10. A row whose start date equals the posting date is not yet
-        /// applied.
+        /// on or before 計上日, the one with the latest start date wins. The result is 0 when no
+        /// row qualifies. For example, with rows (start A, 8) and (start B, 10) and A &lt; B &lt;=
+        /// 計上日, the result is 10.
         /// </summary>
         private float get消費税率(DateTime 計上日)
         {
@@ -1726,7 +1726,7 @@ namespace ctlTsucho
             DateTime dt適用開始年月日 = DateTime.MinValue;
             for (int i = 0; i < dt消費税率.Rows.Count; i++)
             {
-                if (DateTime.Parse(dt消費税率.Rows[i]["適用開始年月日"].ToString()) < 計上日 && dt適用開始年月日 < DateTime.Parse(dt消費税率.Rows[i]["適用開始年月日"].ToString()))
+                if (DateTime.Parse(dt消費税率.Rows[i]["適用開始年月日"].ToString()) <= 計上日 && dt適用開始年月日 < DateTime.Parse(dt消費税率.Rows[i]["適用開始年月日"].ToString()))
                 {
                     fltResults = float.Parse(dt消費税率.Rows[i]["消費税率"].ToString());
                     dt適用開始年月日 = DateTime.Parse(dt消費税率.Rows[i]["適用開始年月日"].ToString());

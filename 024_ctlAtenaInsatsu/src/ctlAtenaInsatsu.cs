@@ -615,6 +615,7 @@ namespace ctlAtenaInsatsu
                 未納月 = "";
                 TurikomiSaki = false;
                 zenZan = 0;
+                no_yyyyMM = "";
                 for (int j = 0; j < dtFolder.Rows.Count; j++)
                 {
                     // First pass sums every payment received (slots 1 to 3 of each monthly row)
@@ -686,17 +687,17 @@ namespace ctlAtenaInsatsu
                                 // chosen number of days, e.g. "10" keeps 10 days and more.
                                 if (延滞.Equals(string.Empty) || (延滞.Equals(string.Empty) == false && lng延滞 >= Convert.ToInt32(延滞)))
                                 {
+                                    // Only a month the payments do not cover (the balance is
+                                    // still negative after its slot) is listed.
                                     // Duplicate months are kept out by searching the "MM" text in
                                     // the comma list. The check compares only the month digits, so
                                     // the same month from different years is listed once.
-                                    if (未納月.IndexOf(dtFolder.Rows[j]["入金予定年月日１"].ToString().Substring(4, 2)) == -1)
+                                    if (intNyukinZan < 0 && 未納月.IndexOf(dtFolder.Rows[j]["入金予定年月日１"].ToString().Substring(4, 2)) == -1)
                                     {
                                         未納月 = 未納月 + dtFolder.Rows[j]["入金予定年月日１"].ToString().Substring(4, 2) + ",";
                                     }
                                     // The last qualifying schedule wins, so no_yyyyMM ends up
-                                    // holding the latest overdue slot processed. It is not reset
-                                    // per customer, so a customer with no qualifying slot can
-                                    // inherit the previous customer's value.
+                                    // holding the latest overdue slot processed.
                                     no_yyyyMM = dtFolder.Rows[j]["入金予定年月日１"].ToString().PadLeft(8, '0');
                                     GamenNyukinYoteigaku += Convert.ToInt32(dtFolder.Rows[j]["入金予定金額１"]);
                                     // Only the part of this slot still unpaid is added: the whole
@@ -741,7 +742,7 @@ namespace ctlAtenaInsatsu
                             {
                                 if (延滞.Equals(string.Empty) || (延滞.Equals(string.Empty) == false && lng延滞 >= Convert.ToInt32(延滞)))
                                 {
-                                    if (未納月.IndexOf(dtFolder.Rows[j]["入金予定年月日２"].ToString().Substring(4, 2)) == -1)
+                                    if (intNyukinZan < 0 && 未納月.IndexOf(dtFolder.Rows[j]["入金予定年月日２"].ToString().Substring(4, 2)) == -1)
                                     {
                                         未納月 = 未納月 + dtFolder.Rows[j]["入金予定年月日２"].ToString().Substring(4, 2) + ",";
                                     }
@@ -785,7 +786,7 @@ namespace ctlAtenaInsatsu
                             {
                                 if (延滞.Equals(string.Empty) || (延滞.Equals(string.Empty) == false && lng延滞 >= Convert.ToInt32(延滞)))
                                 {
-                                    if (未納月.IndexOf(dtFolder.Rows[j]["入金予定年月日３"].ToString().Substring(4, 2)) == -1)
+                                    if (intNyukinZan < 0 && 未納月.IndexOf(dtFolder.Rows[j]["入金予定年月日３"].ToString().Substring(4, 2)) == -1)
                                     {
                                         未納月 = 未納月 + dtFolder.Rows[j]["入金予定年月日３"].ToString().Substring(4, 2) + ",";
                                     }

@@ -385,6 +385,14 @@ namespace FormLabel
 		{
 			try
 			{
+				// Monoはプリンタへ描く文字の位置と大きさを1/100インチでなくポイントとして扱うので、印刷ではポイントに縮める
+				// （文字を切り取る枠は二重に縮むので切り取らない）
+				StringFormat 書式 = null;
+				if (Type.GetType("Mono.Runtime") != null && !printDocument1.PrintController.IsPreview)
+				{
+					e.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
+					書式 = new StringFormat(StringFormatFlags.NoClip);
+				}
 				// 印刷位置調整値
 				float ynud上余白 = (float)(nud上余白.Value / 254 * 1000);
 				// Each adjustment box holds millimetres, while PrintPage graphics use hundredths
@@ -426,7 +434,7 @@ namespace FormLabel
 							string printString = ブロック内編集(e);
 
 							SolidBrush sBrush = new SolidBrush(colour);
-							e.Graphics.DrawString(printString, font, sBrush, rct);
+							e.Graphics.DrawString(printString, font, sBrush, rct, 書式);
 
 							// The row index only moves forward while another row remains. When the
 							// last row has been drawn, the loops stop and no further page is
@@ -460,7 +468,7 @@ namespace FormLabel
 							string printString = ブロック内編集(e);
 
 							SolidBrush sBrush = new SolidBrush(colour);
-							e.Graphics.DrawString(printString, font, sBrush, rct);
+							e.Graphics.DrawString(printString, font, sBrush, rct, 書式);
 
 							if (dt対象顧客.Rows.Count > i顧客 + 1)
 							{

@@ -134,8 +134,9 @@ namespace Utility
 
         /// <summary>
         /// データにバインドした行を、データの行を削除して消す（.NETのRows.Removeと同じ。Monoのグリッドは行だけを消す）。
-        /// 現在の行なら、先に隣の行を現在の行にする（Monoは削除する行を現在の行のまま選択を解くので、
-        /// SelectionChangedのハンドラが削除したデータの行を読む）
+        /// 現在の行なら、先に上の行（なければ下の行）を現在の行にする（Monoは削除する行を現在の行のまま選択を解くので、
+        /// SelectionChangedのハンドラが削除したデータの行を読む。下の行を現在の行にすると、削除の後も同じ番号の
+        /// 行を現在の行とするので、最後の行ならデータの外の行になる）
         /// </summary>
         public static void データ行を削除(DataGridViewRow row)
         {
@@ -143,9 +144,9 @@ namespace Utility
             if (blnMono && dgv.CurrentRow == row)
             {
                 int other = -1;
-                for (int i = 0; i < dgv.Rows.Count && (other < 0 || other < row.Index); i++)
+                for (int i = 0; i < dgv.Rows.Count; i++)
                 {
-                    if (i != row.Index && dgv.Rows[i].Visible && !dgv.Rows[i].IsNewRow)
+                    if (i != row.Index && dgv.Rows[i].Visible && !dgv.Rows[i].IsNewRow && (other < 0 || i < row.Index))
                     {
                         other = i;
                     }
@@ -156,6 +157,29 @@ namespace Utility
                 }
             }
             ((System.Data.DataRowView)row.DataBoundItem).Delete();
+        }
+
+        /// <summary>
+        /// 列の表示位置を設定する。.NETと同じく、その列を抜いてindexの位置に入れ、間の列をずらす（Monoは値を入れる
+        /// たびに同じ位置の列との順を決めずに番号を振り直すので、二つの列の位置を入れ替えても入れ替わらないことがある）
+        /// </summary>
+        public static void 表示位置を設定(DataGridViewColumn column, int index)
+        {
+            if (!blnMono)
+            {
+                column.DisplayIndex = index;
+                return;
+            }
+            List<DataGridViewColumn> 表示順 = new List<DataGridViewColumn>(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Cast<DataGridViewColumn>(column.DataGridView.Columns), c => c.DisplayIndex));
+            表示順.Remove(column);
+            表示順.Insert(index, column);
+            System.Reflection.FieldInfo displayIndex = typeof(DataGridViewColumn).GetField("displayIndex", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            for (int i = 0; i < 表示順.Count; i++)
+            {
+                displayIndex.SetValue(表示順[i], i);
+            }
+            typeof(DataGridViewColumnCollection).GetMethod("RegenerateSortedList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(column.DataGridView.Columns, null);
+            column.DataGridView.Invalidate();
         }
 
         /// <summary>
@@ -297,25 +321,76 @@ namespace Utility
             base.OnCellValueChanged(e);
             if (blnMono && DataSource != null && e.ColumnIndex >= 0 && e.RowIndex >= 0)
             {
-                DataGridViewCellErrorTextNeededEventArgs args = (DataGridViewCellErrorTextNeededEventArgs)Activator.CreateInstance(
-                    typeof(DataGridViewCellErrorTextNeededEventArgs), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic,
-                    null, new object[] { "", e.RowIndex, e.ColumnIndex }, null);
-                OnCellErrorTextNeeded(args);
-                this[e.ColumnIndex, e.RowIndex].ErrorText = args.ErrorText;
+                エラーテキストを求める(e.ColumnIndex, e.RowIndex);
             }
         }
 
         /// <summary>
-        /// フォントや色のないDefaultCellStyleにはグリッドのフォントと既定の色を補う（.NETのDataGridViewと同じ。Monoは補わず描画できない）
+        /// 描くセルのエラーテキストもCellErrorTextNeededで求める（.NETはセルを描くときにも求めるので、読み込んだデータの
+        /// 行にも印が付く）
+        /// </summary>
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            if (blnMono && DataSource != null && e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.RowIndex != NewRowIndex)
+            {
+                エラーテキストを求める(e.ColumnIndex, e.RowIndex);
+            }
+            base.OnCellPainting(e);
+        }
+
+        /// <summary>
+        /// エラーテキストが変わったセルを描き直す（Monoは描き直さないので、クリックするまでエラーアイコンが出ない）。
+        /// プログラムが設定したエラーテキストは、CellErrorTextNeededに渡すために覚えておく
+        /// </summary>
+        protected override void OnCellErrorTextChanged(DataGridViewCellEventArgs e)
+        {
+            base.OnCellErrorTextChanged(e);
+            if (blnMono && e.ColumnIndex >= 0 && e.RowIndex >= 0)
+            {
+                if (!blnエラーテキスト取得中)
+                {
+                    設定したエラーテキスト[this[e.ColumnIndex, e.RowIndex]] = this[e.ColumnIndex, e.RowIndex].ErrorText;
+                }
+                InvalidateCell(e.ColumnIndex, e.RowIndex);
+            }
+        }
+
+        /// <summary>プログラムがセルに設定したエラーテキスト（.NETがCellErrorTextNeededに渡す値）</summary>
+        private readonly Dictionary<DataGridViewCell, string> 設定したエラーテキスト = new Dictionary<DataGridViewCell, string>();
+        private bool blnエラーテキスト取得中;
+
+        private void エラーテキストを求める(int columnIndex, int rowIndex)
+        {
+            DataGridViewCell cell = this[columnIndex, rowIndex];
+            string text;
+            設定したエラーテキスト.TryGetValue(cell, out text);
+            DataGridViewCellErrorTextNeededEventArgs args = (DataGridViewCellErrorTextNeededEventArgs)Activator.CreateInstance(
+                typeof(DataGridViewCellErrorTextNeededEventArgs), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic,
+                null, new object[] { text ?? "", rowIndex, columnIndex }, null);
+            OnCellErrorTextNeeded(args);
+            blnエラーテキスト取得中 = true;
+            cell.ErrorText = args.ErrorText;
+            blnエラーテキスト取得中 = false;
+        }
+
+        /// <summary>
+        /// フォントや色のないDefaultCellStyleにはグリッドのフォントと既定の色を補う（.NETのDataGridViewと同じ。Monoは補わず描画できない）。
+        /// 文字色はグリッドの文字色が変わるたびに補い直す（.NETは描くときのグリッドの文字色を使う）
         /// </summary>
         protected override void OnDefaultCellStyleChanged(EventArgs e)
         {
+            if (!blnMono)
+            {
+                base.OnDefaultCellStyleChanged(e);
+                return;
+            }
             if (DefaultCellStyle.Font == null)
             {
                 DefaultCellStyle.Font = Font;
             }
-            if (DefaultCellStyle.ForeColor.IsEmpty)
+            if (DefaultCellStyle.ForeColor.IsEmpty || 文字色を補ったスタイル.Contains(DefaultCellStyle))
             {
+                文字色を補ったスタイル.Add(DefaultCellStyle);
                 DefaultCellStyle.ForeColor = ForeColor;
             }
             if (DefaultCellStyle.BackColor.IsEmpty)
@@ -331,6 +406,18 @@ namespace Utility
                 DefaultCellStyle.SelectionBackColor = SystemColors.Highlight;
             }
             base.OnDefaultCellStyleChanged(e);
+        }
+
+        /// <summary>グリッドの文字色を補ったスタイル</summary>
+        private readonly HashSet<DataGridViewCellStyle> 文字色を補ったスタイル = new HashSet<DataGridViewCellStyle>();
+
+        protected override void OnForeColorChanged(EventArgs e)
+        {
+            base.OnForeColorChanged(e);
+            if (文字色を補ったスタイル.Contains(DefaultCellStyle))
+            {
+                DefaultCellStyle.ForeColor = ForeColor;
+            }
         }
     }
 }
