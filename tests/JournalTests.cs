@@ -250,6 +250,31 @@ namespace Tests
             Assert.Equal(new[] { year + "0601", "支払手数料", "", "", "課税仕入込", "1120", "120" }, 仕訳(output).Single().Skip(3).Take(7));
         }
 
+        /// <summary>
+        /// 通帳入力: the 入金仕訳 entry chosen in a new row's combo fills the row's account, tax and
+        /// description.
+        /// </summary>
+        [Fact]
+        public void 通帳入力で選んだ仕訳が行を埋める()
+        {
+            DtShiwakeNyukin nyukin = new DtShiwakeNyukin();
+            nyukin.Rows.Add("受取利息", "受取利息", "", "対象外", "", "預金利息", "", "");
+            ShiwakeNyukinParser.入金仕訳保存(nyukin);
+            Control panel = 表示("tsm通帳入力");
+            DataGridView grid = Ui.Get<DataGridView>(panel, "dgv通帳");
+            string[] filled = null;
+            new Ui().Run(() =>
+            {
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["入金仕訳、出金仕訳"];
+                grid.BeginEdit(true);
+                ComboBox combo = (ComboBox)grid.EditingControl;
+                combo.SelectedIndex = combo.Items.IndexOf("受取利息");
+                grid.EndEdit();
+                filled = new[] { "相手勘定科目", "税区分", "摘要" }.Select(c => Convert.ToString(grid.Rows[0].Cells[c].Value)).ToArray();
+            });
+            Assert.Equal(new[] { "受取利息", "対象外", "預金利息" }, filled);
+        }
+
         private string 前面()
         {
             return Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0].GetType().Name;

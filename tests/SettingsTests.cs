@@ -80,6 +80,21 @@ namespace Tests
                 Assert.Contains("\"" + value + "\"", saved);
         }
 
+        /// <summary>入金処理設定: the 補助科目区分 editor opened and left without a choice keeps the value.</summary>
+        [Fact]
+        public void 補助科目区分は選ばずに閉じても変わらない()
+        {
+            Control panel = 表示("入金処理設定");
+            編集して登録(panel, p =>
+            {
+                DataGridView dgv = Ui.Get<DataGridView>(p, "dgv入金処理");
+                dgv.CurrentCell = dgv.Rows[0].Cells["補助科目区分"];
+                dgv.BeginEdit(true);
+                dgv.CurrentCell = dgv.Rows[1].Cells["名称"];
+            });
+            Assert.StartsWith("\"会員\",\"0\",\"売上高\",\"2\"", 保存内容("mshiwakenyukinshori.ssv"));
+        }
+
         [Fact]
         public void 税区分を編集して登録する()
         {

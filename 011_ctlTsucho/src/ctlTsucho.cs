@@ -1001,13 +1001,13 @@ namespace ctlTsucho
         private void dgv通帳_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // On click, a valid amount is rewritten as a plain number so editing starts without
-            // separators.
+            // separators. (Under Mono a cell of the new row holds null, where .NET has DBNull.)
             if (e.ColumnIndex == 4 || e.ColumnIndex == 5)
             {
                 if (e.RowIndex >= 0)
                 {
                     long lng = 0;
-                    if (NyuryokuCheck.chk金額情報(this.dgv通帳[e.ColumnIndex, e.RowIndex].Value.ToString(), false, out lng))
+                    if (NyuryokuCheck.chk金額情報(Convert.ToString(this.dgv通帳[e.ColumnIndex, e.RowIndex].Value), false, out lng))
                     {
                         this.dgv通帳[e.ColumnIndex, e.RowIndex].Value = lng;
                     }
@@ -1406,8 +1406,9 @@ namespace ctlTsucho
                 DataGridViewComboBoxEditingControl comboBox = (DataGridViewComboBoxEditingControl)sender;
 
                 // A blank choice clears every cell that a chosen entry would have filled, so no
-                // values from an earlier choice are left on the row.
-                if (comboBox.EditingControlFormattedValue.ToString() == "")
+                // values from an earlier choice are left on the row. The chosen item is read (Mono's
+                // EditingControlFormattedValue still holds the value from when editing began).
+                if (Convert.ToString(comboBox.SelectedItem) == "")
                 {
                     // Writing to the row's cells can raise SelectedIndexChanged again through the
                     // editing control. blntest3 is set during the writes so that the nested call
@@ -1446,7 +1447,7 @@ namespace ctlTsucho
                         {
                             // The text shown is captured before the cells are written. Writing
                             // 入金仕訳、出金仕訳 afterwards keeps the entry's name bound to the row.
-                            strtest3 = comboBox.EditingControlFormattedValue.ToString();
+                            strtest3 = Convert.ToString(comboBox.SelectedItem);
                         }
                         blntest3 = true;
                         this.dgv通帳.CurrentRow.Cells["相手勘定科目"].Value = str[1];

@@ -131,6 +131,7 @@ namespace ctlSetBumonYayoiRenkei
             this.dt部門弥生連携.Rows.InsertAt(newRow, rowIndex);
             this.dgv部門弥生連携.Rows[rowIndex].Selected = true;
             this.dgv部門弥生連携.CurrentCell = this.dgv部門弥生連携[0, rowIndex];
+            this.set画面制御(1);
 
             // Cleared so that the next insert anchors on the current row again until the row-leave
             // event sets the flag.
@@ -292,11 +293,9 @@ namespace ctlSetBumonYayoiRenkei
                         for (int i = 0; i < this.dgv部門弥生連携.Rows.Count - 1; i++)
                         {
                             // The company-wide row stays read-only even in edit mode, matching the
-                            // delete protection.
-                            if (this.dgv部門弥生連携[0, i].Value.ToString() == "空白（全社）")
-                            {
-                                this.dgv部門弥生連携.Rows[i].ReadOnly = true;
-                            }
+                            // delete protection; the other rows are editable (set again after an
+                            // insert, since Mono keeps a row's read-only mark at its position).
+                            this.dgv部門弥生連携.Rows[i].ReadOnly = this.dgv部門弥生連携[0, i].Value.ToString() == "空白（全社）";
                         }
                     }
                     break;

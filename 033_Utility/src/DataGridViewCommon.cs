@@ -254,6 +254,17 @@ namespace Utility
             {
                 Focus();
             }
+            // 行見出しをクリックした行を現在の行にする（.NETと同じ。Monoは行を選ぶだけで現在の行を変えないので、
+            // 「選択行の上に挿入」が前の現在の行の上に入る）
+            HitTestInfo hit = blnMono && e.Button == MouseButtons.Left ? HitTest(e.X, e.Y) : HitTestInfo.Nowhere;
+            if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0)
+            {
+                DataGridViewColumn column = CurrentCell != null ? Columns[CurrentCell.ColumnIndex] : Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                if (column != null)
+                {
+                    CurrentCell = this[column.Index, hit.RowIndex];
+                }
+            }
             base.OnMouseDown(e);
         }
 
@@ -270,7 +281,7 @@ namespace Utility
         }
 
         /// <summary>
-        /// 表示している列がすべて幅に収まるときは横にスクロールしない（Monoは非表示の列の幅も数えるので、Tabで
+        /// 表示している列がすべて（縦のスクロールバーを除いた）幅に収まるときは横にスクロールしない（Monoは非表示の列の幅も数えるので、Tabで
         /// 右の列に移ると先頭の列を隠し、スクロールバーも出ないので戻せなくなる）
         /// </summary>
         protected override void OnScroll(ScrollEventArgs e)
@@ -282,13 +293,27 @@ namespace Utility
                 {
                     width += column.Visible ? column.Width : 0;
                 }
-                if (width <= ClientSize.Width)
+                if (width <= ClientSize.Width - (VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0))
                 {
                     先頭列.SetValue(this, 0);
                     Invalidate();
                 }
             }
             base.OnScroll(e);
+        }
+
+        /// <summary>
+        /// データソースのあるコンボボックスのセルの編集を始めるときは、セルの値の項目を選ぶ（.NETと同じ。Monoは先頭の
+        /// 項目を選ぶので、一覧を開いて閉じただけで値が変わる）
+        /// </summary>
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            DataGridViewComboBoxCell cell = CurrentCell as DataGridViewComboBoxCell;
+            if (blnMono && cell != null && cell.DataSource != null && e.Control is ComboBox && cell.Value != null)
+            {
+                ((ComboBox)e.Control).SelectedValue = cell.Value;
+            }
+            base.OnEditingControlShowing(e);
         }
 
         /// <summary>
