@@ -183,20 +183,16 @@ namespace Tests
         }
 
         /// <summary>
-        /// 通帳入力: a bankbook sheet (.xlsx, turned into CSV by the Excel step) is read with the
-        /// account's mapping; a deposit becomes 普通預金 / the counter account, a withdrawal the reverse.
+        /// 通帳入力: the rows of a bankbook sheet (.xlsx) read into the panel with the second
+        /// account's mapping and written with 仕訳; returns the journal lines.
         /// </summary>
-        [Fact]
-        public void 通帳入力でExcelの通帳を仕訳にする()
+        private string[][] 通帳を仕訳にする(params string[][] rows)
         {
             関連付け("通帳", "2", "入出金日", "0", "入金額", "1", "出金額", "2", "通帳摘要", "3", "勘定科目", "4", "税区分", "5", "摘要", "6");
             DtShiwakeKouza kouza = ShiwakeKouzaParser.入金口座読込();
             kouza.Rows[1]["CSV入力フォーマットID"] = "2";
             ShiwakeKouzaParser.入金口座保存(kouza);
-            string data = Xlsx(
-                new[] { "日付", "入金", "出金", "通帳摘要", "科目", "税区分", "摘要" },
-                new[] { year + "/06/01", "20000", "", "ﾌﾘｺﾐ ｻﾄｳ", "売掛金", "対象外", "佐藤様入金" },
-                new[] { year + "/06/05", "", "1100", "ﾃｽｳﾘｮｳ", "支払手数料", "課税仕入込", "振込手数料" });
+            string data = Xlsx(new[] { new[] { "日付", "入金", "出金", "通帳摘要", "科目", "税区分", "摘要" } }.Concat(rows).ToArray());
             string output = 一時ファイル(".csv");
 
             Control panel = 表示("tsm通帳入力");
@@ -207,8 +203,19 @@ namespace Tests
                 Ui.Click(panel, "btn銀行CSV読込");
             });
             new Ui().Message(DialogResult.OK).File(output).Run(() => Ui.Click(panel, "btn仕訳"));
+            return 仕訳(output);
+        }
 
-            string[][] lines = 仕訳(output);
+        /// <summary>
+        /// 通帳入力: a bankbook sheet (.xlsx, turned into CSV by the Excel step) is read with the
+        /// account's mapping; a deposit becomes 普通預金 / the counter account, a withdrawal the reverse.
+        /// </summary>
+        [Fact]
+        public void 通帳入力でExcelの通帳を仕訳にする()
+        {
+            string[][] lines = 通帳を仕訳にする(
+                new[] { year + "/06/01", "20000", "", "ﾌﾘｺﾐ ｻﾄｳ", "売掛金", "対象外", "佐藤様入金" },
+                new[] { year + "/06/05", "", "1100", "ﾃｽｳﾘｮｳ", "支払手数料", "課税仕入込", "振込手数料" });
             Assert.Equal(2, lines.Length);
             Assert.Equal(new[] { year + "0601", "普通預金", "", "", "対象外", "20000", "", "売掛金", "", "", "対象外", "20000" }, lines[0].Skip(3).Take(12));
             Assert.Equal(new[] { year + "0605", "支払手数料", "", "", "課税仕入込", "1100", "", "普通預金", "", "", "対象外", "1100" }, lines[1].Skip(3).Take(12));
@@ -230,24 +237,9 @@ namespace Tests
             rate["消費税率"] = "12";
             rates.Rows.Add(rate);
             ShouhizeiParser.消費税率保存(rates);
-            関連付け("通帳", "2", "入出金日", "0", "入金額", "1", "出金額", "2", "通帳摘要", "3", "勘定科目", "4", "税区分", "5", "摘要", "6");
-            DtShiwakeKouza kouza = ShiwakeKouzaParser.入金口座読込();
-            kouza.Rows[1]["CSV入力フォーマットID"] = "2";
-            ShiwakeKouzaParser.入金口座保存(kouza);
-            string data = Xlsx(
-                new[] { "日付", "入金", "出金", "通帳摘要", "科目", "税区分", "摘要" },
-                new[] { year + "/06/01", "", "1120", "ﾃｽｳﾘｮｳ", "支払手数料", "課税仕入込", "振込手数料" });
-            string output = 一時ファイル(".csv");
+            string[][] lines = 通帳を仕訳にする(new[] { year + "/06/01", "", "1120", "ﾃｽｳﾘｮｳ", "支払手数料", "課税仕入込", "振込手数料" });
 
-            Control panel = 表示("tsm通帳入力");
-            new Ui().File(data, 1).Run(() =>
-            {
-                Ui.Get<ComboBox>(panel, "cmb入金口座").SelectedIndex = 1;
-                Ui.Click(panel, "btn銀行CSV読込");
-            });
-            new Ui().Message(DialogResult.OK).File(output).Run(() => Ui.Click(panel, "btn仕訳"));
-
-            Assert.Equal(new[] { year + "0601", "支払手数料", "", "", "課税仕入込", "1120", "120" }, 仕訳(output).Single().Skip(3).Take(7));
+            Assert.Equal(new[] { year + "0601", "支払手数料", "", "", "課税仕入込", "1120", "120" }, lines.Single().Skip(3).Take(7));
         }
 
         /// <summary>

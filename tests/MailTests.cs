@@ -12,6 +12,13 @@ namespace Tests
 {
     public class MailTests
     {
+        /// <summary>Makes the template of the given 分類 current in the mail template list.</summary>
+        private static void 定型文を選ぶ(Form f, string 分類)
+        {
+            DataGridView templates = Ui.Get<DataGridView>(f, "dgvメール定型文");
+            templates.CurrentCell = templates.Rows.Cast<DataGridViewRow>().First(r => r.Cells["分類"].Value.ToString() == 分類).Cells["件名"];
+        }
+
         /// <summary>
         /// 督促メール: the unpaid customers are listed, the chosen one gets the mail template, and
         /// the mail program is started with a mailto for the customer's address.
@@ -36,8 +43,7 @@ namespace Tests
                 new Ui()
                     .On<FormMailTemplate.FormSelectMailTemplate>(f =>
                     {
-                        DataGridView templates = Ui.Get<DataGridView>(f, "dgvメール定型文");
-                        templates.CurrentCell = templates.Rows.Cast<DataGridViewRow>().First(r => r.Cells["分類"].Value.ToString() == "督促メール").Cells["件名"];
+                        定型文を選ぶ(f, "督促メール");
                         Ui.Click(f, "btnメーラー起動");
                     })
                     .Run(() =>
@@ -87,8 +93,7 @@ namespace Tests
                 new Ui()
                     .On<FormMailTemplate.FormSelectMailTemplate>(f =>
                     {
-                        DataGridView templates = Ui.Get<DataGridView>(f, "dgvメール定型文");
-                        templates.CurrentCell = templates.Rows.Cast<DataGridViewRow>().First(r => r.Cells["分類"].Value.ToString() == "入金確認メール").Cells["件名"];
+                        定型文を選ぶ(f, "入金確認メール");
                         Ui.Click(f, "btnメーラー起動");
                     })
                     .Run(() =>
@@ -126,8 +131,7 @@ namespace Tests
                 new Ui()
                     .On<FormMailTemplate.FormSelectMailTemplate>(f =>
                     {
-                        DataGridView templates = Ui.Get<DataGridView>(f, "dgvメール定型文");
-                        templates.CurrentCell = templates.Rows.Cast<DataGridViewRow>().First(r => r.Cells["分類"].Value.ToString() == "過誤納メール").Cells["件名"];
+                        定型文を選ぶ(f, "過誤納メール");
                         Ui.Click(f, "btn削除");
                         Ui.Click(f, "btn閉じる");
                     })

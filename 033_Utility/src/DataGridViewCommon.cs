@@ -384,14 +384,16 @@ namespace Utility
         private readonly Dictionary<DataGridViewCell, string> 設定したエラーテキスト = new Dictionary<DataGridViewCell, string>();
         private bool blnエラーテキスト取得中;
 
+        /// <summary>CellErrorTextNeededの引数のコンストラクタ（Monoのもの。セルを描くたびに使うので一度だけ探す）</summary>
+        private static readonly System.Reflection.ConstructorInfo エラーテキスト引数 = !blnMono ? null : typeof(DataGridViewCellErrorTextNeededEventArgs).GetConstructor(
+            System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new Type[] { typeof(string), typeof(int), typeof(int) }, null);
+
         private void エラーテキストを求める(int columnIndex, int rowIndex)
         {
             DataGridViewCell cell = this[columnIndex, rowIndex];
             string text;
             設定したエラーテキスト.TryGetValue(cell, out text);
-            DataGridViewCellErrorTextNeededEventArgs args = (DataGridViewCellErrorTextNeededEventArgs)Activator.CreateInstance(
-                typeof(DataGridViewCellErrorTextNeededEventArgs), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic,
-                null, new object[] { text ?? "", rowIndex, columnIndex }, null);
+            DataGridViewCellErrorTextNeededEventArgs args = (DataGridViewCellErrorTextNeededEventArgs)エラーテキスト引数.Invoke(new object[] { text ?? "", rowIndex, columnIndex });
             OnCellErrorTextNeeded(args);
             blnエラーテキスト取得中 = true;
             cell.ErrorText = args.ErrorText;
