@@ -267,6 +267,28 @@ namespace Tests
             Assert.Equal(new[] { "受取利息", "対象外", "預金利息" }, filled);
         }
 
+        /// <summary>
+        /// 通帳入力: an amount typed into the empty grid's new row turns on 仕訳 and ﾌｧｲﾙに保存, and a
+        /// key released in the new row's amount cell is taken without an error.
+        /// </summary>
+        [Fact]
+        public void 通帳入力で新しい行に打った行を仕訳にできる()
+        {
+            Control panel = 表示("tsm通帳入力");
+            DataGridView grid = Ui.Get<DataGridView>(panel, "dgv通帳");
+            new Ui().Run(() =>
+            {
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["入金"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "10000";
+                grid.EndEdit();
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["入金"];
+                typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.Down) });
+            });
+            Assert.True(Ui.Get<Button>(panel, "btn仕訳").Enabled);
+            Assert.True(Ui.Get<Button>(panel, "btnファイルに保存").Enabled);
+        }
+
         private string 前面()
         {
             return Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0].GetType().Name;

@@ -20,6 +20,54 @@ namespace Tests
         }
 
         /// <summary>
+        /// The mail panel of the menu item: the row found is ticked and mailed with the template of
+        /// the 分類; returns the mailtos handed to the mail program.
+        /// </summary>
+        private static string[] メールを作る(string menu, string 分類, string 列, string 値)
+        {
+            string log = Path.Combine(Path.GetTempPath(), "mailto-" + Guid.NewGuid().ToString("N") + ".log");
+            Environment.SetEnvironmentVariable("MAILTO_LOG", log);
+            FormMain main = MainScreen.Start();
+            try
+            {
+                new Ui().Run(() => MainScreen.Menu(main, menu).PerformClick());
+                Control panel = Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0];
+                Assert.Equal("ctlMailSoushin", panel.GetType().Name);
+                new Ui()
+                    .On<FormMailTemplate.FormSelectMailTemplate>(f =>
+                    {
+                        定型文を選ぶ(f, 分類);
+                        Ui.Click(f, "btnメーラー起動");
+                    })
+                    .Run(() =>
+                    {
+                        Ui.Click(panel, "btn検索");
+                        DataGridView list = Ui.Get<DataGridView>(panel, "dgvメール送信");
+                        list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[列].Value.ToString() == 値).Cells[" "].Value = true;
+                        Ui.Click(panel, "btnメール");
+                    });
+            }
+            finally
+            {
+                MainScreen.Close(main);
+            }
+            for (int i = 0; i < 100 && !File.Exists(log); i++) Thread.Sleep(100);
+            return File.ReadAllLines(log);
+        }
+
+        /// <summary>The first customer gets the mail address and a payment in the month's slot (１ to ３).</summary>
+        private static void 入金を加える(string address, int month, string slot, string date, string amount)
+        {
+            DtKokyaku customers = KokyakuParser.顧客読込();
+            customers.Rows[0]["メールアドレス"] = address;
+            DataRow row = ((DtKokyakuTsukiNyukin)customers.Rows[0]["月別入金情報"]).Rows[month - 1];
+            row["入金年月日" + slot] = date;
+            row["入金額" + slot] = amount;
+            row["入金業態区分" + slot] = "1";
+            KokyakuParser.顧客保存(customers);
+        }
+
+        /// <summary>
         /// 督促メール: the unpaid customers are listed, the chosen one gets the mail template, and
         /// the mail program is started with a mailto for the customer's address.
         /// </summary>
@@ -32,39 +80,27 @@ namespace Tests
             DtKokyaku customers = KokyakuParser.顧客読込();
             customers.Rows[0]["メールアドレス"] = "sato@example.com";
             KokyakuParser.顧客保存(customers);
-            string log = Path.Combine(Path.GetTempPath(), "mailto-" + Guid.NewGuid().ToString("N") + ".log");
-            Environment.SetEnvironmentVariable("MAILTO_LOG", log);
-            FormMain main = MainScreen.Start();
-            try
-            {
-                new Ui().Run(() => MainScreen.Menu(main, "tsm未納_メール").PerformClick());
-                Control panel = Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0];
-                Assert.Equal("ctlMailSoushin", panel.GetType().Name);
-                new Ui()
-                    .On<FormMailTemplate.FormSelectMailTemplate>(f =>
-                    {
-                        定型文を選ぶ(f, "督促メール");
-                        Ui.Click(f, "btnメーラー起動");
-                    })
-                    .Run(() =>
-                    {
-                        Ui.Click(panel, "btn検索");
-                        DataGridView list = Ui.Get<DataGridView>(panel, "dgvメール送信");
-                        DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ユニーク名称"].Value.ToString() == "ｻﾄｳ");
-                        row.Cells[" "].Value = true;
-                        Ui.Click(panel, "btnメール");
-                    });
-            }
-            finally
-            {
-                MainScreen.Close(main);
-            }
-            for (int i = 0; i < 100 && !File.Exists(log); i++) Thread.Sleep(100);
-            string[] lines = File.ReadAllLines(log);
+            string[] lines = メールを作る("tsm未納_メール", "督促メール", "ユニーク名称", "ｻﾄｳ");
             Assert.True(lines.Length == 1, string.Join("\n", lines));
             string mail = lines[0];
             Assert.StartsWith("mailto:sato@example.com?subject=", mail);
             Assert.Contains("body=", mail);
+        }
+
+        /// <summary>
+        /// 過誤納メール: of a customer who paid the year's dues in March and overpaid in May, only
+        /// May is named.
+        /// </summary>
+        [Fact]
+        public void 過誤納メールは過払いの月だけを挙げる()
+        {
+            string year = TestOffice.Year.ToString();
+            TestOffice.Open();
+            TestOffice.Customers(new[] { "ｽｽﾞｷ", "002", "鈴木", "スズキ", year + "0310", "36000", year + "0312", "36000" });
+            入金を加える("suzuki@example.com", 5, "１", year + "0520", "6000");
+            string mail = メールを作る("tsm過誤納_メール", "過誤納メール", "ユニーク名称", "ｽｽﾞｷ").Single();
+            Assert.Contains("05月分", mail);
+            Assert.DoesNotContain("03月分", mail);
         }
 
         /// <summary>
@@ -76,40 +112,8 @@ namespace Tests
             string year = TestOffice.Year.ToString();
             TestOffice.Open();
             TestOffice.Customers(new[] { "ｻﾄｳ", "001", "佐藤", "サトウ", year + "0110", "8000", year + "0110", "5000" });
-            DtKokyaku customers = KokyakuParser.顧客読込();
-            customers.Rows[0]["メールアドレス"] = "sato@example.com";
-            DataRow january = ((DtKokyakuTsukiNyukin)customers.Rows[0]["月別入金情報"]).Rows[0];
-            january["入金年月日２"] = year + "0120";
-            january["入金額２"] = "3000";
-            january["入金業態区分２"] = "1";
-            KokyakuParser.顧客保存(customers);
-            string log = Path.Combine(Path.GetTempPath(), "mailto-" + Guid.NewGuid().ToString("N") + ".log");
-            Environment.SetEnvironmentVariable("MAILTO_LOG", log);
-            FormMain main = MainScreen.Start();
-            try
-            {
-                new Ui().Run(() => MainScreen.Menu(main, "tsm日報_メール").PerformClick());
-                Control panel = Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0];
-                new Ui()
-                    .On<FormMailTemplate.FormSelectMailTemplate>(f =>
-                    {
-                        定型文を選ぶ(f, "入金確認メール");
-                        Ui.Click(f, "btnメーラー起動");
-                    })
-                    .Run(() =>
-                    {
-                        Ui.Click(panel, "btn検索");
-                        DataGridView list = Ui.Get<DataGridView>(panel, "dgvメール送信");
-                        list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["入金年月日"].Value.ToString() == year + "/01/20").Cells[" "].Value = true;
-                        Ui.Click(panel, "btnメール");
-                    });
-            }
-            finally
-            {
-                MainScreen.Close(main);
-            }
-            for (int i = 0; i < 100 && !File.Exists(log); i++) Thread.Sleep(100);
-            string mail = File.ReadAllLines(log).Single();
+            入金を加える("sato@example.com", 1, "２", year + "0120", "3000");
+            string mail = メールを作る("tsm日報_メール", "入金確認メール", "入金年月日", year + "/01/20").Single();
             Assert.Contains("入金日 ： " + year + "/01/20%0D%0A金額 ： 3,000円", mail);
         }
 

@@ -1020,7 +1020,7 @@ namespace ctlMailSoushin
                     if (System.Convert.ToInt32(v_dt入金.Rows[j]["入金額１"].ToString().PadLeft(1, '0')) > 0)
                     {
                         // Every payment reduces the balance. The date filter only affects which
-                        // months are listed and summed.
+                        // months are listed and summed; a month is listed when its payment overpays.
                         intNyukogaku = intNyukogaku - System.Convert.ToInt32(v_dt入金.Rows[j]["入金額１"].ToString().PadLeft(1, '0'));
 
                         //入金日チェック
@@ -1029,7 +1029,7 @@ namespace ctlMailSoushin
                             lngdic = Microsoft.VisualBasic.DateAndTime.DateDiff(DateInterval.Day, Convert.ToDateTime(v_dt入金.Rows[j]["入金年月日１"].ToString().Substring(0, 4) + "/" + v_dt入金.Rows[j]["入金年月日１"].ToString().Substring(4, 2) + "/" + v_dt入金.Rows[j]["入金年月日１"].ToString().Substring(6, 2)), Convert.ToDateTime(System.DateTime.Now.ToString("yyyy/MM/dd")), FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1);
                             if (lngdic >= 0)
                             {
-                                if (strSeikyuStr.IndexOf(v_dt入金.Rows[j]["入金年月日１"].ToString().Substring(4, 2)) == -1)
+                                if (intNyukogaku < 0 && strSeikyuStr.IndexOf(v_dt入金.Rows[j]["入金年月日１"].ToString().Substring(4, 2)) == -1)
                                 {
                                     strSeikyuStr = strSeikyuStr + v_dt入金.Rows[j]["入金年月日１"].ToString().Substring(4, 2) + ",";
                                 }
@@ -1064,7 +1064,7 @@ namespace ctlMailSoushin
                             lngdic = Microsoft.VisualBasic.DateAndTime.DateDiff(DateInterval.Day, Convert.ToDateTime(v_dt入金.Rows[j]["入金年月日２"].ToString().Substring(0, 4) + "/" + v_dt入金.Rows[j]["入金年月日２"].ToString().Substring(4, 2) + "/" + v_dt入金.Rows[j]["入金年月日２"].ToString().Substring(6, 2)), Convert.ToDateTime(System.DateTime.Now.ToString("yyyy/MM/dd")), FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1);
                             if (lngdic >= 0)
                             {
-                                if (strSeikyuStr.IndexOf(v_dt入金.Rows[j]["入金年月日２"].ToString().Substring(4, 2)) == -1)
+                                if (intNyukogaku < 0 && strSeikyuStr.IndexOf(v_dt入金.Rows[j]["入金年月日２"].ToString().Substring(4, 2)) == -1)
                                 {
                                     strSeikyuStr = strSeikyuStr + v_dt入金.Rows[j]["入金年月日２"].ToString().Substring(4, 2) + ",";
                                 }
@@ -1099,7 +1099,7 @@ namespace ctlMailSoushin
                             lngdic = Microsoft.VisualBasic.DateAndTime.DateDiff(DateInterval.Day, Convert.ToDateTime(v_dt入金.Rows[j]["入金年月日３"].ToString().Substring(0, 4) + "/" + v_dt入金.Rows[j]["入金年月日３"].ToString().Substring(4, 2) + "/" + v_dt入金.Rows[j]["入金年月日３"].ToString().Substring(6, 2)), Convert.ToDateTime(System.DateTime.Now.ToString("yyyy/MM/dd")), FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1);
                             if (lngdic >= 0)
                             {
-                                if (strSeikyuStr.IndexOf(v_dt入金.Rows[j]["入金年月日３"].ToString().Substring(4, 2)) == -1)
+                                if (intNyukogaku < 0 && strSeikyuStr.IndexOf(v_dt入金.Rows[j]["入金年月日３"].ToString().Substring(4, 2)) == -1)
                                 {
                                     strSeikyuStr = strSeikyuStr + v_dt入金.Rows[j]["入金年月日３"].ToString().Substring(4, 2) + ",";
                                 }

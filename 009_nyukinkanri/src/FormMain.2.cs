@@ -114,6 +114,7 @@ namespace nyukinkanri
                     //お試し期間内、二回目のライセンス画面未終了のため、ライセンス画面起動
                     formRegLicense f = new formRegLicense();
                     f.ShowDialog();
+                    f.Dispose();
                     // The licence state is read again after the dialog closes; the form stays open
                     // only if registration reached 0, 1 or 2, otherwise the program ends here.
                     if (Utility.AppSettings.IsLicensed() != 0 && Utility.AppSettings.IsLicensed() != 1 && Utility.AppSettings.IsLicensed() != 2)
@@ -166,6 +167,7 @@ namespace nyukinkanri
                 FormJigyosho f事業所 = new FormJigyosho();
                 f事業所.setDtJigyosho(dTable事業所);
                 f事業所.ShowDialog();
+                f事業所.Dispose();
                 事業所名変更 = true;
             }
 
@@ -215,6 +217,7 @@ namespace nyukinkanri
                 f.setDtKokyaku(dTable顧客);
                 f.作業有効期間テーブル = dTable作業有効;
                 f.ShowDialog();
+                f.Dispose();
                 if (dTable作業有効.Rows.Count <= 0)
                 {
                     this.Finished = true;
@@ -233,6 +236,7 @@ namespace nyukinkanri
                 f.仕訳口座テーブル = dTable仕訳口座;
                 f.ShowDialog();
                 dTable仕訳口座 = f.仕訳口座テーブル取得;
+                f.Dispose();
                 if (dTable仕訳口座.Rows.Count <= 0)
                 {
                     this.Finished = true;

@@ -1079,6 +1079,7 @@ namespace nyukinkanri
             FormShowVersion f = new FormShowVersion();
             // ShowDialog blocks the main screen until the version window is closed.
             f.ShowDialog();
+            f.Dispose();
         }
 
 		/// <summary>

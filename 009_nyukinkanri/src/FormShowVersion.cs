@@ -64,6 +64,7 @@ namespace nyukinkanri
             int iRet = 0;
 			formRegLicense frmLicence = new formRegLicense();
 			frmLicence.ShowDialog();
+			frmLicence.Dispose();
             // The status is read again after the dialog closes, so a registration made in it shows
             // at once.
             iRet = AppSettings.IsLicensed();

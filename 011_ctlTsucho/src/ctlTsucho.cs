@@ -1133,7 +1133,7 @@ namespace ctlTsucho
                 if (this.dgv通帳.CurrentCell.ColumnIndex == 4 || this.dgv通帳.CurrentCell.ColumnIndex == 5)
                 {
                     long lng = 0;
-                    if (NyuryokuCheck.chk金額情報(this.dgv通帳.CurrentCell.Value.ToString(), false, out lng) == true)
+                    if (NyuryokuCheck.chk金額情報(Convert.ToString(this.dgv通帳.CurrentCell.Value), false, out lng) == true)
                     {
                         this.dgv通帳.CurrentCell.Value = lng;
                     }

@@ -318,7 +318,7 @@ namespace Utility
 
         /// <summary>
         /// Monoでバインドしたグリッドの新しい行に入力を始めたときは、データの行を加え、新しい行をその下に作り直して、
-        /// 加えた行のセルの入力を始める
+        /// 加えた行のセルの入力を始める。.NETと同じく、新しい行が加わったことをRowsAddedで知らせる
         /// </summary>
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
@@ -330,6 +330,7 @@ namespace Utility
                 table.Rows.Add(table.NewRow());
                 typeof(DataGridView).GetMethod("RemoveEditingRow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
                 typeof(DataGridView).GetMethod("PrepareEditingRow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, new object[] { false, false });
+                OnRowsAdded(new DataGridViewRowsAddedEventArgs(NewRowIndex, 1));
                 CurrentCell = this[e.ColumnIndex, NewRowIndex - 1];
                 BeginEdit(true);
                 return;
