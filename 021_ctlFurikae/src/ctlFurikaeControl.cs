@@ -256,7 +256,7 @@ namespace ctlFurikae
             {
                 return;
             }
-            if (!this.chk入力())
+            if (!FurikaeShiwake.chk入力(dgv振替仕訳))
             {
                 MessageBox.Show(str入力エラーメッセージ, str仕訳エクスポートタイトル, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -279,27 +279,6 @@ namespace ctlFurikae
                 dt仕訳.Rows.Add(dr);
             }
             ShiwakeCsvParser.仕訳保存(dt仕訳);
-        }
-
-        /// <summary>
-        /// 計上日（日付）と金額（9桁以内の数値）のチェック。エラーはセルに表示する
-        /// </summary>
-        private bool chk入力()
-        {
-            bool blnOK = true;
-            string strMsg;
-            foreach (DataGridViewRow r in dgv振替仕訳.Rows)
-            {
-                if (r.IsNewRow) continue;
-                bool bln日付 = NyuryokuCheck.InputCheck_dgv("計上日", Convert.ToString(r.Cells["計上日"].Value), true, NyuryokuCheck.InputCheckedKind.DateYYYYMMDD_kugiri, 10, out strMsg);
-                r.Cells["計上日"].ErrorText = bln日付 ? "" : strMsg;
-                // マイナスの金額は貸借を逆にする（FormSetCsvSettingsの補足 *1）
-                string str金額 = Convert.ToString(r.Cells["金額"].Value).Replace(",", "");
-                bool bln金額 = NyuryokuCheck.InputCheck_dgv("金額", str金額.StartsWith("-") ? str金額.Substring(1) : str金額, true, NyuryokuCheck.InputCheckedKind.Numeric, 9, out strMsg);
-                r.Cells["金額"].ErrorText = bln金額 ? "" : strMsg;
-                blnOK &= bln日付 && bln金額;
-            }
-            return blnOK;
         }
 
         private void btnヘルプ_Click(object sender, EventArgs e)

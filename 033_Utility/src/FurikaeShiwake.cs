@@ -92,6 +92,27 @@ namespace Utility
         }
 
         /// <summary>
+        /// 計上日（日付）と金額（9桁以内の数値）のチェック。エラーはセルに表示する
+        /// </summary>
+        public static bool chk入力(DataGridView dgv振替仕訳)
+        {
+            bool blnOK = true;
+            string strMsg;
+            foreach (DataGridViewRow r in dgv振替仕訳.Rows)
+            {
+                if (r.IsNewRow) continue;
+                bool bln日付 = NyuryokuCheck.InputCheck_dgv("計上日", Convert.ToString(r.Cells["計上日"].Value), true, NyuryokuCheck.InputCheckedKind.DateYYYYMMDD_kugiri, 10, out strMsg);
+                r.Cells["計上日"].ErrorText = bln日付 ? "" : strMsg;
+                // マイナスの金額は貸借を逆にする（FormSetCsvSettingsの補足 *1）
+                string str金額 = Convert.ToString(r.Cells["金額"].Value).Replace(",", "");
+                bool bln金額 = NyuryokuCheck.InputCheck_dgv("金額", str金額.StartsWith("-") ? str金額.Substring(1) : str金額, true, NyuryokuCheck.InputCheckedKind.Numeric, 9, out strMsg);
+                r.Cells["金額"].ErrorText = bln金額 ? "" : strMsg;
+                blnOK &= bln日付 && bln金額;
+            }
+            return blnOK;
+        }
+
+        /// <summary>
         /// 仕訳行を作成します。借方・貸方は { 勘定科目, 補助科目, 部門, 税区分 }。
         /// 税抜の事業所では、課税（税区分が「課」で始まる）側に計上日の消費税率で内税額を付けます。
         /// 金額がマイナスのときは貸借を逆にし、金額はその絶対値にします。
