@@ -56,9 +56,12 @@ namespace Tests
             Assert.Equal(2, Ui.Get<DataGridView>(main, "dgv顧客リスト").Rows.Count);
         }
 
+        /// <summary>A file with one bad row, opened after a good file, turns 登録 off.</summary>
         [Fact]
         public void 誤りのある行があればエラーを表示して登録しない()
         {
+            new Ui().File(Csv(new[] { "ｻﾄｳ", "009", "佐藤", "サトウ", "" })).Run(() => Ui.Click(panel, "btnCSV"));
+            Assert.True(Ui.Get<Button>(panel, "btn登録").Enabled);
             string file = Csv(new[] { "ｽｽﾞｷ", "010", "鈴木", "スズキ", "suzuki@example.com" }, new[] { "ﾀﾅｶ", "011", "", "タナカ", "" });
             string[] errors = null;
             string path = null;

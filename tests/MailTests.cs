@@ -104,6 +104,34 @@ namespace Tests
         }
 
         /// <summary>
+        /// 過誤納メール with 入金日 on (February to March): the customer whose March receipt pays the
+        /// dues exactly and who overpaid in May is not listed.
+        /// </summary>
+        [Fact]
+        public void 過誤納メールの入金日絞込みは範囲内で過払いの顧客だけを挙げる()
+        {
+            string year = TestOffice.Year.ToString();
+            TestOffice.Open();
+            TestOffice.Customers(new[] { "ｽｽﾞｷ", "002", "鈴木", "スズキ", year + "0310", "36000", year + "0312", "36000" });
+            入金を加える("suzuki@example.com", 5, "１", year + "0520", "6000");
+            FormMain main = MainScreen.Start();
+            try
+            {
+                new Ui().Run(() => MainScreen.Menu(main, "tsm過誤納_メール").PerformClick());
+                Control panel = Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0];
+                Ui.Get<CheckBox>(panel, "ckb過誤納メール入金日").Checked = true;
+                Ui.Get<DateTimePicker>(panel, "dtp過誤納メール入金日FROM").Value = new DateTime(TestOffice.Year, 2, 1);
+                Ui.Get<DateTimePicker>(panel, "dtp過誤納メール入金日TO").Value = new DateTime(TestOffice.Year, 3, 31);
+                new Ui().Run(() => Ui.Click(panel, "btn検索"));
+                Assert.DoesNotContain(Ui.Get<DataGridView>(panel, "dgvメール送信").Rows.Cast<DataGridViewRow>(), r => "ｽｽﾞｷ".Equals(r.Cells["ユニーク名称"].Value));
+            }
+            finally
+            {
+                MainScreen.Close(main);
+            }
+        }
+
+        /// <summary>
         /// 日報 > メール (入金確認メール): of a customer's two payments, the mail carries the ticked one.
         /// </summary>
         [Fact]

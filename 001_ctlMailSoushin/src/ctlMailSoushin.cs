@@ -1129,9 +1129,9 @@ namespace ctlMailSoushin
                 }
                 if (intNyukogaku < 0)
                 {
-                    // Listed only with an overpayment plus either a payment inside the filters or
-                    // a prior-year overpayment.
-                    if (intSamGaku > 0 || intSkipKago < 0)
+                    // Listed only when a month (or the carry-over) is named as overpaid, as in
+                    // 過誤納リスト.
+                    if (!string.IsNullOrEmpty(strSeikyuStr))
                     {
                         DataRow r = dtメール送信.NewRow();
                         r["顧客表示名カナ"] = (dt顧客.Rows[i]["顧客表示名カナ"].ToString());

@@ -95,7 +95,7 @@ namespace ctlImpKokyaku
 
                 // Registration is enabled only when rows are shown. editingStatus follows the same
                 // flag.
-                if (this.dgv顧客インポート.Rows.Count > 0 && dtError.Rows.Count <= 1)
+                if (this.dgv顧客インポート.Rows.Count > 0 && dtError.Rows.Count == 0)
                 {
                     this.btn登録.Enabled = true;
                     this.blnEditStatus = true;

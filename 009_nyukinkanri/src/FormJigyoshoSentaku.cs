@@ -112,6 +112,11 @@ namespace nyukinkanri
         /// </summary>
         private void dgv事業所選択_SelectionChanged(object sender, EventArgs e)
         {
+            // Rebinding the list after a delete raises this while no row is current yet.
+            if (this.dgv事業所選択.CurrentRow == null)
+            {
+                return;
+            }
             // 現在選択レコードがカレント事業所だった場合ボタン押下不可
             if (this.dgv事業所選択.CurrentRow.Cells["カレント"].Value.ToString() == "○")
             {
