@@ -188,12 +188,20 @@ namespace Tests
         /// </summary>
         private string[][] 通帳を仕訳にする(params string[][] rows)
         {
+            Control panel = 通帳を読む(rows);
+            string output = 一時ファイル(".csv");
+            new Ui().Message(DialogResult.OK).File(output).Run(() => Ui.Click(panel, "btn仕訳"));
+            return 仕訳(output);
+        }
+
+        /// <summary>通帳入力 with the rows of a bankbook sheet (.xlsx) read with the second account's mapping.</summary>
+        private Control 通帳を読む(params string[][] rows)
+        {
             関連付け("通帳", "2", "入出金日", "0", "入金額", "1", "出金額", "2", "通帳摘要", "3", "勘定科目", "4", "税区分", "5", "摘要", "6");
             DtShiwakeKouza kouza = ShiwakeKouzaParser.入金口座読込();
             kouza.Rows[1]["CSV入力フォーマットID"] = "2";
             ShiwakeKouzaParser.入金口座保存(kouza);
             string data = Xlsx(new[] { new[] { "日付", "入金", "出金", "通帳摘要", "科目", "税区分", "摘要" } }.Concat(rows).ToArray());
-            string output = 一時ファイル(".csv");
 
             Control panel = 表示("tsm通帳入力");
             Assert.Equal("ctlTsucho", panel.GetType().Name);
@@ -202,8 +210,42 @@ namespace Tests
                 Ui.Get<ComboBox>(panel, "cmb入金口座").SelectedIndex = 1;
                 Ui.Click(panel, "btn銀行CSV読込");
             });
-            new Ui().Message(DialogResult.OK).File(output).Run(() => Ui.Click(panel, "btn仕訳"));
-            return 仕訳(output);
+            return panel;
+        }
+
+        /// <summary>
+        /// 通帳入力: an amount corrected after `12a`, and a row given its amount after 仕訳 refused it
+        /// for having none, let 仕訳 write both rows.
+        /// </summary>
+        [Fact]
+        public void 通帳入力で直した金額は仕訳を妨げない()
+        {
+            Control panel = 通帳を読む(
+                new[] { year + "/06/01", "12a", "", "ﾌﾘｺﾐ ｻﾄｳ", "売掛金", "対象外", "佐藤様入金" },
+                new[] { year + "/06/05", "", "", "ﾃｽｳﾘｮｳ", "支払手数料", "課税仕入込", "振込手数料" });
+            DataGridView grid = Ui.Get<DataGridView>(panel, "dgv通帳");
+            Action<int, string, string> 打つ = (row, column, text) =>
+            {
+                grid.CurrentCell = grid.Rows[row].Cells[column];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = text;
+                grid.EndEdit();
+            };
+            Ui refused = new Ui();
+            refused.Run(() =>
+            {
+                Ui.Click(panel, "btn仕訳");
+                打つ(0, "入金", "200");
+                Ui.Click(panel, "btn仕訳");
+            });
+            Assert.Single(refused.Messages);
+            string output = 一時ファイル(".csv");
+            new Ui().Message(DialogResult.OK).File(output).Run(() =>
+            {
+                打つ(1, "出金", "500");
+                Ui.Click(panel, "btn仕訳");
+            });
+            Assert.Equal(new[] { "200", "500" }, 仕訳(output).Select(l => l[8]));
         }
 
         /// <summary>

@@ -179,6 +179,30 @@ namespace Tests
             Assert.Contains("\"振込手数料\"", 保存内容(file));
         }
 
+        /// <summary>
+        /// 現預金口座: editing begun in the new row and left without input, once for the row above and
+        /// once for the 登録 button, stores no row.
+        /// </summary>
+        [Fact]
+        public void 新しい行で入力を始めて何も入れずに離れた行は登録しない()
+        {
+            Control panel = 表示("tsm入金口座");
+            DataGridView dgv = Ui.Get<DataGridView>(panel, "dgv入金口座");
+            string before = 保存内容("mshiwakekouza.ssv");
+            編集して登録(panel, p =>
+            {
+                dgv.Focus();
+                dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells["入金種別"];
+                dgv.BeginEdit(true);
+                dgv.CurrentCell = dgv.Rows[0].Cells["勘定科目"];
+                Application.DoEvents();
+                dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells["勘定科目"];
+                dgv.BeginEdit(true);
+                Ui.Get<Button>(p, "btn登録").Focus();
+            });
+            Assert.Equal(before.Trim().Split('\n').Length, 保存内容("mshiwakekouza.ssv").Trim().Split('\n').Length);
+        }
+
         /// <summary>消費税率: a new rate row whose start date is picked in the calendar cell is stored.</summary>
         [Fact]
         public void 消費税率の適用開始年月日をカレンダーで入力して登録する()

@@ -1049,7 +1049,8 @@ namespace ctlTsucho
             blnResults = NyuryokuCheck.checkDataGridViewData(sender, e, out strerrMsg);
 
             // Error text is shown only for non-empty cells. When a deposit or withdrawal check
-            // fails, the message is put on both amount cells so the pair reads as one error.
+            // fails, the message is put on both amount cells so the pair reads as one error; when
+            // it passes, it is taken off both.
             if (this.dgv通帳 != null && this.dgv通帳.Rows.Count > 0 && this.dgv通帳.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null && this.dgv通帳.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString() != "")
             {
                 e.ErrorText = strerrMsg;
@@ -1061,6 +1062,11 @@ namespace ctlTsucho
                         e.ErrorText = strerrMsg;
                         this.dgv通帳.Rows[e.RowIndex].Cells["入金"].ErrorText = strerrMsg;
                         this.dgv通帳.Rows[e.RowIndex].Cells["出金"].ErrorText = strerrMsg;
+                    }
+                    else
+                    {
+                        this.dgv通帳.Rows[e.RowIndex].Cells["入金"].ErrorText = "";
+                        this.dgv通帳.Rows[e.RowIndex].Cells["出金"].ErrorText = "";
                     }
                 }
             }

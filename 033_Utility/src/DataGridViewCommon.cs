@@ -327,15 +327,70 @@ namespace Utility
                 e.Cancel = true;
                 System.Data.DataTable table = ((System.Data.DataView)((CurrencyManager)BindingContext[DataSource, DataMember]).List).Table;
                 CurrentCell = null;
-                table.Rows.Add(table.NewRow());
+                System.Data.DataRow row = table.NewRow();
+                table.Rows.Add(row);
                 typeof(DataGridView).GetMethod("RemoveEditingRow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
                 typeof(DataGridView).GetMethod("PrepareEditingRow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, new object[] { false, false });
                 OnRowsAdded(new DataGridViewRowsAddedEventArgs(NewRowIndex, 1));
                 CurrentCell = this[e.ColumnIndex, NewRowIndex - 1];
+                入力を始めた行 = row;
+                入力を始めた行の値 = row.ItemArray;
                 BeginEdit(true);
                 return;
             }
             base.OnCellBeginEdit(e);
+        }
+
+        /// <summary>OnCellBeginEditで加えたデータの行と、加えたときの値（何も入力されずに離れたら取り除く）</summary>
+        private System.Data.DataRow 入力を始めた行;
+        private object[] 入力を始めた行の値;
+
+        /// <summary>
+        /// 入力を始めて加えた行を離れたときは、何も入力されていなければその行を取り除く（.NETと同じく、変更のない新しい行は
+        /// データに加わらない）。行の移動の途中で行を減らさないよう、移り終えてから調べる
+        /// </summary>
+        protected override void OnRowLeave(DataGridViewCellEventArgs e)
+        {
+            base.OnRowLeave(e);
+            if (入力を始めた行 != null && IsHandleCreated)
+            {
+                BeginInvoke(new MethodInvoker(入力のない行を取り除く));
+            }
+        }
+
+        /// <summary>
+        /// グリッドからフォーカスが出たときも、入力を始めて加えた行に何も入力されていなければ取り除く（登録のボタンを押したときなど）
+        /// </summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            入力のない行を取り除く();
+        }
+
+        private void 入力のない行を取り除く()
+        {
+            System.Data.DataRow row = 入力を始めた行;
+            入力を始めた行 = null;
+            if (row == null || row.RowState == System.Data.DataRowState.Detached || row.RowState == System.Data.DataRowState.Deleted)
+            {
+                return;
+            }
+            for (int i = 0; i < 入力を始めた行の値.Length; i++)
+            {
+                if (Convert.ToString(row[i]) != Convert.ToString(入力を始めた行の値[i]))
+                {
+                    return;
+                }
+            }
+            foreach (DataGridViewRow gridRow in Rows)
+            {
+                System.Data.DataRowView item = gridRow.DataBoundItem as System.Data.DataRowView;
+                if (item != null && item.Row == row)
+                {
+                    データ行を削除(gridRow);
+                    return;
+                }
+            }
         }
 
         /// <summary>
