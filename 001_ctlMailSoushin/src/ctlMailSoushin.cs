@@ -1599,6 +1599,7 @@ namespace ctlMailSoushin
                     フォーム.メール送信モード = FormMailTemplate.FormSelectMailTemplate.enmメール送信モード.入金確認メール;
                 }
                 フォーム.ShowDialog();
+                フォーム.Dispose();
             }
             else
             {

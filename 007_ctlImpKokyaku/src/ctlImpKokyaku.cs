@@ -73,6 +73,7 @@ namespace ctlImpKokyaku
                     f.setＣＳＶファイル(KokyakuParser.顧客ＣＳＶパス取得());
 
                     f.ShowDialog();
+                    f.Dispose();
                     // On any read error, the user sees the error list and the loaded rows are
                     // discarded. Nothing partial can be registered.
                     this.tmpDt顧客.Clear();

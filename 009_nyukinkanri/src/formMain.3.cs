@@ -294,6 +294,7 @@ namespace nyukinkanri
             // current row, CurrentRow is null and the dialog is never opened.
             form.setDtKokyakuTsukiNyukin((DtKokyakuTsukiNyukin)dgv顧客リスト.CurrentRow.Cells["月別入金情報"].Value);
             form.ShowDialog();
+            form.Dispose();
             // The dialog is modal, so this refresh runs only after it closes. It picks up any
             // payments recorded there.
             顧客詳細情報設定();

@@ -501,6 +501,7 @@ namespace nyukinkanri
             FormJigyosho frmJigyosho = new FormJigyosho();
             frmJigyosho.setDtJigyosho(dTable事業所);
             frmJigyosho.ShowDialog();
+            frmJigyosho.Dispose();
             //画面を初期化する
             ctl通帳入力.Initialize();
             ctl振替仕訳定型.Initialize();
@@ -953,6 +954,7 @@ namespace nyukinkanri
             frmShoriNengetsu.作業有効期間テーブル = dTable作業有効;
             frmShoriNengetsu.setDtKokyaku(dTable顧客);
             frmShoriNengetsu.ShowDialog();
+            frmShoriNengetsu.Dispose();
             タイトル作成();
         }
 
@@ -1194,6 +1196,7 @@ namespace nyukinkanri
             Utility.DtJigyosho dtJigyosho = new Utility.DtJigyosho();
             frmJigyosho.setDtJigyosho(dtJigyosho);
             frmJigyosho.ShowDialog();
+            frmJigyosho.Dispose();
             //フォーム事業所ダイアログから戻ってくる時に現在のbase_sub_dirを取得する
             strフルパス = Utility.AppSettings.GetBaseSubDir();
 
@@ -1214,6 +1217,7 @@ namespace nyukinkanri
                 frmShoriNengetsu.setDtKokyaku(dtKokyaku);
                 frmShoriNengetsu.作業有効期間テーブル = dtSagyouYukouKikan;
                 frmShoriNengetsu.ShowDialog();
+                frmShoriNengetsu.Dispose();
                 // Only a registered period keeps the new office. The account setup then follows.
                 if (frmShoriNengetsu.bol登録)
                 {//登録の場合
@@ -1224,6 +1228,7 @@ namespace nyukinkanri
                     dTable仕訳口座 = ShiwakeKouzaParser.入金口座読込();
                     frmShiwakeKoza.仕訳口座テーブル = dTable仕訳口座;
                     frmShiwakeKoza.ShowDialog();
+                    frmShiwakeKoza.Dispose();
 
                 } else
                 {//登録ではない場合
@@ -1261,6 +1266,7 @@ namespace nyukinkanri
             // afterwards.
             frmBackupFukugen.処理モード = FormBackupFukugen.処理.バックアップ;
             frmBackupFukugen.ShowDialog();
+            frmBackupFukugen.Dispose();
 
 
         }
@@ -1283,6 +1289,7 @@ namespace nyukinkanri
             // The shared dialog is opened in restore mode.
             frmBackupFukugen.処理モード = FormBackupFukugen.処理.復元;
             frmBackupFukugen.ShowDialog();
+            frmBackupFukugen.Dispose();
             //事業所を再読込する
             if (frmBackupFukugen.is復元)
             {//復元の場合
@@ -1310,6 +1317,7 @@ namespace nyukinkanri
             // when it actually changed.
             FormJigyoshoSentaku frmJigyoshoSentaku = new FormJigyoshoSentaku();
             frmJigyoshoSentaku.ShowDialog();
+            frmJigyoshoSentaku.Dispose();
             //事業所ダイアログから戻ってくる時に事業所フォルダパスの変化を確認する
             if (!現フル名.Equals(Utility.AppSettings.GetBaseSubDir()))
             {//事業所ダイアログから戻る時に事業所フォルダパスが変わった場合

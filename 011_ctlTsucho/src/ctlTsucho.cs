@@ -1948,6 +1948,7 @@ namespace ctlTsucho
             {
                 登録();
             }
+            dlg.Dispose();
 
             // Both lists are rebuilt after the dialog, and the account selection is then restored,
             // because rebuilding selects the first item.

@@ -178,6 +178,7 @@ namespace ctlFurikae
             {
                 登録Click();
             }
+            dlg.Dispose();
             this.setコンボボックス_振替元();
             if (iSelectIndex < cmb振替元.Items.Count) cmb振替元.SelectedIndex = iSelectIndex;
         }

@@ -316,6 +316,7 @@ namespace ctlGuidanceFurikae {
                 // check, and the same holds for the other button events below.
                 this.登録Click();
             }
+            form設定.Dispose();
             //コンボボックスを発生させる
             this.setコンボボックス_振替元();
             // This index is reapplied directly. It assumes the rebuilt list still has at least

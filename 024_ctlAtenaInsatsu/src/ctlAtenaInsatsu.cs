@@ -1039,6 +1039,7 @@ namespace ctlAtenaInsatsu
                     frm.宛名印刷モード = FormLabel.FormSelectLabelTemplate.enm宛名印刷モード.督促ラベル;
                 }
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else
             {

@@ -604,6 +604,7 @@ namespace ctlImpBanking
                     // before a mapping is saved.
                     関連付けClick();
                 }
+                fSetCsvSettings.Dispose();
                 // The account list is rebuilt after the dialog because the mapping may have
                 // changed. The previous selection index is then restored.
                 setコンボボックスリスト作成();
@@ -1104,6 +1105,7 @@ namespace ctlImpBanking
                 fSetKanriNo.ShowDialog();
 
                 fSetKanriNo.getDtKanriNoMatch(out dtResult);
+                fSetKanriNo.Dispose();
 
                 if (dtResult.Rows.Count == 1)
                 {

@@ -214,6 +214,7 @@ namespace FormLabel
             }
             
             frmデータ登録.ShowDialog();
+            frmデータ登録.Dispose();
         }
 
         /// <summary>

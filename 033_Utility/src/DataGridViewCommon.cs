@@ -63,6 +63,19 @@ namespace Utility
         }
 
         /// <summary>
+        /// 破棄するときはデータから離れる（.NETと同じ。Monoはバインドしたままなので、破棄したダイアログのグリッドが
+        /// 同じテーブルの変更を受けて例外になり、そのテーブルを表示する他のグリッドに変更が届かない）
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (blnMono && disposing && DataSource != null)
+            {
+                DataSource = null;
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
         /// データにバインドした行の削除はデータの行を削除する（.NETのDataGridViewと同じ。Monoはグリッドの行だけを消す）
         /// </summary>
         protected override DataGridViewRowCollection CreateRowsInstance()

@@ -96,6 +96,7 @@ namespace ctlGuidanceTsucho
             {
                 登録Click();
             }
+            form設定.Dispose();
             this.setコンボボックスリスト作成();
         }
 

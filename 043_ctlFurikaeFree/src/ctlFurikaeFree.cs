@@ -109,6 +109,7 @@ namespace ctlFurikaeFree
             {
                 登録Click();
             }
+            dlg.Dispose();
             this.setコンボボックス_CSV関連付け名称();
             if (iSelectIndex < cmbCSV関連付け名称.Items.Count) cmbCSV関連付け名称.SelectedIndex = iSelectIndex;
         }
