@@ -12,11 +12,11 @@ namespace Tests
 {
     public class MailTests
     {
-        /// <summary>Makes the template of the given 分類 current in the mail template list.</summary>
+        /// <summary>Picks the template of the given 分類 by its row header in the mail template list.</summary>
         private static void 定型文を選ぶ(Form f, string 分類)
         {
             DataGridView templates = Ui.Get<DataGridView>(f, "dgvメール定型文");
-            templates.CurrentCell = templates.Rows.Cast<DataGridViewRow>().First(r => r.Cells["分類"].Value.ToString() == 分類).Cells["件名"];
+            Ui.ClickRowHeader(templates, templates.Rows.Cast<DataGridViewRow>().First(r => r.Cells["分類"].Value.ToString() == 分類).Index);
         }
 
         /// <summary>

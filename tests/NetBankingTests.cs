@@ -15,14 +15,16 @@ namespace Tests
         /// <summary>
         /// NETバンキング入金: a bank CSV mapped to the account (date, amount, payer) is read, the payer
         /// is matched to the customer whose ユニーク名称 is the payer's name, and the receipt is
-        /// registered into that customer's month with the month's kind.
+        /// registered into that customer's month with the month's kind; each customer's 最終入金年月日
+        /// is its own latest receipt.
         /// </summary>
         [Fact]
         public void 銀行CSVの入金を顧客に照合して登録する()
         {
             string year = TestOffice.Year.ToString();
             TestOffice.Open();
-            TestOffice.Customers(new[] { "ｻﾄｳ", "001", "佐藤", "サトウ", year + "0310", "5000" });
+            TestOffice.Customers(new[] { "ｻﾄｳ", "001", "佐藤", "サトウ", year + "0310", "5000" },
+                new[] { "ｽｽﾞｷ", "002", "鈴木", "スズキ", year + "0310", "3000" });
             DtShiwakeKouza kouza = ShiwakeKouzaParser.入金口座読込();
             kouza.Rows[1]["CSV入力フォーマット入金"] = "1";
             ShiwakeKouzaParser.入金口座保存(kouza);
@@ -41,7 +43,7 @@ namespace Tests
             settings.Rows.Add(mapping);
             CsvSettingsParser.CSV関連付け保存(settings);
             string csv = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
-            File.WriteAllText(csv, year + "/03/20,5000,ｻﾄｳ\r\n", Encoding.GetEncoding("Shift_JIS"));
+            File.WriteAllText(csv, year + "/03/20,5000,ｻﾄｳ\r\n" + year + "/03/15,3000,ｽｽﾞｷ\r\n", Encoding.GetEncoding("Shift_JIS"));
 
             FormMain main = MainScreen.Start();
             string[] matched;
@@ -77,8 +79,10 @@ namespace Tests
             {
                 MainScreen.Close(main);
             }
-            Assert.Equal(new[] { "ｻﾄｳ 5000" }, matched);
-            DataRow march = ((DtKokyakuTsukiNyukin)KokyakuParser.顧客読込().Rows[0]["月別入金情報"]).Rows[2];
+            Assert.Equal(new[] { "ｻﾄｳ 5000", "ｽｽﾞｷ 3000" }, matched);
+            DtKokyaku customers = KokyakuParser.顧客読込();
+            Assert.Equal(new[] { year + "0320", year + "0315" }, customers.Rows.Cast<DataRow>().Select(r => r["最終入金年月日"]));
+            DataRow march = ((DtKokyakuTsukiNyukin)customers.Rows[0]["月別入金情報"]).Rows[2];
             Assert.Equal(year + "0320", march["入金年月日１"]);
             Assert.Equal("5000", march["入金額１"]);
         }

@@ -181,10 +181,10 @@ namespace Tests
 
         /// <summary>
         /// 現預金口座: editing begun in the new row and left without input, once for the row above and
-        /// once for the 登録 button, stores no row.
+        /// once for 選択行を削除, stores no row and deletes none.
         /// </summary>
         [Fact]
-        public void 新しい行で入力を始めて何も入れずに離れた行は登録しない()
+        public void 新しい行で入力を始めて何も入れずに離れた行は登録せず選択行を削除しても他の行は残る()
         {
             Control panel = 表示("tsm入金口座");
             DataGridView dgv = Ui.Get<DataGridView>(panel, "dgv入金口座");
@@ -198,9 +198,31 @@ namespace Tests
                 Application.DoEvents();
                 dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells["勘定科目"];
                 dgv.BeginEdit(true);
-                Ui.Get<Button>(p, "btn登録").Focus();
+                Ui.Get<Button>(p, "btn削除").Focus();
+                Ui.Click(p, "btn削除");
             });
             Assert.Equal(before.Trim().Split('\n').Length, 保存内容("mshiwakekouza.ssv").Trim().Split('\n').Length);
+        }
+
+        /// <summary>振替仕訳定型設定: after a visit to the new row, 選択行の上に挿入 goes above the row picked by its header.</summary>
+        [Fact]
+        public void 新しい行の後に行見出しで選んだ行の上に挿入する()
+        {
+            Control panel = 表示("tsm振替仕訳定型設定");
+            DataGridView dgv = Ui.Get<DataGridView>(panel, "dgv振替仕訳");
+            string second = null;
+            new Ui().Run(() =>
+            {
+                Ui.Click(panel, "btn編集");
+                second = Convert.ToString(dgv.Rows[1].Cells["名称"].Value);
+                dgv.Focus();
+                dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells["名称"];
+                Ui.ClickRowHeader(dgv, 1);
+                Ui.Get<Button>(panel, "btn挿入").Focus();
+                Ui.Click(panel, "btn挿入");
+            });
+            Assert.Equal("", Convert.ToString(dgv.Rows[1].Cells["名称"].Value));
+            Assert.Equal(second, dgv.Rows[2].Cells["名称"].Value);
         }
 
         /// <summary>消費税率: a new rate row whose start date is picked in the calendar cell is stored.</summary>

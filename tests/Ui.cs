@@ -102,6 +102,15 @@ namespace Tests
             b.PerformClick();
         }
 
+        /// <summary>A left click on the row's header, as the mouse gives it to the grid.</summary>
+        public static void ClickRowHeader(DataGridView dgv, int row)
+        {
+            System.Drawing.Rectangle header = dgv.GetCellDisplayRectangle(-1, row, false);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, header.X + header.Width / 2, header.Y + header.Height / 2, 0);
+            foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dgv, new object[] { e });
+        }
+
         public static IEnumerable<T> All<T>(Control parent) where T : Control
         {
             foreach (Control c in parent.Controls)

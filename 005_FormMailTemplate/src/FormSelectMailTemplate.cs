@@ -40,6 +40,7 @@ namespace FormMailTemplate
         {
             InitializeComponent();
             Utility.DataGridViewCommon.生成列を保つ(this.dgvメール定型文);
+            this.dgvメール定型文.MouseDown += Utility.DataGridViewCommon.行見出しの行を現在の行にする;
             // Templates are loaded here, before a caller can set メール送信モード, so until then the mode
             // is 一般メール, the enum's zero value.
             InitializeForm();

@@ -393,8 +393,7 @@ namespace ctlImpBanking
                                     }
                                     // The latest date is found by comparing strings, which works
                                     // only because the dates are stored as yyyyMMdd.
-                                    // strMaxNyuukinbi is never reset between payments, so it
-                                    // carries the largest date seen in this run across customers.
+                                    strMaxNyuukinbi = "";
                                     for (int l = 0; l < dtTmp.Rows.Count; l++)
                                     {
                                         if (dtTmp.Rows[l]["入金年月日１"].ToString().Trim().CompareTo(strMaxNyuukinbi) > 0)

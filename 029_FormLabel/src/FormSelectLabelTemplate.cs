@@ -29,6 +29,7 @@ namespace FormLabel
         {
             InitializeComponent();
             Utility.DataGridViewCommon.生成列を保つ(this.dgvラベル定型文);
+            this.dgvラベル定型文.MouseDown += Utility.DataGridViewCommon.行見出しの行を現在の行にする;
             InitializeForm();
         }
 

@@ -267,18 +267,27 @@ namespace Utility
             {
                 Focus();
             }
-            // 行見出しをクリックした行を現在の行にする（.NETと同じ。Monoは行を選ぶだけで現在の行を変えないので、
-            // 「選択行の上に挿入」が前の現在の行の上に入る）
-            HitTestInfo hit = blnMono && e.Button == MouseButtons.Left ? HitTest(e.X, e.Y) : HitTestInfo.Nowhere;
+            行見出しの行を現在の行にする(this, e);
+            base.OnMouseDown(e);
+        }
+
+        /// <summary>
+        /// 行見出しをクリックした行を現在の行にする（.NETと同じ。Monoは行を選ぶだけで現在の行を変えないので、
+        /// 「選択行の上に挿入」が前の現在の行の上に入り、現在の行を読むボタンが前の行に働く）。
+        /// このクラスでないグリッドは、これをMouseDownに加える
+        /// </summary>
+        public static void 行見出しの行を現在の行にする(object sender, MouseEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+            HitTestInfo hit = blnMono && e.Button == MouseButtons.Left ? dgv.HitTest(e.X, e.Y) : HitTestInfo.Nowhere;
             if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0)
             {
-                DataGridViewColumn column = CurrentCell != null ? Columns[CurrentCell.ColumnIndex] : Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                DataGridViewColumn column = dgv.CurrentCell != null ? dgv.Columns[dgv.CurrentCell.ColumnIndex] : dgv.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
                 if (column != null)
                 {
-                    CurrentCell = this[column.Index, hit.RowIndex];
+                    dgv.CurrentCell = dgv[column.Index, hit.RowIndex];
                 }
             }
-            base.OnMouseDown(e);
         }
 
         /// <summary>
@@ -372,10 +381,17 @@ namespace Utility
         }
 
         /// <summary>
-        /// グリッドからフォーカスが出たときも、入力を始めて加えた行に何も入力されていなければ取り除く（登録のボタンを押したときなど）
+        /// グリッドからフォーカスが出たときは、.NETと同じく現在のセルのCellLeaveとRowLeaveを発生させる（Monoは入力を終えるだけなので、
+        /// ボタンを押す前に選んだ行を離れたことが伝わらない）。入力を始めて加えた行に何も入力されていなければ取り除く（登録のボタンを押したときなど）
         /// </summary>
         protected override void OnLeave(EventArgs e)
         {
+            if (blnMono && CurrentCell != null)
+            {
+                DataGridViewCellEventArgs cell = new DataGridViewCellEventArgs(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
+                OnCellLeave(cell);
+                OnRowLeave(cell);
+            }
             base.OnLeave(e);
             入力のない行を取り除く();
         }
@@ -400,6 +416,11 @@ namespace Utility
                 System.Data.DataRowView item = gridRow.DataBoundItem as System.Data.DataRowView;
                 if (item != null && item.Row == row)
                 {
+                    // 現在の行なら新しい行を現在の行にする（.NETと同じ。上の行を現在の行にすると選択され、「選択行を削除」がその行も消す）
+                    if (gridRow == CurrentRow && NewRowIndex >= 0)
+                    {
+                        CurrentCell = this[CurrentCell.ColumnIndex, NewRowIndex];
+                    }
                     データ行を削除(gridRow);
                     return;
                 }
