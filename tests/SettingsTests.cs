@@ -204,6 +204,38 @@ namespace Tests
             Assert.Equal(before.Trim().Split('\n').Length, 保存内容("mshiwakekouza.ssv").Trim().Split('\n').Length);
         }
 
+        /// <summary>
+        /// 部門（弥生連携専用）: a row begun in the new row and left with Escape is not stored, and the
+        /// grid keeps the focus for the next keys.
+        /// </summary>
+        [Fact]
+        public void 新しい行で入力を始めてEscapeで取り消した行は登録しない()
+        {
+            Control panel = 表示("tsm部門弥生連携専用");
+            DataGridView dgv = Ui.Get<DataGridView>(panel, "dgv部門弥生連携");
+            string before = 保存内容("mbumonyayoirenkei.ssv");
+            bool focused = false;
+            int rows = 0, current = -1;
+            編集して登録(panel, p =>
+            {
+                dgv.Focus();
+                dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells["部門"];
+                rows = dgv.Rows.Count;
+                dgv.BeginEdit(true);
+                dgv.EditingControl.Text = "x";
+                Message escape = Message.Create(dgv.EditingControl.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
+                dgv.EditingControl.PreProcessMessage(ref escape);
+                focused = dgv.Focused;
+                rows -= dgv.Rows.Count;
+                current = dgv.NewRowIndex - dgv.CurrentCellAddress.Y;
+                Ui.Get<Button>(p, "btn登録").Focus();
+            });
+            Assert.True(focused);
+            Assert.Equal(0, rows);
+            Assert.Equal(0, current);
+            Assert.Equal(before.Trim().Split('\n').Length, 保存内容("mbumonyayoirenkei.ssv").Trim().Split('\n').Length);
+        }
+
         /// <summary>振替仕訳定型設定: after a visit to the new row, 選択行の上に挿入 goes above the row picked by its header.</summary>
         [Fact]
         public void 新しい行の後に行見出しで選んだ行の上に挿入する()

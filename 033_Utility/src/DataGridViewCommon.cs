@@ -396,6 +396,22 @@ namespace Utility
             入力のない行を取り除く();
         }
 
+        /// <summary>
+        /// Escapeで入力を取り消したときは、.NETと同じくグリッドにフォーカスを残し、入力を始めて加えた行に何も入力されていなければ
+        /// 取り除く（Monoは編集コントロールを外すだけなので、どのコントロールにもフォーカスがなくなり、行はデータに残る）
+        /// </summary>
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            bool 編集中 = IsCurrentCellInEditMode;
+            bool result = base.ProcessDataGridViewKey(e);
+            if (blnMono && 編集中 && e.KeyCode == Keys.Escape)
+            {
+                Focus();
+                入力のない行を取り除く();
+            }
+            return result;
+        }
+
         private void 入力のない行を取り除く()
         {
             System.Data.DataRow row = 入力を始めた行;
@@ -422,6 +438,8 @@ namespace Utility
                         CurrentCell = this[CurrentCell.ColumnIndex, NewRowIndex];
                     }
                     データ行を削除(gridRow);
+                    // 現在のセルの位置を改める（Monoは上の行を消しても位置を改めないので、次の↑キーが同じ新しい行に移る）
+                    CurrentCell = CurrentCell;
                     return;
                 }
             }
