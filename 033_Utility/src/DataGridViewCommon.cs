@@ -437,9 +437,14 @@ namespace Utility
                     {
                         CurrentCell = this[CurrentCell.ColumnIndex, NewRowIndex];
                     }
+                    // 現在のセルが下の行なら、削除の後に位置を改める（Monoは上の行を消しても位置を改めないので、次の↑キーが同じ行に移る。
+                    // 設定し直すと選択も現在のセルだけになるので、下の行のときだけ）
+                    bool 下の行 = CurrentCell != null && CurrentCell.RowIndex > gridRow.Index;
                     データ行を削除(gridRow);
-                    // 現在のセルの位置を改める（Monoは上の行を消しても位置を改めないので、次の↑キーが同じ新しい行に移る）
-                    CurrentCell = CurrentCell;
+                    if (下の行)
+                    {
+                        CurrentCell = CurrentCell;
+                    }
                     return;
                 }
             }
