@@ -311,15 +311,24 @@ namespace Tests
 
         /// <summary>
         /// 通帳入力: an amount typed into the empty grid's new row turns on 仕訳 and ﾌｧｲﾙに保存, and a
-        /// key released in the new row's amount cell is taken without an error.
+        /// key released in the new row's amount cell is taken without an error; a row begun there and
+        /// left with Escape leaves the new row current.
         /// </summary>
         [Fact]
         public void 通帳入力で新しい行に打った行を仕訳にできる()
         {
             Control panel = 表示("tsm通帳入力");
             DataGridView grid = Ui.Get<DataGridView>(panel, "dgv通帳");
+            bool current = false;
             new Ui().Run(() =>
             {
+                grid.Focus();
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["入金"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "x";
+                Message escape = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
+                grid.EditingControl.PreProcessMessage(ref escape);
+                current = grid.CurrentCell != null && grid.CurrentCell.RowIndex == grid.NewRowIndex;
                 grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["入金"];
                 grid.BeginEdit(true);
                 grid.EditingControl.Text = "10000";
@@ -327,6 +336,7 @@ namespace Tests
                 grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["入金"];
                 typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.Down) });
             });
+            Assert.True(current);
             Assert.True(Ui.Get<Button>(panel, "btn仕訳").Enabled);
             Assert.True(Ui.Get<Button>(panel, "btnファイルに保存").Enabled);
         }

@@ -46,7 +46,8 @@ namespace Tests
 
         /// <summary>
         /// 入金処理: only the ticked rows are registered, and a ticked row whose amount typed into the
-        /// grid is not a number is refused with nothing registered.
+        /// grid is not a number is refused with nothing registered. A click on a ticked box undone
+        /// with Escape leaves the box as it is stored, so the next click unticks it at once.
         /// </summary>
         [Fact]
         public void チェックした行だけを登録し金額の誤りは断る()
@@ -83,6 +84,15 @@ namespace Tests
                 new Ui().Run(() =>
                 {
                     金額を入力("3000");
+                    DataGridViewRow tanaka = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ユニーク名称"].Value.ToString() == "ﾀﾅｶ");
+                    tanaka.Cells[" "].Value = true;
+                    tanaka.Cells["入金実績日"].Value = year + "/03/20";
+                    grid.Focus();
+                    Ui.ClickCell(grid, tanaka.Cells[" "].ColumnIndex, tanaka.Index);
+                    Message escape = Message.Create(grid.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
+                    grid.PreProcessMessage(ref escape);
+                    Ui.ClickCell(grid, tanaka.Cells[" "].ColumnIndex, tanaka.Index);
+                    Ui.Get<Button>(panel, "btn登録").Focus();
                     Ui.Click(panel, "btn登録");
                 });
             }

@@ -105,9 +105,15 @@ namespace Tests
         /// <summary>A left click on the row's header, as the mouse gives it to the grid.</summary>
         public static void ClickRowHeader(DataGridView dgv, int row)
         {
-            System.Drawing.Rectangle header = dgv.GetCellDisplayRectangle(-1, row, false);
-            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, header.X + header.Width / 2, header.Y + header.Height / 2, 0);
-            foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+            ClickCell(dgv, -1, row);
+        }
+
+        /// <summary>A left click in the middle of the cell, as the mouse gives it to the grid (down, click, up, as Mono does).</summary>
+        public static void ClickCell(DataGridView dgv, int column, int row)
+        {
+            System.Drawing.Rectangle bounds = dgv.GetCellDisplayRectangle(column, row, false);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2, 0);
+            foreach (string name in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
                 typeof(Control).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dgv, new object[] { e });
         }
 

@@ -397,16 +397,23 @@ namespace Utility
         }
 
         /// <summary>
-        /// Escapeで入力を取り消したときは、.NETと同じくグリッドにフォーカスを残し、入力を始めて加えた行に何も入力されていなければ
-        /// 取り除く（Monoは編集コントロールを外すだけなので、どのコントロールにもフォーカスがなくなり、行はデータに残る）
+        /// Escapeで入力を取り消したときは、.NETと同じくグリッドにフォーカスを残し、チェックボックスのセルはクリックを取り消して
+        /// 値のとおりに描き、入力を始めて加えた行に何も入力されていなければ取り除く（Monoは編集コントロールを外すだけなので、
+        /// どのコントロールにもフォーカスがなくなり、チェックボックスはクリックした状態で描かれ、行はデータに残る）
         /// </summary>
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
             bool 編集中 = IsCurrentCellInEditMode;
+            IDataGridViewEditingCell 編集セル = CurrentCell as IDataGridViewEditingCell;
             bool result = base.ProcessDataGridViewKey(e);
             if (blnMono && 編集中 && e.KeyCode == Keys.Escape)
             {
                 Focus();
+                if (編集セル != null)
+                {
+                    編集セル.EditingCellValueChanged = false;
+                    InvalidateCell((DataGridViewCell)編集セル);
+                }
                 入力のない行を取り除く();
             }
             return result;
@@ -438,12 +445,14 @@ namespace Utility
                         CurrentCell = this[CurrentCell.ColumnIndex, NewRowIndex];
                     }
                     // 現在のセルが下の行なら、削除の後に位置を改める（Monoは上の行を消しても位置を改めないので、次の↑キーが同じ行に移る。
-                    // 設定し直すと選択も現在のセルだけになるので、下の行のときだけ）
-                    bool 下の行 = CurrentCell != null && CurrentCell.RowIndex > gridRow.Index;
+                    // 設定し直すと選択も現在のセルだけになるので、下の行のときだけ。ただ一つのデータ行を消すとMonoは現在のセルを
+                    // なくすので、消す前の位置から求める）
+                    Point 位置 = CurrentCellAddress;
+                    bool 下の行 = CurrentCell != null && 位置.Y > gridRow.Index;
                     データ行を削除(gridRow);
                     if (下の行)
                     {
-                        CurrentCell = CurrentCell;
+                        CurrentCell = this[位置.X, 位置.Y - 1];
                     }
                     return;
                 }
