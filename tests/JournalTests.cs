@@ -326,8 +326,7 @@ namespace Tests
                 grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["入金"];
                 grid.BeginEdit(true);
                 grid.EditingControl.Text = "x";
-                Message escape = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
-                grid.EditingControl.PreProcessMessage(ref escape);
+                Ui.PressKey(grid.EditingControl, Keys.Escape);
                 current = grid.CurrentCell != null && grid.CurrentCell.RowIndex == grid.NewRowIndex;
                 grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["入金"];
                 grid.BeginEdit(true);

@@ -89,8 +89,7 @@ namespace Tests
                     tanaka.Cells["入金実績日"].Value = year + "/03/20";
                     grid.Focus();
                     Ui.ClickCell(grid, tanaka.Cells[" "].ColumnIndex, tanaka.Index);
-                    Message escape = Message.Create(grid.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
-                    grid.PreProcessMessage(ref escape);
+                    Ui.PressKey(grid, Keys.Escape);
                     Ui.ClickCell(grid, tanaka.Cells[" "].ColumnIndex, tanaka.Index);
                     Ui.Get<Button>(panel, "btn登録").Focus();
                     Ui.Click(panel, "btn登録");

@@ -223,8 +223,7 @@ namespace Tests
                 rows = dgv.Rows.Count;
                 dgv.BeginEdit(true);
                 dgv.EditingControl.Text = "x";
-                Message escape = Message.Create(dgv.EditingControl.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);
-                dgv.EditingControl.PreProcessMessage(ref escape);
+                Ui.PressKey(dgv.EditingControl, Keys.Escape);
                 focused = dgv.Focused;
                 rows -= dgv.Rows.Count;
                 current = dgv.NewRowIndex - dgv.CurrentCellAddress.Y;

@@ -117,6 +117,13 @@ namespace Tests
                 typeof(Control).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dgv, new object[] { e });
         }
 
+        /// <summary>A key pressed in the control, handed to it as the message loop does before the control's own handling.</summary>
+        public static void PressKey(Control target, Keys key)
+        {
+            System.Windows.Forms.Message down = System.Windows.Forms.Message.Create(target.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            target.PreProcessMessage(ref down);
+        }
+
         public static IEnumerable<T> All<T>(Control parent) where T : Control
         {
             foreach (Control c in parent.Controls)
