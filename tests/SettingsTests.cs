@@ -95,17 +95,50 @@ namespace Tests
             Assert.StartsWith("\"会員\",\"0\",\"売上高\",\"2\"", 保存内容("mshiwakenyukinshori.ssv"));
         }
 
+        /// <summary>
+        /// 税区分: each version chosen shows its rows from its first row, Up from the new row goes to
+        /// the version's last row, and deleting every row of a version leaves the other versions'
+        /// rows to 登録.
+        /// </summary>
         [Fact]
         public void 税区分を編集して登録する()
         {
             Control panel = 表示("tsm税区分");
             Assert.Equal("ctlSetZei", panel.GetType().Name);
+            DataGridView dgv = Ui.Get<DataGridView>(panel, "dgv税");
+            Func<int> 最初の表示行 = () => dgv.Rows.Cast<DataGridViewRow>().First(r => r.Visible).Index;
             編集して登録(panel, p =>
             {
-                DataTable table = (DataTable)Ui.Get<DataGridView>(p, "dgv税").DataSource;
+                DataTable table = (DataTable)dgv.DataSource;
                 table.Rows[0]["弥生税区分"] = "課税売上込10%";
+                foreach (string version in new[] { "弥生会計 25", "弥生会計 22", "弥生会計 24", "弥生会計 23", "弥生会計 24", "弥生会計 25", "弥生会計 24" })
+                {
+                    Ui.Get<ComboBox>(p, "cmb弥生会計バージョン").SelectedItem = version;
+                    Assert.Equal(version, dgv.Rows[最初の表示行()].Cells["弥生会計バージョン"].Value);
+                    Assert.NotEqual(0, dgv.GetRowDisplayRectangle(最初の表示行(), false).Height);
+                    Assert.Equal(最初の表示行(), dgv.CurrentRow.Index);
+                }
+                int last = dgv.Rows.Cast<DataGridViewRow>().Last(r => r.Visible && !r.IsNewRow).Index;
+                Ui.ClickCell(dgv, dgv.Columns["税区分"].Index, last);
+                Ui.PressKey(dgv, Keys.Down);
+                Assert.True(dgv.CurrentRow.IsNewRow);
+                Ui.PressKey(dgv, Keys.Up);
+                Assert.Equal(last, dgv.CurrentRow.Index);
+                Assert.NotEqual(0, dgv.GetRowDisplayRectangle(最初の表示行(), false).Height);
+                while (!dgv.Rows[最初の表示行()].IsNewRow)
+                {
+                    Ui.ClickRowHeader(dgv, 最初の表示行());
+                    Ui.Click(p, "btn削除");
+                }
             });
-            Assert.Contains("\"課税売上込10%\"", 保存内容("mzei.ssv"));
+            string saved = 保存内容("mzei.ssv");
+            編集して登録(表示("tsm弥生会計バージョン"), p => Ui.Get<ComboBox>(p, "cmb弥生会計バージョン").SelectedItem = "弥生会計 23");
+            表示("tsm税区分");
+            Assert.Equal("弥生会計 23", dgv.Rows[最初の表示行()].Cells["弥生会計バージョン"].Value);
+            Assert.NotEqual(0, dgv.GetRowDisplayRectangle(最初の表示行(), false).Height);
+            Assert.Contains("\"課税売上込10%\"", saved);
+            Assert.DoesNotContain("\"弥生会計 24\"", saved);
+            Assert.Equal(15, saved.Split('\n').Count(l => l.StartsWith("\"弥生会計 2")));
         }
 
         [Fact]

@@ -117,11 +117,12 @@ namespace Tests
                 typeof(Control).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dgv, new object[] { e });
         }
 
-        /// <summary>A key pressed in the control, handed to it as the message loop does before the control's own handling.</summary>
+        /// <summary>A key pressed in the control, handed to it as the message loop does: first to PreProcessMessage, then, if that leaves it, to the control's own handling.</summary>
         public static void PressKey(Control target, Keys key)
         {
             System.Windows.Forms.Message down = System.Windows.Forms.Message.Create(target.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
-            target.PreProcessMessage(ref down);
+            if (!target.PreProcessMessage(ref down))
+                typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(target, new object[] { down });
         }
 
         public static IEnumerable<T> All<T>(Control parent) where T : Control

@@ -450,15 +450,6 @@ namespace ctlSetZei
             //該当バージョンのみ表示する
             if (dgv税 != null && dgv税.Rows.Count > 0)
             {
-                //カレンシーマネージャの位置の行は非表示にできないので、先に表示する最初の行をカレント行にする
-                for (int i = 0; i < dgv税.Rows.Count; i++)
-                {
-                    if (!dgv税.Rows[i].IsNewRow && Convert.ToString(dgv税.Rows[i].Cells["弥生会計バージョン"].Value) == str該当弥生バージョン)
-                    {
-                        dgv税.CurrentCell = dgv税["税区分", i];
-                        break;
-                    }
-                }
                 for (int i = 0; i < dgv税.Rows.Count; i++)
                 {
                     if (!dgv税.Rows[i].IsNewRow)

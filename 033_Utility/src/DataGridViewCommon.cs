@@ -30,6 +30,9 @@ namespace Utility
         /// <summary>Monoのグリッドで表示している先頭の列（スクロールのたびに読むので一度だけ探す）</summary>
         private static readonly System.Reflection.FieldInfo 先頭列 = blnMono ? typeof(DataGridView).GetField("first_col_index", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) : null;
 
+        /// <summary>Monoのグリッドで表示している先頭の行</summary>
+        private static readonly System.Reflection.FieldInfo 先頭行 = blnMono ? typeof(DataGridView).GetField("first_row_index", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) : null;
+
 
         public DataGridViewCommon()
         {
@@ -85,7 +88,8 @@ namespace Utility
 
         /// <summary>
         /// カレンシーマネージャの位置の行を非表示にするときは、位置を他の行に移してから非表示にする
-        /// （Monoは位置を移さないと非表示にできない）
+        /// （Monoは位置を移さないと非表示にできない。新しい行はデータの行ではないので移し先にしない）。
+        /// 表示を変えたあとは、表示している行が収まれば先頭から表示する
         /// </summary>
         private class DataGridViewCommonRow : DataGridViewRow
         {
@@ -102,7 +106,7 @@ namespace Utility
                             int other = -1;
                             for (int i = 0; i < DataGridView.Rows.Count; i++)
                             {
-                                if (i != Index && DataGridView.Rows[i].Visible)
+                                if (i != Index && DataGridView.Rows[i].Visible && !DataGridView.Rows[i].IsNewRow)
                                 {
                                     other = i;
                                     break;
@@ -114,13 +118,18 @@ namespace Utility
                             }
                             else
                             {
-                                // 表示する行が残らないときは、位置をなしにする（位置を他の非表示の行に移すと、Monoはそこから下の表示行、
+                                // 表示するデータの行が残らないときは、位置をなしにする（位置を他の非表示の行に移すと、Monoはそこから下の表示行、
                                 // つまりこの行に位置を戻す）
                                 typeof(CurrencyManager).GetField("listposition", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(manager, -1);
                             }
                         }
                     }
                     base.Visible = value;
+                    DataGridViewCommon grid = DataGridView as DataGridViewCommon;
+                    if (blnMono && grid != null)
+                    {
+                        grid.行が収まるときは先頭から表示する();
+                    }
                 }
             }
         }
@@ -321,7 +330,33 @@ namespace Utility
                     Invalidate();
                 }
             }
+            if (blnMono)
+            {
+                行が収まるときは先頭から表示する();
+            }
             base.OnScroll(e);
+        }
+
+        /// <summary>
+        /// 表示している行がすべて高さに収まるときは先頭から表示する（.NETと同じ。Monoは行を隠したり表示したりしても前の先頭の行から
+        /// 表示し、下への移動でも非表示の行の高さを数えてスクロールするので、上の行が描かれず、スクロールバーも出ないので戻せなくなる）
+        /// </summary>
+        private void 行が収まるときは先頭から表示する()
+        {
+            if ((int)先頭行.GetValue(this) > 0)
+            {
+                int height = ColumnHeadersVisible ? ColumnHeadersHeight : 0;
+                foreach (DataGridViewRow row in Rows)
+                {
+                    height += row.Visible ? row.Height : 0;
+                }
+                if (height <= ClientSize.Height - (HorizontalScrollBar.Visible ? HorizontalScrollBar.Height : 0))
+                {
+                    先頭行.SetValue(this, 0);
+                    VerticalScrollBar.Value = 0;
+                    Invalidate();
+                }
+            }
         }
 
         /// <summary>
@@ -399,12 +434,23 @@ namespace Utility
         /// <summary>
         /// Escapeで入力を取り消したときは、.NETと同じくグリッドにフォーカスを残し、チェックボックスのセルはクリックを取り消して
         /// 値のとおりに描き、入力を始めて加えた行に何も入力されていなければ取り除く（Monoは編集コントロールを外すだけなので、
-        /// どのコントロールにもフォーカスがなくなり、チェックボックスはクリックした状態で描かれ、行はデータに残る）
+        /// どのコントロールにもフォーカスがなくなり、チェックボックスはクリックした状態で描かれ、行はデータに残る）。
+        /// 上の行が非表示のときは、.NETと同じく上で表示している行に移る（Monoは非表示の行の下の表示行、つまり元の行に戻る）
         /// </summary>
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
             bool 編集中 = IsCurrentCellInEditMode;
             IDataGridViewEditingCell 編集セル = CurrentCell as IDataGridViewEditingCell;
+            int 上の行 = CurrentCell != null ? CurrentCell.RowIndex - 1 : -1;
+            while (blnMono && e.KeyData == Keys.Up && 上の行 >= 0 && !Rows[上の行].Visible)
+            {
+                上の行--;
+            }
+            if (上の行 >= 0 && 上の行 < CurrentCell.RowIndex - 1)
+            {
+                CurrentCell = this[CurrentCell.ColumnIndex, 上の行];
+                return true;
+            }
             bool result = base.ProcessDataGridViewKey(e);
             if (blnMono && 編集中 && e.KeyCode == Keys.Escape)
             {
