@@ -345,12 +345,14 @@ namespace Utility
         {
             if ((int)先頭行.GetValue(this) > 0)
             {
+                // 収まらないと分かったところで数えるのをやめる（行の表示を変えるたびに呼ばれるので）
+                int room = ClientSize.Height - (HorizontalScrollBar.Visible ? HorizontalScrollBar.Height : 0);
                 int height = ColumnHeadersVisible ? ColumnHeadersHeight : 0;
-                foreach (DataGridViewRow row in Rows)
+                for (int i = 0; i < Rows.Count && height <= room; i++)
                 {
-                    height += row.Visible ? row.Height : 0;
+                    height += Rows[i].Visible ? Rows[i].Height : 0;
                 }
-                if (height <= ClientSize.Height - (HorizontalScrollBar.Visible ? HorizontalScrollBar.Height : 0))
+                if (height <= room)
                 {
                     先頭行.SetValue(this, 0);
                     VerticalScrollBar.Value = 0;
@@ -441,15 +443,18 @@ namespace Utility
         {
             bool 編集中 = IsCurrentCellInEditMode;
             IDataGridViewEditingCell 編集セル = CurrentCell as IDataGridViewEditingCell;
-            int 上の行 = CurrentCell != null ? CurrentCell.RowIndex - 1 : -1;
-            while (blnMono && e.KeyData == Keys.Up && 上の行 >= 0 && !Rows[上の行].Visible)
+            if (blnMono && e.KeyData == Keys.Up && CurrentCell != null)
             {
-                上の行--;
-            }
-            if (上の行 >= 0 && 上の行 < CurrentCell.RowIndex - 1)
-            {
-                CurrentCell = this[CurrentCell.ColumnIndex, 上の行];
-                return true;
+                int 上の行 = CurrentCell.RowIndex - 1;
+                while (上の行 >= 0 && !Rows[上の行].Visible)
+                {
+                    上の行--;
+                }
+                if (上の行 >= 0 && 上の行 < CurrentCell.RowIndex - 1)
+                {
+                    CurrentCell = this[CurrentCell.ColumnIndex, 上の行];
+                    return true;
+                }
             }
             bool result = base.ProcessDataGridViewKey(e);
             if (blnMono && 編集中 && e.KeyCode == Keys.Escape)
