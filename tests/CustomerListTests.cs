@@ -75,5 +75,37 @@ namespace Tests
             new Ui().Run(() => Ui.Get<CheckBox>(main, "ckb検索入金予定日").Checked = false);
             Assert.Equal(3, 表示中("顧客表示名カナ").Length);
         }
+
+        /// <summary>
+        /// A range with no customer empties the list and the detail pane and turns the per-customer
+        /// buttons off; unticked, the first customer is current, and End goes to the last shown column.
+        /// </summary>
+        [Fact]
+        public void 範囲に顧客がなければ詳細を空にしEndは表示している最後の列に移る()
+        {
+            new Ui().Run(() =>
+            {
+                list.CurrentCell = list.Rows[0].Cells["管理番号"];
+                Ui.Get<DateTimePicker>(main, "dtp検索入金予定年月日開始").Value = new DateTime(TestOffice.Year, 9, 1);
+                Ui.Get<DateTimePicker>(main, "dtp検索入金予定年月日終了").Value = new DateTime(TestOffice.Year, 9, 30);
+                Ui.Get<CheckBox>(main, "ckb検索入金予定日").Checked = true;
+            });
+            Assert.Empty(表示中("管理番号"));
+            Assert.Null(list.CurrentRow);
+            Assert.Equal("", Ui.Get<TextBox>(main, "txb顧客名").Text);
+            Assert.False(Ui.Get<Button>(main, "btn入金情報").Enabled || Ui.Get<Button>(main, "btn編集").Enabled || Ui.Get<Button>(main, "btn削除").Enabled);
+
+            int first = -1;
+            new Ui().Run(() =>
+            {
+                Ui.Get<CheckBox>(main, "ckb検索入金予定日").Checked = false;
+                first = list.CurrentCellAddress.Y;
+                Ui.ClickCell(list, list.Columns["顧客表示名"].Index, 0);
+                Ui.PressKey(list, Keys.End);
+            });
+            Assert.Equal(0, first);
+            Assert.Equal(0, list.CurrentCellAddress.Y);
+            Assert.Equal(list.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Max(c => c.DisplayIndex), list.Columns[list.CurrentCellAddress.X].DisplayIndex);
+        }
     }
 }

@@ -268,6 +268,49 @@ namespace Tests
             Assert.Equal(before.Trim().Split('\n').Length, 保存内容("mbumonyayoirenkei.ssv").Trim().Split('\n').Length);
         }
 
+        /// <summary>
+        /// 部門（弥生連携専用） with more rows than fit: moving up from the end draws each new current
+        /// row at once, an edit begun keeps its box on its cell while the grid is wheeled, and a click
+        /// on the scroll bar leaves the keys to the grid.
+        /// </summary>
+        [Fact]
+        public void 長い一覧で最後から上に移ると現在の行を表示しスクロールしても入力欄はセルの上にある()
+        {
+            Control panel = 表示("tsm部門弥生連携専用");
+            DataGridView dgv = Ui.Get<DataGridView>(panel, "dgv部門弥生連携");
+            new Ui().Run(() =>
+            {
+                Ui.Click(panel, "btn編集");
+                DataTable table = (DataTable)dgv.DataSource;
+                for (int i = 0; i < 40; i++)
+                {
+                    table.Rows.Add("部門" + i);
+                }
+                dgv.Focus();
+                dgv.CurrentCell = dgv.Rows[0].Cells["部門"];
+                while (!dgv.CurrentRow.IsNewRow)
+                {
+                    Ui.PressKey(dgv, Keys.PageDown);
+                }
+                for (int i = dgv.DisplayedRowCount(false) + 2; i > 0; i--)
+                {
+                    Ui.PressKey(dgv, Keys.Up);
+                    Assert.NotEqual(0, dgv.GetRowDisplayRectangle(dgv.CurrentRow.Index, false).Height);
+                }
+                dgv.BeginEdit(true);
+                typeof(Control).GetMethod("OnMouseWheel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dgv, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120) });
+                Assert.Equal(dgv.GetCellDisplayRectangle(dgv.CurrentCell.ColumnIndex, dgv.CurrentCell.RowIndex, false).Top, dgv.EditingControl.Top);
+                Ui.PressKey(dgv.EditingControl, Keys.Escape);
+                ScrollBar bar = dgv.Controls.OfType<VScrollBar>().Single();
+                foreach (int message in new[] { 0x201, 0x202 })
+                {
+                    typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(bar, new object[] { Message.Create(bar.Handle, message, IntPtr.Zero, (IntPtr)((bar.Height / 2) << 16 | 1)) });
+                }
+                Assert.True(dgv.Focused);
+                Ui.Get<Button>(panel, "btn登録").Focus();
+            });
+        }
+
         /// <summary>振替仕訳定型設定: after a visit to the new row, 選択行の上に挿入 goes above the row picked by its header.</summary>
         [Fact]
         public void 新しい行の後に行見出しで選んだ行の上に挿入する()

@@ -45,6 +45,7 @@ namespace ctlFurikae
         public ctlFurikae()
         {
             InitializeComponent();
+            DataGridViewCommon.スクロールを補う(this.dgv振替仕訳);
             this.InitializeForm();
         }
 

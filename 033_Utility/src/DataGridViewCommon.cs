@@ -33,6 +33,9 @@ namespace Utility
         /// <summary>Monoのグリッドで表示している先頭の行</summary>
         private static readonly System.Reflection.FieldInfo 先頭行 = blnMono ? typeof(DataGridView).GetField("first_row_index", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) : null;
 
+        /// <summary>Monoの行が表示中かどうかの印</summary>
+        private static readonly System.Reflection.PropertyInfo 表示中 = blnMono ? typeof(DataGridViewBand).GetProperty("DisplayedInternal", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) : null;
+
 
         public DataGridViewCommon()
         {
@@ -43,6 +46,7 @@ namespace Utility
 
                 RowTemplate = new DataGridViewCommonRow();
                 生成列を保つ(this);
+                スクロールを補う(this);
 
                 // 文字色
                 cellStyleEnabled.ForeColor = Color.Black;
@@ -89,7 +93,7 @@ namespace Utility
         /// <summary>
         /// カレンシーマネージャの位置の行を非表示にするときは、位置を他の行に移してから非表示にする
         /// （Monoは位置を移さないと非表示にできない。新しい行はデータの行ではないので移し先にしない）。
-        /// 表示を変えたあとは、表示している行が収まれば先頭から表示する
+        /// 表示を変えたあとは、表示している行が収まれば先頭から表示し、表示中かどうかの印を改める
         /// </summary>
         private class DataGridViewCommonRow : DataGridViewRow
         {
@@ -119,7 +123,9 @@ namespace Utility
                             else
                             {
                                 // 表示するデータの行が残らないときは、位置をなしにする（位置を他の非表示の行に移すと、Monoはそこから下の表示行、
-                                // つまりこの行に位置を戻す）
+                                // つまりこの行に位置を戻す）。グリッドの現在のセルもなくす（Monoは位置を移した行を順に現在の行にするので、残すと
+                                // 非表示の行が現在の行になる）
+                                DataGridView.CurrentCell = null;
                                 typeof(CurrencyManager).GetField("listposition", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(manager, -1);
                             }
                         }
@@ -129,6 +135,14 @@ namespace Utility
                     if (blnMono && grid != null)
                     {
                         grid.行が収まるときは先頭から表示する();
+                        // 表示中かどうかの印も改める（.NETと同じ。Monoは描くときだけ改めるので、GetFirstRow(Displayed)が前に描いた行を返す）
+                        int 先頭 = (int)先頭行.GetValue(grid);
+                        int 上端 = grid.ColumnHeadersVisible ? grid.ColumnHeadersHeight : 0;
+                        for (int i = 先頭; i < Index && 上端 < grid.ClientSize.Height; i++)
+                        {
+                            上端 += grid.Rows[i].Visible ? grid.Rows[i].Height : 0;
+                        }
+                        表示中.SetValue(this, value && Index >= 先頭 && 上端 < grid.ClientSize.Height, null);
                     }
                 }
             }
@@ -362,6 +376,106 @@ namespace Utility
         }
 
         /// <summary>
+        /// 表示している行の数（.NETと同じく非表示の行は数えない。Monoは数えるので、行を隠して表示する行のない一覧でも0にならない）
+        /// </summary>
+        public new int DisplayedRowCount(bool includePartialRow)
+        {
+            if (!blnMono)
+            {
+                return base.DisplayedRowCount(includePartialRow);
+            }
+            int room = ClientSize.Height - (HorizontalScrollBar.Visible ? HorizontalScrollBar.Height : 0);
+            int height = ColumnHeadersVisible ? ColumnHeadersHeight : 0;
+            int count = 0;
+            for (int i = (int)先頭行.GetValue(this); i < Rows.Count && height <= room; i++)
+            {
+                height += Rows[i].Visible ? Rows[i].Height : 0;
+                count += Rows[i].Visible && (height <= room || includePartialRow) ? 1 : 0;
+            }
+            return count;
+        }
+
+        /// <summary>
+        /// スクロールバーをクリックしても、キーはグリッドが受ける（.NETと同じくスクロールバーは選べない。Monoはクリックしたスクロールバーに
+        /// フォーカスを移すので、↑↓キーがフォームの他のコントロールに移る）。スクロールしたら、入力中のセルの編集コントロールをセルの位置に移し
+        /// （セルが見えなければ見えない所に置く。Monoは元の位置に残すので、他の行の上に描かれた入力がこのセルに入る）、縦のスクロールバーの位置を
+        /// 先頭の行の位置に合わせる（Monoは最後までスクロールすると先に進めるので、上への移動が、その分を使い切るまで表示を変えない）。
+        /// このクラスでないグリッドは、作ったあとでこれを呼ぶ（クリックでフォーカスも移す）
+        /// </summary>
+        public static void スクロールを補う(DataGridView dgv)
+        {
+            if (!blnMono)
+            {
+                return;
+            }
+            ScrollBar 縦 = null;
+            ScrollBar 横 = null;
+            foreach (Control bar in dgv.Controls)
+            {
+                if (bar is ScrollBar)
+                {
+                    typeof(Control).GetMethod("SetStyle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bar, new object[] { ControlStyles.Selectable, false });
+                    縦 = bar is VScrollBar ? (ScrollBar)bar : 縦;
+                    横 = bar is HScrollBar ? (ScrollBar)bar : 横;
+                }
+            }
+            ScrollEventHandler 位置を合わせる = (sender, e) =>
+            {
+                // つまみを動かしている間は合わせない（放したときに合わせる）
+                if (e.Type == ScrollEventType.ThumbTrack)
+                {
+                    return;
+                }
+                // 最後の行までで高さが埋まる先頭の行より先には進めない（Monoは非表示の行も数えて進めるので、下を空けて描く）
+                int room = dgv.ClientSize.Height - (横.Visible ? 横.Height : 0) - (dgv.ColumnHeadersVisible ? dgv.ColumnHeadersHeight : 0);
+                int 最後の先頭 = 0;
+                for (int i = dgv.Rows.Count - 1, 高さ = 0; i >= 0 && 最後の先頭 == 0; i--)
+                {
+                    高さ += dgv.Rows[i].Visible ? dgv.Rows[i].Height : 0;
+                    最後の先頭 = 高さ > room ? i + 1 : 0;
+                }
+                int 先頭 = Math.Min((int)先頭行.GetValue(dgv), 最後の先頭);
+                int 位置 = 0;
+                for (int i = 0; i < 先頭 && i < dgv.Rows.Count; i++)
+                {
+                    位置 += dgv.Rows[i].Visible ? dgv.Rows[i].Height : 0;
+                }
+                if (先頭 != (int)先頭行.GetValue(dgv))
+                {
+                    先頭行.SetValue(dgv, 先頭);
+                    dgv.Invalidate();
+                }
+                // スクロールバー自身の操作では、スクロールバーがこのあと新しい位置を設定する
+                if (sender == 縦)
+                {
+                    e.NewValue = Math.Min(位置, 縦.Maximum);
+                }
+                縦.Value = Math.Min(位置, 縦.Maximum);
+            };
+            縦.Scroll += 位置を合わせる;
+            dgv.Scroll += 位置を合わせる;
+            if (!(dgv is DataGridViewCommon))
+            {
+                // このクラスでないグリッドも、クリックでフォーカスを移す（OnMouseDownと同じ）
+                dgv.MouseDown += (sender, e) =>
+                {
+                    if (!dgv.ContainsFocus)
+                    {
+                        dgv.Focus();
+                    }
+                };
+            }
+            dgv.Scroll += (sender, e) =>
+            {
+                if (dgv.IsCurrentCellInEditMode && dgv.EditingControl != null)
+                {
+                    Rectangle 枠 = dgv.GetCellDisplayRectangle(dgv.CurrentCell.ColumnIndex, dgv.CurrentCell.RowIndex, false);
+                    dgv.EditingControl.Location = 枠.Width > 0 && 枠.Height > 0 ? 枠.Location : new Point(枠.X, -dgv.EditingControl.Height);
+                }
+            };
+        }
+
+        /// <summary>
         /// データソースのあるコンボボックスのセルの編集を始めるときは、セルの値の項目を選ぶ（.NETと同じ。Monoは先頭の
         /// 項目を選ぶので、一覧を開いて閉じただけで値が変わる）
         /// </summary>
@@ -437,26 +551,51 @@ namespace Utility
         /// Escapeで入力を取り消したときは、.NETと同じくグリッドにフォーカスを残し、チェックボックスのセルはクリックを取り消して
         /// 値のとおりに描き、入力を始めて加えた行に何も入力されていなければ取り除く（Monoは編集コントロールを外すだけなので、
         /// どのコントロールにもフォーカスがなくなり、チェックボックスはクリックした状態で描かれ、行はデータに残る）。
-        /// 上の行が非表示のときは、.NETと同じく上で表示している行に移る（Monoは非表示の行の下の表示行、つまり元の行に戻る）
+        /// 上の行が非表示のときは、.NETと同じく上で表示している行に移る（Monoは非表示の行の下の表示行、つまり元の行に戻る）。
+        /// End・Homeは、.NETと同じく表示している最後・最初の列に移る（Monoは非表示の列に移ろうとして現在のセルをなくす）
         /// </summary>
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
             bool 編集中 = IsCurrentCellInEditMode;
             IDataGridViewEditingCell 編集セル = CurrentCell as IDataGridViewEditingCell;
+            int 上の行 = -1;
             if (blnMono && e.KeyData == Keys.Up && CurrentCell != null)
             {
-                int 上の行 = CurrentCell.RowIndex - 1;
+                上の行 = CurrentCell.RowIndex - 1;
                 while (上の行 >= 0 && !Rows[上の行].Visible)
                 {
                     上の行--;
                 }
-                if (上の行 >= 0 && 上の行 < CurrentCell.RowIndex - 1)
+                上の行 = 上の行 < CurrentCell.RowIndex - 1 ? 上の行 : -1;
+            }
+            DataGridViewColumn 列 = null;
+            if (blnMono && (e.KeyCode == Keys.End || e.KeyCode == Keys.Home) && (e.Modifiers & ~Keys.Control) == Keys.None && CurrentCell != null)
+            {
+                foreach (DataGridViewColumn column in Columns)
                 {
-                    CurrentCell = this[CurrentCell.ColumnIndex, 上の行];
-                    return true;
+                    if (column.Visible && (列 == null || column.DisplayIndex > 列.DisplayIndex == (e.KeyCode == Keys.End)))
+                    {
+                        列 = column;
+                    }
                 }
             }
-            bool result = base.ProcessDataGridViewKey(e);
+            bool result = true;
+            if (上の行 >= 0)
+            {
+                CurrentCell = this[CurrentCell.ColumnIndex, 上の行];
+            }
+            else if (列 != null)
+            {
+                CurrentCell = this[列.Index, !e.Control ? CurrentCell.RowIndex : e.KeyCode == Keys.End ? Rows.GetLastRow(DataGridViewElementStates.Visible) : Rows.GetFirstRow(DataGridViewElementStates.Visible)];
+            }
+            else
+            {
+                result = base.ProcessDataGridViewKey(e);
+            }
+            if (blnMono && CurrentCell != null)
+            {
+                現在の行を表示する();
+            }
             if (blnMono && 編集中 && e.KeyCode == Keys.Escape)
             {
                 Focus();
@@ -468,6 +607,29 @@ namespace Utility
                 入力のない行を取り除く();
             }
             return result;
+        }
+
+        /// <summary>
+        /// 現在の行が表示の外にあれば、表示するように先頭の行を移す（.NETと同じ。Monoは非表示の行も数えてスクロールするので、
+        /// 行を隠した一覧ではキーで移った行が表示の外に出る）
+        /// </summary>
+        private void 現在の行を表示する()
+        {
+            int 先頭 = (int)先頭行.GetValue(this);
+            int 行 = CurrentCell.RowIndex;
+            int room = ClientSize.Height - (HorizontalScrollBar.Visible ? HorizontalScrollBar.Height : 0) - (ColumnHeadersVisible ? ColumnHeadersHeight : 0);
+            int 新しい先頭 = Math.Min(先頭, 行);
+            for (int i = 行, 高さ = 0; i >= 先頭 && 新しい先頭 == 先頭; i--)
+            {
+                高さ += Rows[i].Visible ? Rows[i].Height : 0;
+                新しい先頭 = 高さ > room && i < 行 ? i + 1 : 新しい先頭;
+            }
+            if (新しい先頭 != 先頭)
+            {
+                先頭行.SetValue(this, 新しい先頭);
+                OnScroll(new ScrollEventArgs(ScrollEventType.ThumbPosition, VerticalScrollBar.Value));
+                Invalidate();
+            }
         }
 
         private void 入力のない行を取り除く()

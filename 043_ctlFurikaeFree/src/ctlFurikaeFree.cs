@@ -37,6 +37,7 @@ namespace ctlFurikaeFree
         public ctlFurikaeFree()
         {
             InitializeComponent();
+            DataGridViewCommon.スクロールを補う(this.dgv振替仕訳);
             this.InitializeForm();
         }
 
