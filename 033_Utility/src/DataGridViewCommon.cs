@@ -138,7 +138,7 @@ namespace Utility
                         // 表示中かどうかの印も改める（.NETと同じ。Monoは描くときだけ改めるので、GetFirstRow(Displayed)が前に描いた行を返す）
                         int 先頭 = (int)先頭行.GetValue(grid);
                         int 上端 = grid.ColumnHeadersVisible ? grid.ColumnHeadersHeight : 0;
-                        for (int i = 先頭; i < Index && 上端 < grid.ClientSize.Height; i++)
+                        for (int i = 先頭; value && i < Index && 上端 < grid.ClientSize.Height; i++)
                         {
                             上端 += grid.Rows[i].Visible ? grid.Rows[i].Height : 0;
                         }
@@ -286,12 +286,18 @@ namespace Utility
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            if (blnMono && !ContainsFocus)
-            {
-                Focus();
-            }
+            クリックしたグリッドにフォーカスを移す(this, e);
             行見出しの行を現在の行にする(this, e);
             base.OnMouseDown(e);
+        }
+
+        private static void クリックしたグリッドにフォーカスを移す(object sender, MouseEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+            if (blnMono && !dgv.ContainsFocus)
+            {
+                dgv.Focus();
+            }
         }
 
         /// <summary>
@@ -343,10 +349,6 @@ namespace Utility
                     先頭列.SetValue(this, 0);
                     Invalidate();
                 }
-            }
-            if (blnMono)
-            {
-                行が収まるときは先頭から表示する();
             }
             base.OnScroll(e);
         }
@@ -434,13 +436,14 @@ namespace Utility
                     高さ += dgv.Rows[i].Visible ? dgv.Rows[i].Height : 0;
                     最後の先頭 = 高さ > room ? i + 1 : 0;
                 }
-                int 先頭 = Math.Min((int)先頭行.GetValue(dgv), 最後の先頭);
+                int 今の先頭 = (int)先頭行.GetValue(dgv);
+                int 先頭 = Math.Min(今の先頭, 最後の先頭);
                 int 位置 = 0;
                 for (int i = 0; i < 先頭 && i < dgv.Rows.Count; i++)
                 {
                     位置 += dgv.Rows[i].Visible ? dgv.Rows[i].Height : 0;
                 }
-                if (先頭 != (int)先頭行.GetValue(dgv))
+                if (先頭 != 今の先頭)
                 {
                     先頭行.SetValue(dgv, 先頭);
                     dgv.Invalidate();
@@ -456,14 +459,7 @@ namespace Utility
             dgv.Scroll += 位置を合わせる;
             if (!(dgv is DataGridViewCommon))
             {
-                // このクラスでないグリッドも、クリックでフォーカスを移す（OnMouseDownと同じ）
-                dgv.MouseDown += (sender, e) =>
-                {
-                    if (!dgv.ContainsFocus)
-                    {
-                        dgv.Focus();
-                    }
-                };
+                dgv.MouseDown += クリックしたグリッドにフォーカスを移す;
             }
             dgv.Scroll += (sender, e) =>
             {
