@@ -145,6 +145,56 @@ namespace Tests
             Assert.Equal(string.Empty, 入金額(KokyakuParser.顧客読込(), "ｻﾄｳ"));
         }
 
+        /// <summary>
+        /// 入金処理 with more rows than fit: after the grid was scrolled to the end, 開始 draws the
+        /// rows from the first and the scroll bar stands there too; a click on the tick box of the
+        /// partly drawn bottom row (which scrolls it into view) draws no tick on another row, and
+        /// ﾁｪｯｸ行を登録 stores exactly the rows drawn ticked.
+        /// </summary>
+        [Fact]
+        public void 一部だけ見える行のチェックは他の行に描かず描いたとおりに登録する()
+        {
+            string year = TestOffice.Year.ToString();
+            TestOffice.Open();
+            TestOffice.Customers(Enumerable.Range(1, 20).Select(i => new[] { "ｺｷｬｸ" + i, i.ToString("000"), "顧客" + i, "コキャク", year + "0310", "1000" }).ToArray());
+            FormMain main = MainScreen.Start();
+            string[] drawn = null;
+            try
+            {
+                new Ui().Run(() => MainScreen.Menu(main, "tsm入金処理").PerformClick());
+                Control panel = Ui.Get<Panel>(main, "pnl機能コンテナ").Controls[0];
+                DataGridView grid = Ui.Get<DataGridView>(panel, "dgv入金口座");
+                ScrollBar bar = grid.Controls.OfType<VScrollBar>().Single();
+                new Ui().Run(() =>
+                {
+                    Ui.Get<DateTimePicker>(panel, "dtp入金日").Value = new DateTime(TestOffice.Year, 3, 20);
+                    Ui.Click(panel, "btn検索");
+                    grid.Focus();
+                    Ui.PressKey(grid, Keys.Control | Keys.End);
+                    Ui.Click(panel, "btn検索");
+                    Assert.NotEqual(0, grid.GetRowDisplayRectangle(0, false).Height);
+                    Assert.Equal(0, bar.Value);
+                    grid.Rows[1].Cells[" "].Value = true;
+                    Ui.ClickCell(grid, grid.Columns[" "].Index, grid.DisplayedRowCount(false));
+                    // A tick box is drawn with its edited value once a click has changed it, else with its value.
+                    drawn = grid.Rows.Cast<DataGridViewRow>().Where(r =>
+                    {
+                        IDataGridViewEditingCell tick = (IDataGridViewEditingCell)r.Cells[" "];
+                        return true.Equals(tick.EditingCellValueChanged ? tick.EditingCellFormattedValue : r.Cells[" "].Value);
+                    }).Select(r => r.Cells["ユニーク名称"].Value.ToString()).ToArray();
+                    Ui.Get<Button>(panel, "btn登録").Focus();
+                    Ui.Click(panel, "btn登録");
+                });
+            }
+            finally
+            {
+                MainScreen.Close(main);
+            }
+            DtKokyaku saved = KokyakuParser.顧客読込();
+            Assert.Contains("ｺｷｬｸ2", drawn);
+            Assert.Equal(drawn, saved.Rows.Cast<DataRow>().Select(r => r["ユニーク名称"].ToString()).Where(name => 入金額(saved, name) != ""));
+        }
+
         private static string 入金額(DtKokyaku customers, string name)
         {
             DataRow customer = customers.Rows.Cast<DataRow>().Single(r => r["ユニーク名称"].ToString() == name);

@@ -291,6 +291,18 @@ namespace Utility
             base.OnMouseDown(e);
         }
 
+        /// <summary>
+        /// 押して現在のセルにしたセルと違うセルの上で放したクリックは、セルに伝えない（.NETと同じ。Monoは一部だけ見える行を押すと
+        /// その行が見えるようスクロールしてから、放した位置の下の行のチェックボックスを、値を変えずに描くだけ切り替える）
+        /// </summary>
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            if (!blnMono || CurrentCell == null || (CurrentCell.ColumnIndex == e.ColumnIndex && CurrentCell.RowIndex == e.RowIndex))
+            {
+                base.OnCellContentClick(e);
+            }
+        }
+
         private static void クリックしたグリッドにフォーカスを移す(object sender, MouseEventArgs e)
         {
             DataGridView dgv = (DataGridView)sender;
@@ -457,6 +469,8 @@ namespace Utility
             };
             縦.Scroll += 位置を合わせる;
             dgv.Scroll += 位置を合わせる;
+            // 行を消したとき（詰め直すときや、バインドし直すときも）も合わせる（Monoは先頭の行を改めても、スクロールバーの位置を残す）
+            dgv.RowsRemoved += (sender, e) => 位置を合わせる(dgv, new ScrollEventArgs(ScrollEventType.EndScroll, 縦.Value));
             if (!(dgv is DataGridViewCommon))
             {
                 dgv.MouseDown += クリックしたグリッドにフォーカスを移す;
