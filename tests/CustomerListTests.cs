@@ -9,8 +9,8 @@ namespace Tests
     /// <summary>The customer list of the main window: kana buttons, display order and the due-date filter.</summary>
     public class CustomerListTests : IDisposable
     {
-        private readonly FormMain main;
-        private readonly DataGridView list;
+        private FormMain main;
+        private DataGridView list;
         private static readonly string year = TestOffice.Year.ToString();
 
         public CustomerListTests()
@@ -106,6 +106,41 @@ namespace Tests
             Assert.Equal(0, first);
             Assert.Equal(0, list.CurrentCellAddress.Y);
             Assert.Equal(list.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Max(c => c.DisplayIndex), list.Columns[list.CurrentCellAddress.X].DisplayIndex);
+        }
+
+        /// <summary>
+        /// A list longer than the grid, filtered, wheeled and unticked: the next wheel notch scrolls on from the
+        /// row drawn at the top.
+        /// </summary>
+        [Fact]
+        public void 絞り込みを外した後のホイールは上に表示している行から動く()
+        {
+            MainScreen.Close(main);
+            TestOffice.Customers(Enumerable.Range(1, 60).Select(i => new[] { "ｺｷｬｸ" + i, i.ToString("000"), "顧客" + i, "コキャク", year + (i % 3 == 1 ? "0310" : "0610"), "1000" }).ToArray());
+            main = MainScreen.Start();
+            list = Ui.Get<DataGridView>(main, "dgv顧客リスト");
+            Func<int> 先頭 = () =>
+            {
+                list.Refresh();
+                return list.Rows.Cast<DataGridViewRow>().First(r => r.Displayed).Index;
+            };
+            Action ホイール = () => typeof(Control).GetMethod("OnMouseWheel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120) });
+            int before = -1, after = -1;
+            new Ui().Run(() =>
+            {
+                Ui.Get<DateTimePicker>(main, "dtp検索入金予定年月日開始").Value = new DateTime(TestOffice.Year, 3, 1);
+                Ui.Get<DateTimePicker>(main, "dtp検索入金予定年月日終了").Value = new DateTime(TestOffice.Year, 3, 31);
+                Ui.Get<CheckBox>(main, "ckb検索入金予定日").Checked = true;
+                Ui.ClickCell(list, list.Columns["顧客表示名"].Index, 先頭());
+                ホイール();
+                先頭();
+                Ui.Get<CheckBox>(main, "ckb検索入金予定日").Checked = false;
+                before = 先頭();
+                ホイール();
+                after = 先頭();
+            });
+            Assert.NotEqual(0, before);
+            Assert.Equal(before + SystemInformation.MouseWheelScrollLines, after);
         }
     }
 }

@@ -141,6 +141,57 @@ namespace Tests
             Assert.Equal(15, saved.Split('\n').Count(l => l.StartsWith("\"弥生会計 2")));
         }
 
+        /// <summary>
+        /// 税区分 with versions of more rows than fit, 22's split by the other versions' hidden rows: a wheel
+        /// notch up from the last page and one down come back to it; a notch up again, a header click on a
+        /// drawn row after the hidden block picks that row without scrolling and 選択行を削除 with 登録
+        /// removes exactly it; after a switch to 25 its current row is drawn.
+        /// </summary>
+        [Fact]
+        public void 非表示の行を挟んだ行を行見出しで選んで削除しバージョンを替えると現在の行を表示する()
+        {
+            Control panel = 表示("tsm税区分");
+            DataGridView dgv = Ui.Get<DataGridView>(panel, "dgv税");
+            Func<int> 先頭 = () =>
+            {
+                dgv.Refresh();
+                return dgv.Rows.Cast<DataGridViewRow>().First(r => r.Displayed).Index;
+            };
+            Action<int> ホイール = delta => typeof(Control).GetMethod("OnMouseWheel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dgv, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, delta) });
+            編集して登録(panel, p =>
+            {
+                DataTable table = (DataTable)dgv.DataSource;
+                foreach (string name in Enumerable.Range(1, 15).Select(i => "z" + i).Concat(Enumerable.Range(1, 7).Select(i => "y" + i)))
+                {
+                    DataRow row = table.NewRow();
+                    row["弥生会計バージョン"] = name.StartsWith("z") ? "弥生会計 25" : "弥生会計 22";
+                    row["税区分"] = row["弥生税区分"] = name;
+                    table.Rows.Add(row);
+                }
+                Ui.Get<ComboBox>(p, "cmb弥生会計バージョン").SelectedItem = "弥生会計 23";
+                Ui.Get<ComboBox>(p, "cmb弥生会計バージョン").SelectedItem = "弥生会計 22";
+                dgv.Focus();
+                Ui.PressKey(dgv, Keys.Control | Keys.End);
+                int 最後のページ = 先頭();
+                ホイール(120);
+                int 上 = 先頭();
+                ホイール(-120);
+                Assert.Equal(最後のページ, 先頭());
+                ホイール(120);
+                Assert.Equal(上, 先頭());
+                int y1 = dgv.Rows.Cast<DataGridViewRow>().Single(r => "y1".Equals(r.Cells["税区分"].Value)).Index;
+                Ui.ClickRowHeader(dgv, y1);
+                Assert.Equal(上, 先頭());
+                Assert.Equal(new[] { y1 }, dgv.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
+                Ui.Click(p, "btn削除");
+                Ui.Get<ComboBox>(p, "cmb弥生会計バージョン").SelectedItem = "弥生会計 25";
+                Assert.NotEqual(0, dgv.GetRowDisplayRectangle(dgv.CurrentRow.Index, false).Height);
+            });
+            string saved = 保存内容("mzei.ssv");
+            Assert.DoesNotContain("\"y1\"", saved);
+            Assert.Equal(6 + 15, saved.Split('\n').Count(l => l.Contains("\"y") || l.Contains("\"z")));
+        }
+
         [Fact]
         public void 部門と売上計上と会計ソフトのバージョンを登録する()
         {

@@ -272,6 +272,11 @@ namespace Utility
         /// </summary>
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
+            // 移す前に表示していた先頭の行を覚える（移した後のスクロールをOnScrollで合わせる）
+            if (blnMono && rowIndex >= 0)
+            {
+                移す前の先頭 = (int)先頭行.GetValue(this);
+            }
             bool result = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
             if (blnMono && result && DataSource != null && rowIndex >= 0 && rowIndex == NewRowIndex && CurrentCellAddress.Y != rowIndex)
             {
@@ -362,7 +367,27 @@ namespace Utility
                     Invalidate();
                 }
             }
+            // 現在のセルを移したときのスクロールは、移す前の先頭の行から現在の行が見えるだけにする（.NETと同じ。Monoは非表示の行も数えて
+            // 見えるかどうかを決め、その高さもスクロールするので、見えている行を選んでも表示が動き、行見出しのクリックでは動いた後で
+            // ポインタの下に来た行を選ぶ）。スクロールバーやホイールでのスクロールの後は合わせない
+            if (blnMono)
+            {
+                移す前の先頭 = e.Type == ScrollEventType.ThumbPosition ? 移す前の先頭 : -1;
+                if (移す前の先頭 >= 0 && CurrentCell != null)
+                {
+                    先頭行.SetValue(this, 現在の行を表示する先頭(移す前の先頭));
+                }
+            }
             base.OnScroll(e);
+        }
+
+        /// <summary>現在のセルを移す前に表示していた先頭の行（移した後のスクロールを合わせる。ホイールやスクロールバーで動かしたら-1）</summary>
+        private int 移す前の先頭 = -1;
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            移す前の先頭 = -1;
+            base.OnMouseWheel(e);
         }
 
         /// <summary>
@@ -450,27 +475,30 @@ namespace Utility
                 }
                 int 今の先頭 = (int)先頭行.GetValue(dgv);
                 int 先頭 = Math.Min(今の先頭, 最後の先頭);
-                int 位置 = 0;
-                for (int i = 0; i < 先頭 && i < dgv.Rows.Count; i++)
-                {
-                    位置 += dgv.Rows[i].Visible ? dgv.Rows[i].Height : 0;
-                }
                 if (先頭 != 今の先頭)
                 {
                     先頭行.SetValue(dgv, 先頭);
                     dgv.Invalidate();
                 }
+                int 位置 = 先頭の行の位置(dgv, 縦);
                 // スクロールバー自身の操作では、スクロールバーがこのあと新しい位置を設定する
                 if (sender == 縦)
                 {
-                    e.NewValue = Math.Min(位置, 縦.Maximum);
+                    e.NewValue = 位置;
                 }
-                縦.Value = Math.Min(位置, 縦.Maximum);
+                縦.Value = 位置;
             };
             縦.Scroll += 位置を合わせる;
             dgv.Scroll += 位置を合わせる;
             // 行を消したとき（詰め直すときや、バインドし直すときも）も合わせる（Monoは先頭の行を改めても、スクロールバーの位置を残す）
             dgv.RowsRemoved += (sender, e) => 位置を合わせる(dgv, new ScrollEventArgs(ScrollEventType.EndScroll, 縦.Value));
+            // 描いたときも位置を合わせ（行を隠したり表示したりした後も、▼やホイールが先頭の行から動く）、小さい移動を先頭の行の高さにする
+            // （Monoは高さ＋1にするので、先頭の行の位置からの▲やホイールの上への移動が、下への移動より一行多く進む）
+            dgv.Paint += (sender, e) =>
+            {
+                縦.SmallChange = dgv.Rows.Count > 0 ? dgv.Rows[Math.Min(dgv.Rows.Count - 1, (int)先頭行.GetValue(dgv))].Height : 縦.SmallChange;
+                縦.Value = 先頭の行の位置(dgv, 縦);
+            };
             if (!(dgv is DataGridViewCommon))
             {
                 dgv.MouseDown += クリックしたグリッドにフォーカスを移す;
@@ -483,6 +511,17 @@ namespace Utility
                     dgv.EditingControl.Location = 枠.Width > 0 && 枠.Height > 0 ? 枠.Location : new Point(枠.X, -dgv.EditingControl.Height);
                 }
             };
+        }
+
+        /// <summary>先頭の行の上端の位置（縦のスクロールバーの位置。非表示の行は数えない）</summary>
+        private static int 先頭の行の位置(DataGridView dgv, ScrollBar 縦)
+        {
+            int 位置 = 0;
+            for (int i = 0; i < (int)先頭行.GetValue(dgv) && i < dgv.Rows.Count; i++)
+            {
+                位置 += dgv.Rows[i].Visible ? dgv.Rows[i].Height : 0;
+            }
+            return Math.Min(位置, 縦.Maximum);
         }
 
         /// <summary>
@@ -626,6 +665,20 @@ namespace Utility
         private void 現在の行を表示する()
         {
             int 先頭 = (int)先頭行.GetValue(this);
+            int 新しい先頭 = 現在の行を表示する先頭(先頭);
+            if (新しい先頭 != 先頭)
+            {
+                先頭行.SetValue(this, 新しい先頭);
+                OnScroll(new ScrollEventArgs(ScrollEventType.ThumbPosition, VerticalScrollBar.Value));
+                Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// 先頭の行から表示して現在の行が見えなければ、見えるようにする先頭の行（上にあれば現在の行、下にあれば現在の行を最後に表示する行）
+        /// </summary>
+        private int 現在の行を表示する先頭(int 先頭)
+        {
             int 行 = CurrentCell.RowIndex;
             int room = ClientSize.Height - (HorizontalScrollBar.Visible ? HorizontalScrollBar.Height : 0) - (ColumnHeadersVisible ? ColumnHeadersHeight : 0);
             int 新しい先頭 = Math.Min(先頭, 行);
@@ -634,12 +687,7 @@ namespace Utility
                 高さ += Rows[i].Visible ? Rows[i].Height : 0;
                 新しい先頭 = 高さ > room && i < 行 ? i + 1 : 新しい先頭;
             }
-            if (新しい先頭 != 先頭)
-            {
-                先頭行.SetValue(this, 新しい先頭);
-                OnScroll(new ScrollEventArgs(ScrollEventType.ThumbPosition, VerticalScrollBar.Value));
-                Invalidate();
-            }
+            return 新しい先頭;
         }
 
         private void 入力のない行を取り除く()
