@@ -119,25 +119,19 @@ namespace Tests
             TestOffice.Customers(Enumerable.Range(1, 60).Select(i => new[] { "ｺｷｬｸ" + i, i.ToString("000"), "顧客" + i, "コキャク", year + (i % 3 == 1 ? "0310" : "0610"), "1000" }).ToArray());
             main = MainScreen.Start();
             list = Ui.Get<DataGridView>(main, "dgv顧客リスト");
-            Func<int> 先頭 = () =>
-            {
-                list.Refresh();
-                return list.Rows.Cast<DataGridViewRow>().First(r => r.Displayed).Index;
-            };
-            Action ホイール = () => typeof(Control).GetMethod("OnMouseWheel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120) });
             int before = -1, after = -1;
             new Ui().Run(() =>
             {
                 Ui.Get<DateTimePicker>(main, "dtp検索入金予定年月日開始").Value = new DateTime(TestOffice.Year, 3, 1);
                 Ui.Get<DateTimePicker>(main, "dtp検索入金予定年月日終了").Value = new DateTime(TestOffice.Year, 3, 31);
                 Ui.Get<CheckBox>(main, "ckb検索入金予定日").Checked = true;
-                Ui.ClickCell(list, list.Columns["顧客表示名"].Index, 先頭());
-                ホイール();
-                先頭();
+                Ui.ClickCell(list, list.Columns["顧客表示名"].Index, Ui.FirstDrawnRow(list));
+                Ui.Wheel(list, -120);
+                Ui.FirstDrawnRow(list);
                 Ui.Get<CheckBox>(main, "ckb検索入金予定日").Checked = false;
-                before = 先頭();
-                ホイール();
-                after = 先頭();
+                before = Ui.FirstDrawnRow(list);
+                Ui.Wheel(list, -120);
+                after = Ui.FirstDrawnRow(list);
             });
             Assert.NotEqual(0, before);
             Assert.Equal(before + SystemInformation.MouseWheelScrollLines, after);

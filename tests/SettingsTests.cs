@@ -152,12 +152,6 @@ namespace Tests
         {
             Control panel = 表示("tsm税区分");
             DataGridView dgv = Ui.Get<DataGridView>(panel, "dgv税");
-            Func<int> 先頭 = () =>
-            {
-                dgv.Refresh();
-                return dgv.Rows.Cast<DataGridViewRow>().First(r => r.Displayed).Index;
-            };
-            Action<int> ホイール = delta => typeof(Control).GetMethod("OnMouseWheel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dgv, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, delta) });
             編集して登録(panel, p =>
             {
                 DataTable table = (DataTable)dgv.DataSource;
@@ -172,16 +166,16 @@ namespace Tests
                 Ui.Get<ComboBox>(p, "cmb弥生会計バージョン").SelectedItem = "弥生会計 22";
                 dgv.Focus();
                 Ui.PressKey(dgv, Keys.Control | Keys.End);
-                int 最後のページ = 先頭();
-                ホイール(120);
-                int 上 = 先頭();
-                ホイール(-120);
-                Assert.Equal(最後のページ, 先頭());
-                ホイール(120);
-                Assert.Equal(上, 先頭());
+                int 最後のページ = Ui.FirstDrawnRow(dgv);
+                Ui.Wheel(dgv, 120);
+                int 上 = Ui.FirstDrawnRow(dgv);
+                Ui.Wheel(dgv, -120);
+                Assert.Equal(最後のページ, Ui.FirstDrawnRow(dgv));
+                Ui.Wheel(dgv, 120);
+                Assert.Equal(上, Ui.FirstDrawnRow(dgv));
                 int y1 = dgv.Rows.Cast<DataGridViewRow>().Single(r => "y1".Equals(r.Cells["税区分"].Value)).Index;
                 Ui.ClickRowHeader(dgv, y1);
-                Assert.Equal(上, 先頭());
+                Assert.Equal(上, Ui.FirstDrawnRow(dgv));
                 Assert.Equal(new[] { y1 }, dgv.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
                 Ui.Click(p, "btn削除");
                 Ui.Get<ComboBox>(p, "cmb弥生会計バージョン").SelectedItem = "弥生会計 25";
@@ -349,7 +343,7 @@ namespace Tests
                     Assert.NotEqual(0, dgv.GetRowDisplayRectangle(dgv.CurrentRow.Index, false).Height);
                 }
                 dgv.BeginEdit(true);
-                typeof(Control).GetMethod("OnMouseWheel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dgv, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120) });
+                Ui.Wheel(dgv, 120);
                 Assert.Equal(dgv.GetCellDisplayRectangle(dgv.CurrentCell.ColumnIndex, dgv.CurrentCell.RowIndex, false).Top, dgv.EditingControl.Top);
                 Ui.PressKey(dgv.EditingControl, Keys.Escape);
                 ScrollBar bar = dgv.Controls.OfType<VScrollBar>().Single();

@@ -117,6 +117,19 @@ namespace Tests
                 typeof(Control).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dgv, new object[] { e });
         }
 
+        /// <summary>A wheel notch over the control (delta 120 up, -120 down), as the mouse gives it.</summary>
+        public static void Wheel(Control target, int delta)
+        {
+            typeof(Control).GetMethod("OnMouseWheel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(target, new object[] { new MouseEventArgs(MouseButtons.None, 0, 0, 0, delta) });
+        }
+
+        /// <summary>The first row the grid draws, once it has painted (Mono marks a row displayed when it paints it).</summary>
+        public static int FirstDrawnRow(DataGridView dgv)
+        {
+            dgv.Refresh();
+            return dgv.Rows.Cast<DataGridViewRow>().First(r => r.Displayed).Index;
+        }
+
         /// <summary>A key pressed in the control, handed to it as the message loop does: first to PreProcessMessage, then, if that leaves it, to the control's own handling.</summary>
         public static void PressKey(Control target, Keys key)
         {
