@@ -9,7 +9,10 @@ fi
 mkdir -p /var/spool/cups-pdf/out
 chmod 1777 /var/spool/cups-pdf/out
 sed -i 's|^#\?Out .*|Out /var/spool/cups-pdf/out|' /etc/cups/cups-pdf.conf
-pgrep -x cupsd >/dev/null || /usr/sbin/cupsd
-for i in $(seq 1 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
+# lpstat -r exits 0 also when the scheduler is down, and pgrep also finds a dead (zombie) cupsd:
+# its words tell whether the scheduler answers.
+running() { LC_ALL=C lpstat -r 2>/dev/null | grep -qx 'scheduler is running'; }
+running || /usr/sbin/cupsd
+for i in $(seq 1 20); do running && break; sleep 0.5; done
 lpadmin -p PDF -v cups-pdf:/ -E -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd >/dev/null 2>&1
 lpadmin -d PDF
