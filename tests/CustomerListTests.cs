@@ -76,6 +76,16 @@ namespace Tests
             Assert.Equal(3, 表示中("顧客表示名カナ").Length);
         }
 
+        /// <summary>A click on a customer's row header makes it current and fills the detail pane with it, as a click on its cells does.</summary>
+        [Fact]
+        public void 行見出しをクリックした顧客を詳細に表示する()
+        {
+            表示順("管理番号順");
+            new Ui().Run(() => Ui.ClickRowHeader(list, 2));
+            Assert.Equal(2, list.CurrentCellAddress.Y);
+            Assert.Equal("青木", Ui.Get<TextBox>(main, "txb顧客名").Text);
+        }
+
         /// <summary>
         /// A range with no customer empties the list and the detail pane and turns the per-customer
         /// buttons off; unticked, the first customer is current, and End goes to the last shown column.

@@ -126,6 +126,10 @@ namespace Tests
                 Assert.Equal("35000", sato.Cells["未納額"].Value.ToString());
                 Assert.Equal("前年繰越", kato.Cells["未納月"].Value);
                 Assert.Equal("", kato.Cells["入金予定年月"].Value.ToString());
+                // With no current row after 検索, a click on a row header makes that row current.
+                Assert.Null(list.CurrentRow);
+                new Ui().Run(() => Ui.ClickRowHeader(list, kato.Index));
+                Assert.Equal(kato.Index, list.CurrentCellAddress.Y);
             }
             finally
             {

@@ -356,6 +356,43 @@ namespace Tests
             });
         }
 
+        /// <summary>
+        /// 部門（弥生連携専用） with more rows than fit: a click on the row header of the partly drawn
+        /// bottom row makes that row current and the only one selected, so 選択行を削除 deletes it
+        /// and 登録 stores the rows beside it.
+        /// </summary>
+        [Fact]
+        public void 一部だけ見える行を行見出しで選んで削除し登録する()
+        {
+            Control panel = 表示("tsm部門弥生連携専用");
+            DataGridView dgv = Ui.Get<DataGridView>(panel, "dgv部門弥生連携");
+            int row = -1, current = -1;
+            int[] selected = null;
+            string name = null;
+            編集して登録(panel, p =>
+            {
+                DataTable table = (DataTable)dgv.DataSource;
+                for (int i = 0; i < 20; i++)
+                {
+                    table.Rows.Add("B" + i);
+                }
+                dgv.Focus();
+                dgv.CurrentCell = dgv.Rows[0].Cells["部門"];
+                row = Ui.FirstDrawnRow(dgv) + dgv.DisplayedRowCount(false);
+                Assert.Equal(dgv.DisplayedRowCount(false) + 1, dgv.DisplayedRowCount(true));
+                name = dgv.Rows[row].Cells["部門"].Value.ToString();
+                Ui.ClickRowHeader(dgv, row);
+                current = dgv.CurrentCellAddress.Y;
+                selected = dgv.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).ToArray();
+                Ui.Click(p, "btn削除");
+            });
+            Assert.Equal(row, current);
+            Assert.Equal(new[] { row }, selected);
+            string stored = 保存内容("mbumonyayoirenkei.ssv");
+            Assert.DoesNotContain("\"" + name + "\",", stored);
+            Assert.Equal(19, stored.Split('\n').Count(l => l.StartsWith("\"B")));
+        }
+
         /// <summary>振替仕訳定型設定: after a visit to the new row, 選択行の上に挿入 goes above the row picked by its header.</summary>
         [Fact]
         public void 新しい行の後に行見出しで選んだ行の上に挿入する()

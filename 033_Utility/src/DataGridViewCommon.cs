@@ -287,13 +287,22 @@ namespace Utility
 
         /// <summary>
         /// クリックしたグリッドにフォーカスを移す（Monoはコンテナの ActiveControl がすでにこのグリッドのとき、
-        /// 編集コントロールやメッセージボックスにフォーカスが移った後でも、クリックでフォーカスを戻さない）
+        /// 編集コントロールやメッセージボックスにフォーカスが移った後でも、クリックでフォーカスを戻さない）。
+        /// 行見出しのクリックは、その行を現在の行にしてから、スクロールした後のその行の位置をMonoに渡して選ばせ、
+        /// CellClickを起こす（.NETと同じ。Monoは行見出しではCellClickを起こさず、OnCellClickは見出しのセルを扱えない）
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
             クリックしたグリッドにフォーカスを移す(this, e);
+            HitTestInfo hit = blnMono && e.Button == MouseButtons.Left ? HitTest(e.X, e.Y) : HitTestInfo.Nowhere;
+            bool 行見出し = hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0;
+            int 行の上から = 行見出し ? e.Y - GetRowDisplayRectangle(hit.RowIndex, false).Y : 0;
             行見出しの行を現在の行にする(this, e);
-            base.OnMouseDown(e);
+            base.OnMouseDown(行見出し ? new MouseEventArgs(e.Button, e.Clicks, e.X, GetRowDisplayRectangle(hit.RowIndex, false).Y + 行の上から, e.Delta) : e);
+            if (行見出し)
+            {
+                ((DataGridViewCellEventHandler)Events[typeof(DataGridView).GetField("CellClickEvent", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null)])?.Invoke(this, new DataGridViewCellEventArgs(-1, hit.RowIndex));
+            }
         }
 
         /// <summary>
@@ -319,7 +328,9 @@ namespace Utility
 
         /// <summary>
         /// 行見出しをクリックした行を現在の行にする（.NETと同じ。Monoは行を選ぶだけで現在の行を変えないので、
-        /// 「選択行の上に挿入」が前の現在の行の上に入り、現在の行を読むボタンが前の行に働く）。
+        /// 「選択行の上に挿入」が前の現在の行の上に入り、現在の行を読むボタンが前の行に働く）。現在のセルがなければ
+        /// 表示順で最初の表示している列のセルにする。一部だけ見える行はスクロールして表示するので、Monoが後で
+        /// 同じ位置で選ぶ行は下の行になる（このクラスのOnMouseDownは位置を合わせて選ばせる）。
         /// このクラスでないグリッドは、これをMouseDownに加える
         /// </summary>
         public static void 行見出しの行を現在の行にする(object sender, MouseEventArgs e)
@@ -328,7 +339,7 @@ namespace Utility
             HitTestInfo hit = blnMono && e.Button == MouseButtons.Left ? dgv.HitTest(e.X, e.Y) : HitTestInfo.Nowhere;
             if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0)
             {
-                DataGridViewColumn column = dgv.CurrentCell != null ? dgv.Columns[dgv.CurrentCell.ColumnIndex] : dgv.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                DataGridViewColumn column = dgv.CurrentCell != null ? dgv.Columns[dgv.CurrentCell.ColumnIndex] : System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(System.Linq.Enumerable.Cast<DataGridViewColumn>(dgv.Columns), c => c.Visible), c => c.DisplayIndex));
                 if (column != null)
                 {
                     dgv.CurrentCell = dgv[column.Index, hit.RowIndex];
