@@ -452,6 +452,7 @@ namespace nyukinkanri
                     case 処理.復元:
                         // A sibling of the data folder, e.g. "C:\data\office1" gives "C:\data\退避".
                         string strバックアップディレクトリ = BaseRootPath.Substring(0, BaseRootPath.LastIndexOf(@"\")) + @"\退避" ;
+                        bool is退避保持 = false;
 
 						try
 						{
@@ -506,6 +507,7 @@ namespace nyukinkanri
                             if (File.Exists(FilePath + @"\mjigyosho.ssv"))
                             {
                                 mesPath = FilePath + @"\mjigyosho.ssv";
+                                Csvdata = null;
                                 FieldParser = new TextFieldParser(mesPath, Encoding.GetEncoding("Shift_JIS"));
 
                                 using (FieldParser)
@@ -520,7 +522,7 @@ namespace nyukinkanri
                                         Csvdata = FieldParser.ReadFields();
                                     }
 
-                                    bakujigyoshoJigyoshomei = Csvdata[0].ToString().Trim();
+                                    bakujigyoshoJigyoshomei = (Csvdata == null) ? "" : Csvdata[0].ToString().Trim();
                                 }
                                 FieldParser.Dispose();
                             }
@@ -608,15 +610,24 @@ namespace nyukinkanri
                             MessageBox.Show("復元処理に失敗しました。\n復元前の状態に戻します。", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             
                             //退避ディレクトリのファイルを書き戻す
-                            FileSystem.CopyDirectory(strバックアップディレクトリ, BaseRootPath, UIOption.AllDialogs, UICancelOption.DoNothing);
+                            try
+                            {
+                                FileSystem.CopyDirectory(strバックアップディレクトリ, BaseRootPath, UIOption.AllDialogs, UICancelOption.DoNothing);
+                            }
+                            catch
+                            {
+                                // 書き戻しに失敗した場合は退避ディレクトリを残す
+                                is退避保持 = true;
+                                throw;
+                            }
                         }
 						finally
 						{
                             //退避ディレクトリがある場合は削除する
-                            if (Directory.Exists(strバックアップディレクトリ))
+                            if (!is退避保持 && Directory.Exists(strバックアップディレクトリ))
                             {
-                                // Runs after success, abort and rollback alike, so the 退避 folder
-                                // never outlives one attempt.
+                                // Runs after success, abort and rollback alike; the 退避 folder is
+                                // kept only when copying it back failed.
                                 Directory.Delete(strバックアップディレクトリ, true);
                             }
                         }
