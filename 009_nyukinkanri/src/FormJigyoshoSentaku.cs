@@ -57,6 +57,7 @@ namespace nyukinkanri
         /// </summary>
         private void btn開く_Click(object sender, EventArgs e)
         {
+            if (this.dgv事業所選択.CurrentRow == null) return;
             if (MessageBox.Show("現在選択されている事業所を開きます。\nよろしいですか？", this.Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
                 string 事業所 = this.dgv事業所選択.CurrentRow.Cells["フォルダ名"].Value.ToString();
@@ -75,6 +76,7 @@ namespace nyukinkanri
         {
             // Read before the confirmation, from the row that was current when the button was
             // clicked.
+            if (this.dgv事業所選択.CurrentRow == null) return;
             string ディレクトリ名 = this.dgv事業所選択.CurrentRow.Cells["フォルダ名"].Value.ToString();
 
             if (MessageBox.Show("選択されている事業所のデータを削除します。\nバックアップが保存されていない場合、削除した事業所のデータを元に戻すことはできません。\n\n削除してよろしいですか？", this.Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
