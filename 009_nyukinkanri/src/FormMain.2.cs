@@ -208,8 +208,8 @@ namespace nyukinkanri
             }
 
             // With no valid working period the period dialog must be completed. The dialog fills
-            // the same table instance, so its row count is checked again afterwards. This assumes
-            // the table is not null at this point.
+            // the same table instance, so its row count is checked again afterwards. A table that
+            // could not be read also ends the program after the dialog.
             if (dTable作業有効 == null || dTable作業有効.Rows.Count <= 0)
             {
                 //処理対象年月が設定されていないので、表示
@@ -218,7 +218,7 @@ namespace nyukinkanri
                 f.作業有効期間テーブル = dTable作業有効;
                 f.ShowDialog();
                 f.Dispose();
-                if (dTable作業有効.Rows.Count <= 0)
+                if (dTable作業有効 == null || dTable作業有効.Rows.Count <= 0)
                 {
                     this.Finished = true;
                     this.Close();
@@ -407,7 +407,7 @@ namespace nyukinkanri
                 b最終表示行表示恒久クリア = false;
                 return b最終表示行表示恒久クリア;
             }
-            if (dgv顧客リスト.Rows.Count > 0 && dgv顧客リスト.Rows.Count < i2)
+            if (dgv顧客リスト.Rows.Count > 0 && dgv顧客リスト.Rows.Count <= i2)
             {
                 b最終表示行表示恒久クリア = false;
                 return b最終表示行表示恒久クリア;
@@ -784,7 +784,7 @@ namespace nyukinkanri
                 {
                     顧客詳細情報クリア設定();
                 }
-                顧客詳細用ボタン状態変更処理(dgv顧客リスト.Rows.Count);
+                顧客詳細用ボタン状態変更処理(dgv顧客リスト.DisplayedRowCount(false));
 
                 // Every report control builds its data again, and the journal export receives the
                 // payment table again, so none of them keeps showing the deleted customer.
