@@ -422,8 +422,12 @@ namespace nyukinkanri
 				isJoken1 = false;
 
 				// The cell must hold a Utility.DtKokyakuTsukiNyukin; a row whose monthly table is
-				// empty is never visited by the inner loop and keeps its previous visibility.
+				// empty is never visited by the inner loop and is hidden here.
 				len = ((Utility.DtKokyakuTsukiNyukin)dgv顧客リスト.Rows[i].Cells["月別入金情報"].Value).Rows.Count;
+				if (len == 0)
+				{
+					dgv顧客リスト.Rows[i].Visible = false;
+				}
 
 				for (int j = 0; j < len; j++)
 				{
