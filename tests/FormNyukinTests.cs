@@ -41,5 +41,41 @@ namespace Tests
             Assert.Equal("2,000", 未納);
             Assert.Equal("0", 過誤納);
         }
+
+        /// <summary>
+        /// 入金情報: while a month is being edited, a tab move answered with キャンセル stays on that
+        /// month, so 登録 stores the edit in it.
+        /// </summary>
+        [Fact]
+        public void 編集中のタブ移動を取り消すと同じ月のままになる()
+        {
+            TestOffice.Open();
+            TestOffice.Customers(new[] { "ｻﾄｳ", "001", "佐藤", "サトウ", TestOffice.Year + "1210", "5000" });
+            FormMain main = MainScreen.Start();
+            int before = -1, after = -1;
+            try
+            {
+                new Ui().On<FormNyukin>(f =>
+                {
+                    TabControl tabs = Ui.Get<TabControl>(f, "tbc入金情報");
+                    before = tabs.SelectedIndex;
+                    Ui.Click(f, "btn編集");
+                    tabs.SelectedIndex = (before + 1) % 12;
+                    after = tabs.SelectedIndex;
+                    Ui.Click(f, "btnキャンセル");
+                    Ui.Click(f, "btn閉じる");
+                }).Message(DialogResult.Cancel).Run(() =>
+                {
+                    DataGridView list = Ui.Get<DataGridView>(main, "dgv顧客リスト");
+                    list.CurrentCell = list["管理番号", 0];
+                    Ui.Click(main, "btn入金情報");
+                });
+            }
+            finally
+            {
+                MainScreen.Close(main);
+            }
+            Assert.Equal(before, after);
+        }
     }
 }

@@ -15,6 +15,8 @@ namespace nyukinkanri
         private bool bol入金仕訳摘要１ = true;
         private bool bol入金仕訳摘要２ = true;
         private bool bol入金仕訳摘要３ = true;
+        private int int前回タブ = 0;
+        private bool bolタブ戻し中 = false;
 
         public FormNyukin()
 		{
@@ -110,16 +112,24 @@ namespace nyukinkanri
         private void tbc入金情報_SelectedIndexChanged(object sender, EventArgs e)
         {
             // btn登録 being enabled serves as the "edit in progress" marker. If the user cancels
-            // here, the handler returns early. The tab has already switched by then, so the new
-            // tab is not reset and keeps the previous tab's controls and values.
+            // here, the previous tab is selected again and the handler returns early, so the
+            // edited values stay on their own month.
+            if (bolタブ戻し中)
+            {
+                return;
+            }
             if (btn登録.Enabled.Equals(true))
             {
                 if (MessageBox.Show("編集中です。タブ移動を行ないますか？", "警告",
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                 {
+                    bolタブ戻し中 = true;
+                    tbc入金情報.SelectedIndex = int前回タブ;
+                    bolタブ戻し中 = false;
                     return;
                 }
             }
+            int前回タブ = tbc入金情報.SelectedIndex;
             //操作権限フラグ（判別用）
             bool blnCheckFlag = false;
             //入力項目クリア
@@ -499,6 +509,7 @@ namespace nyukinkanri
                 //登録日が前年であれば
                 tbc入金情報.SelectedIndex = 11;
             }
+            int前回タブ = tbc入金情報.SelectedIndex;
             
             // This re-reads the row because SelectedIndex may have changed just above. The period
             // check below must be made against the tab that is now shown.
