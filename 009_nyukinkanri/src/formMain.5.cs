@@ -264,8 +264,8 @@ namespace nyukinkanri
 
                             }
                             // With no final amount set, every month in range carries the normal
-                            // fee.
-                            if (String.IsNullOrEmpty(str月会費最終回金額))
+                            // fee. So does every month when payments go on past the period.
+                            if (String.IsNullOrEmpty(str月会費最終回金額) || strTo.CompareTo(strLastDate) < 0)
                             {
                                 // The amount is stored as text without commas.
                                 dt.Rows[i]["入金予定金額１"] = int月会費金額;
