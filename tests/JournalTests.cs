@@ -249,6 +249,26 @@ namespace Tests
         }
 
         /// <summary>
+        /// 通帳入力: 銀行CSV読込 for an account that has no mapping of its own says so and reads no file
+        /// with another mapping.
+        /// </summary>
+        [Fact]
+        public void 通帳入力は関連付けの無い口座の銀行CSVを読まない()
+        {
+            DtShiwakeKouza kouza = ShiwakeKouzaParser.入金口座読込();
+            kouza.Rows[1]["CSV入力フォーマットID"] = "2";
+            ShiwakeKouzaParser.入金口座保存(kouza);
+            Control panel = 表示("tsm通帳入力");
+            Ui ui = new Ui();
+            ui.Run(() =>
+            {
+                Ui.Get<ComboBox>(panel, "cmb入金口座").SelectedIndex = 1;
+                Ui.Click(panel, "btn銀行CSV読込");
+            });
+            Assert.Equal(new[] { "選択したファイルは、関連付けしたデータ形式に沿っていないため読込むことができませんでした。" }, ui.Messages);
+        }
+
+        /// <summary>
         /// 通帳入力: a bankbook sheet (.xlsx, turned into CSV by the Excel step) is read with the
         /// account's mapping; a deposit becomes 普通預金 / the counter account, a withdrawal the reverse.
         /// </summary>

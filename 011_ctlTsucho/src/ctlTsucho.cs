@@ -1988,7 +1988,7 @@ namespace ctlTsucho
                 DtCsvSettings dtCsvSettings = new DtCsvSettings();
                 dtCsvSettings = CsvSettingsParser.CSV関連付け読み込み();
 
-                int target = 0;
+                int target = -1;
 
                 //対象の関連付け設定の行を取得
                 for (int iLoop = 0; iLoop < dtCsvSettings.Rows.Count; iLoop++)
@@ -1998,6 +1998,12 @@ namespace ctlTsucho
                     {
                         target = iLoop;
                     }
+                }
+
+                if (target < 0)
+                {
+                    MessageBox.Show(str銀行CSV読込メッセージ, str銀行CSV読込タイトル, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
                 }
 
                 int.TryParse(dtCsvSettings.Rows[target]["除外行数先頭"].ToString(), out intTarget);
