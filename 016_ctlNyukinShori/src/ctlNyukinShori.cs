@@ -74,19 +74,19 @@ namespace ctlNyukinShori
                             blnEditStatus = true;
                             break;
                         }
-                        // These three checks compare object references, not values, so boxed
-                        // values that are equal can still report a change.
-                        if (copyDataTable.Rows[inti]["入金実績日"] != this.dgv入金口座.Rows[inti].Cells["入金実績日"].Value)
+                        // These three checks compare the values as text, so boxed values that are
+                        // equal do not report a change.
+                        if (Convert.ToString(copyDataTable.Rows[inti]["入金実績日"]) != Convert.ToString(this.dgv入金口座.Rows[inti].Cells["入金実績日"].Value))
                         {
                             blnEditStatus = true;
                             break;
                         }
-                        if (copyDataTable.Rows[inti]["未納金合計"] != this.dgv入金口座.Rows[inti].Cells["未納金合計"].Value)
+                        if (Convert.ToString(copyDataTable.Rows[inti]["未納金合計"]) != Convert.ToString(this.dgv入金口座.Rows[inti].Cells["未納金合計"].Value))
                         {
                             blnEditStatus = true;
                             break;
                         }
-                        if (copyDataTable.Rows[inti]["摘要"] != this.dgv入金口座.Rows[inti].Cells["摘要"].Value)
+                        if (Convert.ToString(copyDataTable.Rows[inti]["摘要"]) != Convert.ToString(this.dgv入金口座.Rows[inti].Cells["摘要"].Value))
                         {
                             blnEditStatus = true;
                             break;
@@ -302,6 +302,13 @@ namespace ctlNyukinShori
                     return;
                 }
 
+                //現預金口座が選択されていない場合は登録しない
+                if (str口座.Length < 2)
+                {
+                    MessageBox.Show("現預金口座を選択してください", str入金実績登録タイトル, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+
                 //エラーチェック
                 for (int intRow = 0; intRow < dgv入金口座.Rows.Count; intRow++)
                 {
@@ -352,8 +359,8 @@ namespace ctlNyukinShori
                                             dt月間入金KKM.Rows[intNengetsu]["入金業態区分１"] = dgv入金口座.Rows[intRow].Cells["業態区分"].Value.ToString();
                                             // The account text was split on the full-width slash,
                                             // so this assumes the combo item was built as
-                                            // "勘定科目／補助科目"; an empty combo leaves only one part and
-                                            // indexing part 1 throws.
+                                            // "勘定科目／補助科目"; text without both parts is
+                                            // rejected before the rows are processed.
                                             dt月間入金KKM.Rows[intNengetsu]["入金口座勘定科目１"] = str口座[0];
                                             dt月間入金KKM.Rows[intNengetsu]["入金口座補助科目１"] = str口座[1];
                                             dt月間入金KKM.Rows[intNengetsu]["入金仕訳摘要１"] = dgv入金口座.Rows[intRow].Cells["摘要"].Value.ToString();
