@@ -136,9 +136,9 @@ namespace ctlExpNippou
                             // A non-numeric or out-of-range amount makes Convert.ToInt32 throw,
                             // and rows already added before it stay in the list.
                             dr["入金額"] = Convert.ToInt32(dtInfo入金.Rows[j]["入金額１"]);
-                            // Only the first comparison skips Trim, so a padded "0" matches
-                            // nothing and gets an empty category.
-                            if (dtInfo入金.Rows[j]["入金業態区分１"].ToString().Equals(CONST_業態_会員))
+                            // Every comparison trims the code, so a padded "0" still matches
+                            // the member category.
+                            if (dtInfo入金.Rows[j]["入金業態区分１"].ToString().Trim().Equals(CONST_業態_会員))
                             {
                                 金額種類 = CONST_金額種類_会員;
                             }
@@ -176,7 +176,7 @@ namespace ctlExpNippou
                             dr["顧客表示名"] = dt顧客.Rows[kokyaku]["顧客表示名"].ToString();
                             dr["管理番号"] = dt顧客.Rows[kokyaku]["管理番号"].ToString();
                             dr["入金額"] = Convert.ToInt32(dtInfo入金.Rows[j]["入金額２"]);
-                            if (dtInfo入金.Rows[j]["入金業態区分２"].ToString().Equals(CONST_業態_会員))
+                            if (dtInfo入金.Rows[j]["入金業態区分２"].ToString().Trim().Equals(CONST_業態_会員))
                             {
                                 金額種類 = CONST_金額種類_会員;
                             }
@@ -212,7 +212,7 @@ namespace ctlExpNippou
                             dr["顧客表示名"] = dt顧客.Rows[kokyaku]["顧客表示名"].ToString();
                             dr["管理番号"] = dt顧客.Rows[kokyaku]["管理番号"].ToString();
                             dr["入金額"] = Convert.ToInt32(dtInfo入金.Rows[j]["入金額３"]);
-                            if (dtInfo入金.Rows[j]["入金業態区分３"].ToString().Equals(CONST_業態_会員))
+                            if (dtInfo入金.Rows[j]["入金業態区分３"].ToString().Trim().Equals(CONST_業態_会員))
                             {
                                 金額種類 = CONST_金額種類_会員;
                             }
