@@ -830,7 +830,7 @@ namespace formSetCsvSettings
 			// The grid is rebound to the last snapshot. Edits made since the last reload or save
 			// are discarded.
 			this.dt = new DtCsvColumnToData();
-			this.dt = this.copyDataTable;
+			this.dt = (DtCsvColumnToData)this.copyDataTable.Copy();
 			this.dgvCSV関連付け.DataSource = this.dt;
 
 			// ボタンの状態を確認遷移（B)
