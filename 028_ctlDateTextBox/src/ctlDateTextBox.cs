@@ -219,6 +219,7 @@ namespace ctlDateTextBox
             set
             {
                 int intDate = 99999999;
+                value = value ?? string.Empty;
 
                 string stValue = value.Replace("月", "");
                 stValue = value.Replace("年", "");
