@@ -196,6 +196,10 @@ namespace FormLabel
         /// <param name="e"></param>
         private void btnラベル印刷_Click(object sender, EventArgs e)
         {
+            if (dgvラベル定型文.CurrentRow == null)
+            {
+                return;
+            }
             FormLabelForAddress frmデータ登録 = new FormLabelForAddress();
             frmデータ登録.setDgv顧客リスト(dt対象顧客);
             frmデータ登録.setDgv督促リスト(this.dt督促顧客);
@@ -236,6 +240,13 @@ namespace FormLabel
         /// <param name="e"></param>
         private void dgvラベル定型文_SelectionChanged(object sender, EventArgs e)
         {
+            if (dgvラベル定型文.CurrentRow == null)
+            {
+                btn編集.Enabled = false;
+                btn削除.Enabled = false;
+                btnラベル印刷.Enabled = false;
+                return;
+            }
             // Built-in templates are matched by exact 件名 text, so renaming them in the template
             // file makes them editable and deletable here.
             if (dgvラベル定型文.CurrentRow.Cells["件名"].Value.ToString() == "宛名ラベル" || dgvラベル定型文.CurrentRow.Cells["件名"].Value.ToString() == "督促ラベル")
