@@ -215,9 +215,13 @@ namespace Utility
 		/// </remarks>
 		public static void MakeBaseSubDir(string BaseSubDir){
 			try{
-				// New data folders always go under the user's Documents folder, while the template
+				// New data folders go under the user's Documents folder, or under the default folder
+				// in CommonApplicationData when no root value is stored, while the template
 				// files are read from CommonApplicationData.
-				string BaseRootDir = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + AppSettings.GetBaseRootDir();
+				string szRootValue = AppSettings.GetBaseRootDir();
+				string BaseRootDir = (szRootValue == null || szRootValue.Length == 0)
+					? Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + defaultRootDir
+					: Environment.GetFolderPath(Environment.SpecialFolder.Personal) + szRootValue;
 
 				string szTemplateDir = AppSettings.GetTemplatePath();
 
