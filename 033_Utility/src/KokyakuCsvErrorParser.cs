@@ -79,7 +79,11 @@ namespace Utility
                 {
                     for (int j = 0; j < dt顧客ＣＳＶエラー.Columns.Count; j++)
                     {
-                        sb.Append(string.Format("{0}", dt顧客ＣＳＶエラー.Rows[i][j].ToString()));
+                        if (j > 0)
+                        {
+                            sb.Append(",");
+                        }
+                        sb.Append(string.Format("\"{0}\"", dt顧客ＣＳＶエラー.Rows[i][j].ToString().Replace("\"", "\"\"")));
                     }
                     sb.Append(System.Environment.NewLine);
                 }
