@@ -493,8 +493,16 @@ namespace Utility
                 {
                     string strFilter = "ユニーク名称 = '" + drows[ir]["ユニーク名称"].ToString().Replace("'", "''") + "'";
                     // A name in the schedule that has no customer gives an empty array, and
-                    // drow顧客[0] then throws.
+                    // all rows with that name are skipped.
                     DataRow[] drow顧客 = dt顧客.Select(strFilter);
+                    if (drow顧客.Length == 0)
+                    {
+                        while (ir + 1 < drows.Length && drows[ir + 1]["ユニーク名称"].ToString() == drows[ir]["ユニーク名称"].ToString())
+                        {
+                            ir++;
+                        }
+                        continue;
+                    }
 
                     DtKokyakuTsukiNyukin dt顧客月別入金情報 = new DtKokyakuTsukiNyukin();
                     if (drow顧客[0]["月別入金情報"] != DBNull.Value)
@@ -582,6 +590,14 @@ namespace Utility
                 {
                     string strFilter = "ユニーク名称 = '" + drows[ir]["ユニーク名称"].ToString().Replace("'", "''") + "'";
                     DataRow[] drow顧客 = dt顧客.Select(strFilter);
+                    if (drow顧客.Length == 0)
+                    {
+                        while (ir + 1 < drows.Length && drows[ir + 1]["ユニーク名称"].ToString() == drows[ir]["ユニーク名称"].ToString())
+                        {
+                            ir++;
+                        }
+                        continue;
+                    }
 
                     DtKokyakuTsukiNyukin dt顧客月別入金情報 = new DtKokyakuTsukiNyukin();
                     if (drow顧客[0]["月別入金情報"] != DBNull.Value)
