@@ -46,8 +46,9 @@ namespace Tests
 
         /// <summary>
         /// 入金処理: only the ticked rows are registered, and a ticked row whose amount typed into the
-        /// grid is not a number is refused with nothing registered. A click on a ticked box undone
-        /// with Escape leaves the box as it is stored, so the next click unticks it at once.
+        /// grid is not a number or has too many digits is refused with nothing registered. A click on
+        /// a ticked box undone with Escape leaves the box as it is stored, so the next click unticks
+        /// it at once.
         /// </summary>
         [Fact]
         public void チェックした行だけを登録し金額の誤りは断る()
@@ -79,6 +80,8 @@ namespace Tests
                     Ui.Click(panel, "btn検索");
                     金額を入力("12a");
                     Ui.Click(panel, "btn登録");
+                    金額を入力("12,345,678,901");
+                    Ui.Click(panel, "btn登録");
                 });
                 Assert.Equal(string.Empty, 入金額(KokyakuParser.顧客読込(), "ｻﾄｳ"));
                 new Ui().Run(() =>
@@ -99,7 +102,7 @@ namespace Tests
             {
                 MainScreen.Close(main);
             }
-            Assert.Contains("登録行に入力エラーが存在します。\n修正してください。", refused.Messages);
+            Assert.Equal(new[] { "登録行に入力エラーが存在します。\n修正してください。", "登録行に入力エラーが存在します。\n修正してください。" }, refused.Messages);
             DtKokyaku saved = KokyakuParser.顧客読込();
             Assert.Equal(new[] { "3000", "", "" }, new[] { "ｻﾄｳ", "ｽｽﾞｷ", "ﾀﾅｶ" }.Select(name => 入金額(saved, name)));
         }

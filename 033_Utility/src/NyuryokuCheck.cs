@@ -621,13 +621,13 @@ namespace Utility
                     {
                         result = true;
                         // After the pattern matches, the commas are removed and the digits are
-                        // converted. The pattern is not bounded in length, so a long enough digit
-                        // run can exceed the int range in Convert.ToInt32.
+                        // converted. The pattern is not bounded in length, so a digit run beyond
+                        // the int range fails the conversion and gets the digit-limit message.
                         strKingaku = str文字列.Replace(",", "");
-                        intLenght = Convert.ToInt32(strKingaku);
+                        result = int.TryParse(strKingaku, out intLenght);
                         intLenght = Math.Abs(intLenght);
 
-                        if (intLenght.ToString().Length > cnt)
+                        if (!result || intLenght.ToString().Length > cnt)
                         {
                             result = false;
                             errorMessage = "   " + cnt + str入力桁数メッセージ_マイナス有;
@@ -665,8 +665,8 @@ namespace Utility
                     {
                         result = true;
                         strKingaku = str文字列.Replace(",", "");
-                        intLenght = Convert.ToInt32(strKingaku);
-                        if (intLenght < 0 || intLenght.ToString().Length > cnt)
+                        result = int.TryParse(strKingaku, out intLenght);
+                        if (!result || intLenght < 0 || intLenght.ToString().Length > cnt)
                         {
                             result = false;
                             errorMessage = "   " + cnt + str入力桁数メッセージ;
@@ -1437,8 +1437,8 @@ namespace Utility
             string strTarget = "";
             string strStop = "";
             string strStop2 = "";
-            string[] strGengo = { "明治", "大正", "昭和", "平成" };
-            string[] strGengos = { "M", "T", "S", "H" };
+            string[] strGengo = { "明治", "大正", "昭和", "平成", "令和" };
+            string[] strGengos = { "M", "T", "S", "H", "R" };
             int intWork = 0;
             bool blnDate = false;
             int n;
