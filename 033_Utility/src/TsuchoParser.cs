@@ -125,7 +125,7 @@ namespace Utility
                             }
                             else
                             {
-                                sb.Append(string.Format(@"""{0}""", dgv通帳.Rows[i].Cells[j].Value.ToString()));
+                                sb.Append(string.Format(@"""{0}""", dgv通帳.Rows[i].Cells[j].Value.ToString().Replace(@"""", @"""""")));
                             }
                         }
                         sb.Append(System.Environment.NewLine);
