@@ -582,9 +582,9 @@ namespace Utility
               // The format applies only when the cell value is a DateTime. String values are shown
               // as they are.
               this.Columns["入出金日"].DefaultCellStyle.Format = "yyyy/MM/dd";
-              this.Columns["入金"].DefaultCellStyle.Format = "{0:#,###,##0}";
-              this.Columns["出金"].DefaultCellStyle.Format = "{0:#,###,##0}";
-              this.Columns["残高"].DefaultCellStyle.Format = "{0:#,###,##0}";
+              this.Columns["入金"].DefaultCellStyle.Format = "#,##0";
+              this.Columns["出金"].DefaultCellStyle.Format = "#,##0";
+              this.Columns["残高"].DefaultCellStyle.Format = "#,##0";
 
               // Header sorting is switched off for every column, so rows stay in the order of the
               // data source (頁 and 行 order).
