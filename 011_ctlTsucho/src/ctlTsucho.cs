@@ -70,8 +70,8 @@ namespace ctlTsucho
 
         System.Windows.Forms.DataGridViewComboBoxEditingControl dataGridViewComboBox;
 
-        bool blntest3 = false;
-        string strtest3 = "";
+        bool bln仕訳書込中 = false;
+        string str選択仕訳名 = "";
         #endregion
 
         #region プロパティ
@@ -1417,18 +1417,18 @@ namespace ctlTsucho
                 if (Convert.ToString(comboBox.SelectedItem) == "")
                 {
                     // Writing to the row's cells can raise SelectedIndexChanged again through the
-                    // editing control. blntest3 is set during the writes so that the nested call
+                    // editing control. bln仕訳書込中 is set during the writes so that the nested call
                     // does nothing.
-                    if (blntest3 == false)
+                    if (bln仕訳書込中 == false)
                     {
-                        blntest3 = true;
+                        bln仕訳書込中 = true;
                         this.dgv通帳.CurrentRow.Cells["相手勘定科目"].Value = "";
                         this.dgv通帳.CurrentRow.Cells["相手補助科目"].Value = "";
                         this.dgv通帳.CurrentRow.Cells["税区分"].Value = "";
                         this.dgv通帳.CurrentRow.Cells["部門"].Value = "";
                         this.dgv通帳.CurrentRow.Cells["摘要"].Value = "";
                         this.dgv通帳.CurrentRow.Cells["入金仕訳、出金仕訳"].Value = "";
-                        blntest3 = false;
+                        bln仕訳書込中 = false;
                     }
                     return;
                 }
@@ -1447,22 +1447,22 @@ namespace ctlTsucho
                     string[] str = new string[6];
                     str = (string[])ary仕訳配列[num];
 
-                    if (blntest3 == false)
+                    if (bln仕訳書込中 == false)
                     {
-                        if (blntest3 == false)
+                        if (bln仕訳書込中 == false)
                         {
                             // The text shown is captured before the cells are written. Writing
                             // 入金仕訳、出金仕訳 afterwards keeps the entry's name bound to the row.
-                            strtest3 = Convert.ToString(comboBox.SelectedItem);
+                            str選択仕訳名 = Convert.ToString(comboBox.SelectedItem);
                         }
-                        blntest3 = true;
+                        bln仕訳書込中 = true;
                         this.dgv通帳.CurrentRow.Cells["相手勘定科目"].Value = str[1];
                         this.dgv通帳.CurrentRow.Cells["相手補助科目"].Value = str[2];
                         this.dgv通帳.CurrentRow.Cells["税区分"].Value = str[3];
                         this.dgv通帳.CurrentRow.Cells["部門"].Value = str[4];
                         this.dgv通帳.CurrentRow.Cells["摘要"].Value = str[5];
-                        this.dgv通帳.CurrentRow.Cells["入金仕訳、出金仕訳"].Value = strtest3;
-                        blntest3 = false;
+                        this.dgv通帳.CurrentRow.Cells["入金仕訳、出金仕訳"].Value = str選択仕訳名;
+                        bln仕訳書込中 = false;
                     }
                 }
             }

@@ -36,21 +36,21 @@ namespace Utility
 			// there.
 			try
 			{
-				string strうんとstr = "";
-				string strうんとstrTitle = "";
+				string strフィルタ = "";
+				string strタイトル = "";
 				string str画面 = "";
 				// Only 2 selects the journal filter and folder key. Every other value falls back
 				// to the passbook settings.
 				if (int画面 == 2)
 				{
-					strうんとstr = strFilter仕訳;
-					strうんとstrTitle = strTitle仕訳;
+					strフィルタ = strFilter仕訳;
+					strタイトル = strTitle仕訳;
 					str画面 = "SaveCsvShiwakeDir";
 				}
 				else
 				{
-					strうんとstr = strFilter通帳;
-					strうんとstrTitle = strTitle通帳;
+					strフィルタ = strFilter通帳;
+					strタイトル = strTitle通帳;
 					str画面 = "SaveCsvTuchoDir";
 				}
 				int 読込行数 = 0;
@@ -58,9 +58,9 @@ namespace Utility
 				System.Windows.Forms.OpenFileDialog ofd = new System.Windows.Forms.OpenFileDialog();
 				ofd.InitialDirectory = Utility.AppSettings.DataDir;
 				ofd.AddExtension = true;
-				ofd.Filter = strうんとstr;
+				ofd.Filter = strフィルタ;
 				ofd.DefaultExt = "csv";
-				ofd.Title = strうんとstrTitle;
+				ofd.Title = strタイトル;
 				// 前回開いたフォルダがあれば、それを設定
 				string strPrevFolder = AppSettings.GetLastOpenFolder(str画面);
 				if (System.IO.Directory.Exists(strPrevFolder))
@@ -344,19 +344,19 @@ namespace Utility
 
 			try
 			{
-				string strうんとstr = "";
-				string strうんとstrTitle = "";
+				string strフィルタ = "";
+				string strタイトル = "";
 				string str画面 = "";
 				if (int画面 == 2)
 				{
-					strうんとstr = strFilter仕訳;
-					strうんとstrTitle = strTitle仕訳;
+					strフィルタ = strFilter仕訳;
+					strタイトル = strTitle仕訳;
 					str画面 = "SaveCsvShiwakeDir";
 				}
 				else
 				{
-					strうんとstr = strFilter通帳;
-					strうんとstrTitle = strTitle通帳;
+					strフィルタ = strFilter通帳;
+					strタイトル = strTitle通帳;
 					str画面 = "SaveCsvTuchoDir";
 				}
 				// Columns are created once, at the first record taken, so every row has the same
@@ -368,9 +368,9 @@ namespace Utility
 				System.Windows.Forms.OpenFileDialog ofd = new System.Windows.Forms.OpenFileDialog();
 				ofd.InitialDirectory = Utility.AppSettings.DataDir;
 				ofd.AddExtension = true;
-				ofd.Filter = strうんとstr;
+				ofd.Filter = strフィルタ;
 				ofd.DefaultExt = "csv";
-				ofd.Title = strうんとstrTitle;
+				ofd.Title = strタイトル;
 				// 前回開いたフォルダがあれば、それを設定
 				string strPrevFolder = AppSettings.GetLastOpenFolder(str画面);
 				if (System.IO.Directory.Exists(strPrevFolder))
