@@ -481,8 +481,7 @@ namespace ctlTsucho
             try
             {
                 //読込ファイルパスを取得
-                DtTsucho dt = new DtTsucho();
-                dt = TsuchoParser.通帳読込();
+                DtTsucho dt = TsuchoParser.通帳読込();
 
                 if (dt != null)
                 {
@@ -597,8 +596,7 @@ namespace ctlTsucho
                     return;
                 }
 
-                DtTsucho dt通帳ele = new DtTsucho();
-                dt通帳ele = (DtTsucho)this.dt通帳.Copy();
+                DtTsucho dt通帳ele = (DtTsucho)this.dt通帳.Copy();
 
                 // Thousands separators are stripped in a copy, so the saved file holds plain
                 // digits while the grid keeps its formatted values.
@@ -1444,8 +1442,7 @@ namespace ctlTsucho
 
                 if (num <= ary仕訳配列.Count)
                 {
-                    string[] str = new string[6];
-                    str = (string[])ary仕訳配列[num];
+                    string[] str = (string[])ary仕訳配列[num];
 
                     if (bln仕訳書込中 == false)
                     {
@@ -1537,8 +1534,7 @@ namespace ctlTsucho
                 {
                     for (int j = 0; j < ary仕訳配列.Count; j++)
                     {
-                        string[] str = new string[6];
-                        str = (string[])ary仕訳配列[j];
+                        string[] str = (string[])ary仕訳配列[j];
                         if (str[0] == this.dgv通帳.Rows[i].Cells["入金仕訳、出金仕訳"].Value.ToString())
                         {
                             this.dgv通帳.Rows[i].Cells["相手勘定科目"].Value = str[1];
@@ -1590,8 +1586,7 @@ namespace ctlTsucho
                     {
                         for (int j = 0; j < ary仕訳配列.Count; j++)
                         {
-                            string[] str = new string[6];
-                            str = (string[])ary仕訳配列[j];
+                            string[] str = (string[])ary仕訳配列[j];
 
                             if (str[0] == this.dgv通帳.Rows[i].Cells["入金仕訳、出金仕訳"].Value.ToString())
                             {
@@ -1985,8 +1980,7 @@ namespace ctlTsucho
                     }
                 }
 
-                DtCsvSettings dtCsvSettings = new DtCsvSettings();
-                dtCsvSettings = CsvSettingsParser.CSV関連付け読み込み();
+                DtCsvSettings dtCsvSettings = CsvSettingsParser.CSV関連付け読み込み();
 
                 int target = -1;
 

@@ -422,9 +422,7 @@ namespace ctlYayoiVersion {
         /// </summary>
         private DtZei set税区分テーブル(string str選択変更弥生バージョン) {
             bool blnAdd = false;
-            DtZei dt邦銀用税データ = new DtZei();
-            
-            dt邦銀用税データ = (DtZei)dt税.Copy();
+            DtZei dt邦銀用税データ = (DtZei)dt税.Copy();
 
             for (int intCnt = 0; intCnt < dt税.Rows.Count; intCnt++) {
                 // Every tax row of the currently set version is duplicated under the new version.

@@ -650,8 +650,7 @@ namespace ctlImpBanking
                     }
                 }
 
-                Utility.DtCsvSettings CsvSetting = new Utility.DtCsvSettings();
-                CsvSetting = Utility.CsvSettingsParser.CSV関連付け読み込み();
+                Utility.DtCsvSettings CsvSetting = Utility.CsvSettingsParser.CSV関連付け読み込み();
 
                 // When several settings match, the last one wins. When none match, intCsvIndex
                 // stays 0 and the first setting row is used.

@@ -216,9 +216,7 @@ namespace formSetCsvSettings
 		private void set保存データ初期表示_通帳()
 		{
 			dt登録データ初期表示 = new DtCsvColumnToData();
-			DtCsvSettings dtCSV設定 = new DtCsvSettings();
-
-			dtCSV設定 = Utility.CsvSettingsParser.CSV関連付け読み込み();
+			DtCsvSettings dtCSV設定 = Utility.CsvSettingsParser.CSV関連付け読み込み();
 
 			for (int i = 0; i < dtCSV設定.Rows.Count; i++)
 			{
@@ -278,9 +276,7 @@ namespace formSetCsvSettings
 		private void set保存データ初期表示_振替()
 		{
 			dt登録データ初期表示 = new DtCsvColumnToData();
-			DtCsvSettings dtCSV設定 = new DtCsvSettings();
-
-			dtCSV設定 = Utility.CsvSettingsParser.CSV関連付け読み込み();
+			DtCsvSettings dtCSV設定 = Utility.CsvSettingsParser.CSV関連付け読み込み();
 
 			for (int i = 0; i < dtCSV設定.Rows.Count; i++)
 			{
@@ -341,9 +337,7 @@ namespace formSetCsvSettings
 		private void set保存データ初期表示_振替フリー()
 		{
 			dt登録データ初期表示 = new DtCsvColumnToData();
-			DtCsvSettings dtCSV設定 = new DtCsvSettings();
-
-			dtCSV設定 = Utility.CsvSettingsParser.CSV関連付け読み込み();
+			DtCsvSettings dtCSV設定 = Utility.CsvSettingsParser.CSV関連付け読み込み();
 
 			for (int i = 0; i < dtCSV設定.Rows.Count; i++)
 			{
@@ -829,7 +823,6 @@ namespace formSetCsvSettings
 		{
 			// The grid is rebound to the last snapshot. Edits made since the last reload or save
 			// are discarded.
-			this.dt = new DtCsvColumnToData();
 			this.dt = (DtCsvColumnToData)this.copyDataTable.Copy();
 			this.dgvCSV関連付け.DataSource = this.dt;
 

@@ -71,7 +71,6 @@ namespace Utility
 				{
 					// The chosen dialog is kept so the confirmation screen can reread the same
 					// file through サンプルCSVファイル読み込み_Auto without asking again.
-					copyofd = new System.Windows.Forms.OpenFileDialog();
 					copyofd = ofd;
 					// strFilePath must be set before the Excel conversion, because
 					// ChangeExcelToCSV replaces it with the temporary CSV path.
