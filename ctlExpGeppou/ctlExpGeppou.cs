@@ -127,7 +127,7 @@ namespace ctlExpGeppou
                             {
                                 // Type code 0 is compared without Trim, while codes 1 and 2 are
                                 // trimmed. A code stored as " 0" therefore counts under other.
-                                if (dt月別入金情報.Rows[j]["入金業態区分１"].ToString().Equals("0"))
+                                if (dt月別入金情報.Rows[j]["入金業態区分１"].ToString().Equals(CONST_業態_会員))
                                 {
                                     // For 20240315 the display month becomes "2024/03". PadLeft
                                     // only adds zeros to a date shorter than 8 characters.
@@ -138,13 +138,13 @@ namespace ctlExpGeppou
                                     // kept.
                                     int会員 += Convert.ToInt32(dt月別入金情報.Rows[j]["入金額１"]);
                                 }
-                                else if (dt月別入金情報.Rows[j]["入金業態区分１"].ToString().Trim().Equals("1"))
+                                else if (dt月別入金情報.Rows[j]["入金業態区分１"].ToString().Trim().Equals(CONST_業態_会社))
                                 {
                                     str入金日会社 = dt月別入金情報.Rows[j]["入金年月日１"].ToString().PadLeft(8, '0');
                                     str入金日会社 = str入金日会社.Substring(0, 4) + "/" + str入金日会社.Substring(4, 2);
                                     int会社 += Convert.ToInt32(dt月別入金情報.Rows[j]["入金額１"]);
                                 }
-                                else if (dt月別入金情報.Rows[j]["入金業態区分１"].ToString().Trim().Equals("2"))
+                                else if (dt月別入金情報.Rows[j]["入金業態区分１"].ToString().Trim().Equals(CONST_業態_販売))
                                 {
                                     str入金日販売 = dt月別入金情報.Rows[j]["入金年月日１"].ToString().PadLeft(8, '0');
                                     str入金日販売 = str入金日販売.Substring(0, 4) + "/" + str入金日販売.Substring(4, 2);
@@ -165,19 +165,19 @@ namespace ctlExpGeppou
                         {
                             if (dt月別入金情報.Rows[j]["入金額２"].ToString() != "")
                             {
-                                if (dt月別入金情報.Rows[j]["入金業態区分２"].ToString().Equals("0"))
+                                if (dt月別入金情報.Rows[j]["入金業態区分２"].ToString().Equals(CONST_業態_会員))
                                 {
                                     str入金日会員 = dt月別入金情報.Rows[j]["入金年月日２"].ToString().PadLeft(8, '0');
                                     str入金日会員 = str入金日会員.Substring(0, 4) + "/" + str入金日会員.Substring(4, 2);
                                     int会員 += Convert.ToInt32(dt月別入金情報.Rows[j]["入金額２"]);
                                 }
-                                else if (dt月別入金情報.Rows[j]["入金業態区分２"].ToString().Trim().Equals("1"))
+                                else if (dt月別入金情報.Rows[j]["入金業態区分２"].ToString().Trim().Equals(CONST_業態_会社))
                                 {
                                     str入金日会社 = dt月別入金情報.Rows[j]["入金年月日２"].ToString().PadLeft(8, '0');
                                     str入金日会社 = str入金日会社.Substring(0, 4) + "/" + str入金日会社.Substring(4, 2);
                                     int会社 += Convert.ToInt32(dt月別入金情報.Rows[j]["入金額２"]);
                                 }
-                                else if (dt月別入金情報.Rows[j]["入金業態区分２"].ToString().Trim().Equals("2"))
+                                else if (dt月別入金情報.Rows[j]["入金業態区分２"].ToString().Trim().Equals(CONST_業態_販売))
                                 {
                                     str入金日販売 = dt月別入金情報.Rows[j]["入金年月日２"].ToString().PadLeft(8, '0');
                                     str入金日販売 = str入金日販売.Substring(0, 4) + "/" + str入金日販売.Substring(4, 2);
@@ -198,19 +198,19 @@ namespace ctlExpGeppou
                         {
                             if (dt月別入金情報.Rows[j]["入金額３"].ToString() != "")
                             {
-                                if (dt月別入金情報.Rows[j]["入金業態区分３"].ToString().Equals("0"))
+                                if (dt月別入金情報.Rows[j]["入金業態区分３"].ToString().Equals(CONST_業態_会員))
                                 {
                                     str入金日会員 = dt月別入金情報.Rows[j]["入金年月日３"].ToString().PadLeft(8, '0');
                                     str入金日会員 = str入金日会員.Substring(0, 4) + "/" + str入金日会員.Substring(4, 2);
                                     int会員 += Convert.ToInt32(dt月別入金情報.Rows[j]["入金額３"]);
                                 }
-                                else if (dt月別入金情報.Rows[j]["入金業態区分３"].ToString().Trim().Equals("1"))
+                                else if (dt月別入金情報.Rows[j]["入金業態区分３"].ToString().Trim().Equals(CONST_業態_会社))
                                 {
                                     str入金日会社 = dt月別入金情報.Rows[j]["入金年月日３"].ToString().PadLeft(8, '0');
                                     str入金日会社 = str入金日会社.Substring(0, 4) + "/" + str入金日会社.Substring(4, 2);
                                     int会社 += Convert.ToInt32(dt月別入金情報.Rows[j]["入金額３"]);
                                 }
-                                else if (dt月別入金情報.Rows[j]["入金業態区分３"].ToString().Trim().Equals("2"))
+                                else if (dt月別入金情報.Rows[j]["入金業態区分３"].ToString().Trim().Equals(CONST_業態_販売))
                                 {
                                     str入金日販売 = dt月別入金情報.Rows[j]["入金年月日３"].ToString().PadLeft(8, '0');
                                     str入金日販売 = str入金日販売.Substring(0, 4) + "/" + str入金日販売.Substring(4, 2);
