@@ -125,9 +125,9 @@ namespace ctlExpGeppou
                         {
                             if (dt月別入金情報.Rows[j]["入金額１"].ToString() != "")
                             {
-                                // Type code 0 is compared without Trim, while codes 1 and 2 are
-                                // trimmed. A code stored as " 0" therefore counts under other.
-                                if (dt月別入金情報.Rows[j]["入金業態区分１"].ToString().Equals(CONST_業態_会員))
+                                // Every type code is trimmed, so a code stored as " 0" still counts
+                                // as a member payment.
+                                if (dt月別入金情報.Rows[j]["入金業態区分１"].ToString().Trim().Equals(CONST_業態_会員))
                                 {
                                     // For 20240315 the display month becomes "2024/03". PadLeft
                                     // only adds zeros to a date shorter than 8 characters.
@@ -165,7 +165,7 @@ namespace ctlExpGeppou
                         {
                             if (dt月別入金情報.Rows[j]["入金額２"].ToString() != "")
                             {
-                                if (dt月別入金情報.Rows[j]["入金業態区分２"].ToString().Equals(CONST_業態_会員))
+                                if (dt月別入金情報.Rows[j]["入金業態区分２"].ToString().Trim().Equals(CONST_業態_会員))
                                 {
                                     str入金日会員 = dt月別入金情報.Rows[j]["入金年月日２"].ToString().PadLeft(8, '0');
                                     str入金日会員 = str入金日会員.Substring(0, 4) + "/" + str入金日会員.Substring(4, 2);
@@ -198,7 +198,7 @@ namespace ctlExpGeppou
                         {
                             if (dt月別入金情報.Rows[j]["入金額３"].ToString() != "")
                             {
-                                if (dt月別入金情報.Rows[j]["入金業態区分３"].ToString().Equals(CONST_業態_会員))
+                                if (dt月別入金情報.Rows[j]["入金業態区分３"].ToString().Trim().Equals(CONST_業態_会員))
                                 {
                                     str入金日会員 = dt月別入金情報.Rows[j]["入金年月日３"].ToString().PadLeft(8, '0');
                                     str入金日会員 = str入金日会員.Substring(0, 4) + "/" + str入金日会員.Substring(4, 2);

@@ -314,7 +314,7 @@ namespace ctlExpMinou
                                             dr["入金予定金額"] = Convert.ToInt32(dt月別入金情報.Rows[i]["入金予定金額１"]);
 
                                             //月額
-                                            if (dt月別入金情報.Rows[i]["入金予定業態区分"].ToString().Equals(CONST_業態_会員))
+                                            if (dt月別入金情報.Rows[i]["入金予定業態区分"].ToString().Trim().Equals(CONST_業態_会員))
                                             {
                                                 金額種類 = "月額";
                                             }
@@ -370,7 +370,7 @@ namespace ctlExpMinou
                                             dr["入金予定金額"] = Convert.ToInt32(dt月別入金情報.Rows[i]["入金予定金額２"]);
 
                                             //年額
-                                            if (dt月別入金情報.Rows[i]["入金予定業態区分"].ToString().Equals(CONST_業態_会員))
+                                            if (dt月別入金情報.Rows[i]["入金予定業態区分"].ToString().Trim().Equals(CONST_業態_会員))
                                             {
                                                 // For kind "0" this slot is labelled as the yearly
                                                 // amount; slot 1 uses the monthly label and slot 3
@@ -428,7 +428,7 @@ namespace ctlExpMinou
                                             dr["入金予定金額"] = Convert.ToInt32(dt月別入金情報.Rows[i]["入金予定金額３"]);
 
                                             //臨時
-                                            if (dt月別入金情報.Rows[i]["入金予定業態区分"].ToString().Equals(CONST_業態_会員))
+                                            if (dt月別入金情報.Rows[i]["入金予定業態区分"].ToString().Trim().Equals(CONST_業態_会員))
                                             {
                                                 金額種類 = "臨時";
                                             }
