@@ -619,7 +619,6 @@ namespace Utility
                 {
                     if (regex[type1].IsMatch(str文字列) == true)
                     {
-                        result = true;
                         // After the pattern matches, the commas are removed and the digits are
                         // converted. The pattern is not bounded in length, so a digit run beyond
                         // the int range fails the conversion and gets the digit-limit message.
@@ -663,7 +662,6 @@ namespace Utility
                 {
                     if (regex[type1].IsMatch(str文字列) == true)
                     {
-                        result = true;
                         strKingaku = str文字列.Replace(",", "");
                         result = int.TryParse(strKingaku, out intLenght);
                         if (!result || intLenght < 0 || intLenght.ToString().Length > cnt)
