@@ -140,10 +140,8 @@ namespace ctlImpBanking
                 {
                     for (int i = 0; i < copyDataTable.Rows.Count; i++)
                     {
-                        // These are object references compared with !=, not string values. The
-                        // check only runs while copyDataTable and dtnet have the same number of
-                        // rows.
-                        if (copyDataTable.Rows[i]["摘要"] != dtnet.Rows[i]["摘要"])
+                        // The values are compared, so a 摘要 typed again unchanged is no edit.
+                        if (copyDataTable.Rows[i]["摘要"].Equals(dtnet.Rows[i]["摘要"]) == false)
                         {
                             blnEditStatus = true;
                             break;
@@ -709,6 +707,7 @@ namespace ctlImpBanking
                     MessageBox.Show("対象のＣＳＶに有効行がありませんでした。", "銀行ＣＳＶ読込", MessageBoxButtons.OK,
                         MessageBoxIcon.Information);
                     dtnet.Clear();
+                    copyDataTable = null;
                     return;
                 }
 

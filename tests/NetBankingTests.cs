@@ -16,7 +16,8 @@ namespace Tests
         /// NETバンキング入金: a bank CSV mapped to the account (date, amount, payer) is read, the payer
         /// is matched to the customer whose ユニーク名称 is the payer's name, and the receipt is
         /// registered into that customer's month with the month's kind; each customer's 最終入金年月日
-        /// is its own latest receipt.
+        /// is its own latest receipt. A 摘要 typed again unchanged is no edit, and a later CSV with no
+        /// valid rows empties the list, which is then not being edited.
         /// </summary>
         [Fact]
         public void 銀行CSVの入金を顧客に照合して登録する()
@@ -60,7 +61,20 @@ namespace Tests
                 DataGridView grid = Ui.Get<DataGridView>(panel, "dgvNETバンキング");
                 matched = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                     .Select(r => r.Cells["ユニーク名称"].Value + " " + r.Cells["未納金合計"].Value).ToArray();
+                // 摘要 typed again as it stands is no edit.
+                ctlImpBanking.ctlImpBanking banking = (ctlImpBanking.ctlImpBanking)panel;
+                DataGridViewCell tekiyou = grid.Rows[0].Cells["摘要"];
+                tekiyou.Value = new string(tekiyou.Value.ToString().ToCharArray());
+                Assert.False(banking.editingStatus);
                 new Ui().Run(() => Ui.Click(panel, "btn登録"));
+
+                // A bank CSV with no valid rows empties the list, which is then no longer edited.
+                string empty = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+                File.WriteAllText(empty, "");
+                Ui none = new Ui().File(empty, 2);
+                none.Run(() => Ui.Click(panel, "btn銀行CSV読込"));
+                Assert.Contains("対象のＣＳＶに有効行がありませんでした。", none.Messages);
+                Assert.False(banking.editingStatus);
 
                 // The receipt's kind is the month's scheduled kind (会社: 売掛), as 入金処理 gives it.
                 new Ui().Run(() => MainScreen.Menu(main, "tsm月報").PerformClick());
