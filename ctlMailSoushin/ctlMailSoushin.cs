@@ -598,6 +598,7 @@ namespace ctlMailSoushin
                 未納金抽出金額 = Convert.ToInt32("0");
                 bolあり = false;
                 未納金抽出金額 = 0;
+                v_入金予定年月日 = "";
 
 
                 //全データの入金情報を設定
