@@ -140,8 +140,9 @@ namespace ctlImpBanking
                 {
                     for (int i = 0; i < copyDataTable.Rows.Count; i++)
                     {
-                        // The values are compared, so a 摘要 typed again unchanged is no edit.
-                        if (copyDataTable.Rows[i]["摘要"].Equals(dtnet.Rows[i]["摘要"]) == false)
+                        // The values are compared as text, as 入金処理 does, so a 摘要 typed again
+                        // unchanged is no edit.
+                        if (Convert.ToString(copyDataTable.Rows[i]["摘要"]) != Convert.ToString(dtnet.Rows[i]["摘要"]))
                         {
                             blnEditStatus = true;
                             break;
